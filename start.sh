@@ -1,0 +1,15 @@
+#!/usr/bin/env bash
+# Builds if needed, starts MariaDB if it is not running, and runs DalnoTec under Mono on the display.
+set -euo pipefail
+source "$(dirname "$0")/scripts/services.sh"
+cd "$ROOT"
+dotnet build 003_DalnoTec/DalnoTec.csproj -c Debug -nologo -v q
+EXE="$ROOT/003_DalnoTec/bin/Debug/net48/DalnoTec.exe"
+if [ ! -f "$EXE" ]; then
+  echo "DalnoTec.exe is not built yet: the program does not compile as a whole (see README, 'Files still out of the build')." >&2
+  exit 1
+fi
+start_mariadb "${DALNOTEC_DATA:-$HOME/.dalnotec/mariadb}"
+start_xvfb
+cd "$(dirname "$EXE")"
+mono "$EXE" "$@"

@@ -1,0 +1,10 @@
+#!/usr/bin/env bash
+# Builds the whole solution and runs the tests under Xvfb, with a throwaway MariaDB.
+set -euo pipefail
+source "$(dirname "$0")/scripts/services.sh"
+cd "$ROOT"
+dotnet build DalnoTec.sln -c Debug -nologo -v q
+DBDIR="$(mktemp -d /tmp/dalnotec-test-db.XXXXXX)/data"
+start_mariadb "$DBDIR"
+start_xvfb
+dotnet test tests/DalnoTec.Tests/DalnoTec.Tests.csproj -c Debug --no-build -nologo "$@"
