@@ -11,5 +11,7 @@ if [ ! -f "$EXE" ]; then
 fi
 start_mariadb "${DALNOTEC_DATA:-$HOME/.dalnotec/mariadb}"
 start_xvfb
+start_services "$HOME/.dalnotec/services"
+start_printer
 cd "$(dirname "$EXE")"
 mono "$EXE" "$@"

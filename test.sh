@@ -7,4 +7,5 @@ dotnet build DalnoTec.sln -c Debug -nologo -v q
 DBDIR="$(mktemp -d /tmp/dalnotec-test-db.XXXXXX)/data"
 start_mariadb "$DBDIR"
 start_xvfb
+start_services "$(dirname "$DBDIR")/services" 12525 13128
 dotnet test tests/DalnoTec.Tests/DalnoTec.Tests.csproj -c Debug --no-build -nologo "$@"

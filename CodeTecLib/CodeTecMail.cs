@@ -36,18 +36,30 @@ namespace CodeTecLib
         {
             var log = ElveVoMessage.ErrorLogPath;
             if (!File.Exists(log)) return Response.NoErrorLog;
-            if (!NetworkInterface.GetIsNetworkAvailable()) return Response.InternetError;
+            return SendEmail(to, to, $"{productName} error log - {companyName}",
+                $"Product: {productName}{Environment.NewLine}Company: {companyName}{Environment.NewLine}" +
+                $"Machine: {Environment.MachineName}{Environment.NewLine}Date: {DateTime.Now:yyyy-MM-dd HH:mm:ss}", log);
+        }
+
+        /// <summary>
+        /// Sends one message, with the file at attachmentPath attached when it is given, through
+        /// EmailHost on port 587 with SSL; or, when the environment variable CODETEC_SMTP names a
+        /// server as "host:port", through that one without SSL (a local server).
+        /// </summary>
+        public Response SendEmail(string from, string to, string subject, string body, string attachmentPath = null)
+        {
+            var server = (Environment.GetEnvironmentVariable("CODETEC_SMTP") ?? "").Split(':');
+            var local = server.Length == 2;
+            if (!local && !NetworkInterface.GetIsNetworkAvailable()) return Response.InternetError;
 
             try
             {
-                using (var message = new MailMessage(to, to))
-                using (var attachment = new Attachment(new MemoryStream(File.ReadAllBytes(log)), Path.GetFileName(log)))
-                using (var client = new SmtpClient(EmailHost, 587) { EnableSsl = true, Timeout = _timeout })
+                using (var message = new MailMessage(from, to) { Subject = subject, Body = body })
+                using (var client = local ? new SmtpClient(server[0], int.Parse(server[1])) : new SmtpClient(EmailHost, 587) { EnableSsl = true })
                 {
-                    message.Subject = $"{productName} error log - {companyName}";
-                    message.Body = $"Product: {productName}{Environment.NewLine}Company: {companyName}{Environment.NewLine}" +
-                                   $"Machine: {Environment.MachineName}{Environment.NewLine}Date: {DateTime.Now:yyyy-MM-dd HH:mm:ss}";
-                    message.Attachments.Add(attachment);
+                    client.Timeout = _timeout;
+                    if (!string.IsNullOrEmpty(attachmentPath))
+                        message.Attachments.Add(new Attachment(new MemoryStream(File.ReadAllBytes(attachmentPath)), Path.GetFileName(attachmentPath)));
                     client.Send(message);
                 }
                 return Response.Success;

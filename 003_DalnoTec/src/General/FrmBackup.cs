@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DalnoTec.Tools;
 using DalnoTec.LiteDb;
-using ElveVoLib;
+using CodeTecLib;
 
 namespace DalnoTec.General
 {
@@ -96,7 +96,7 @@ namespace DalnoTec.General
 
         private void btnBStockAcc_Click(object sender, EventArgs e)
         {
-            ElveVoProgress progress = new ElveVoProgress();
+            CodeTecProgress progress = new CodeTecProgress();
             
             try
             {
@@ -195,7 +195,7 @@ namespace DalnoTec.General
 
         private void btnRStockAcc_Click(object sender, EventArgs e)
         {
-            ElveVoProgress progress = new ElveVoProgress();
+            CodeTecProgress progress = new CodeTecProgress();
             
             try
             {

@@ -44,7 +44,7 @@ namespace DalnoTec.General
     public FrmChangeGroup()
     {
       this.InitializeComponent();
-      MyStyles.Office2010FormStyle((Form) this, false, true, true);
+      MyStyles.Office2010FormStyle(this, false, true, true);
     }
 
     private void FrmChangeGroup_Load(object sender, EventArgs e)

@@ -44,7 +44,7 @@ namespace DalnoTec.Manage
             this._state = state;
             this._imageId = imageId;
             this._tranxNb = tranxNb;
-            Office2010FormStyle(this, false, false, true);
+            MyStyles.Office2010FormStyle(this, false, false, true);
             ofd.Filter = @"Image Files(*.jpg; *.jpeg; *.gif; *.bmp; *.png)|*.jpg; *.jpeg; *.gif; *.bmp; *.png"; 
         }
 

@@ -122,8 +122,8 @@ namespace DalnoTec.Manage
                 // The designer limits VAT and discount to 0–100.
                 item.DiscountPerc = txtDiscount.DoubleValue;
                 item.VatPerc = txtVat.DoubleValue;
-                item.Cost_Price = (double?)txtCost.TextBox.DecimalValue;
-                item.Sale_Price = (double?)txtPrice.TextBox.DecimalValue;
+                item.Cost_Price = (double)txtCost.TextBox.DecimalValue;
+                item.Sale_Price = (double)txtPrice.TextBox.DecimalValue;
                 item.Color = btnColor.SelectedColor.Name;
                 item.IsService = chkIsService.Checked ? 1 : 0;
                 // The designer caps duration at 0–1000, so the long value fits an int.

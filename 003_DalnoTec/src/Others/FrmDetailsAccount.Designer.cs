@@ -8,7 +8,7 @@ using Syncfusion.Windows.Forms.PivotAnalysis;
 
 namespace DalnoTec.Others
 {
-    public class FrmDetailsAccount : Syncfusion.Windows.Forms.Office2010Form
+    public partial class FrmDetailsAccount : Syncfusion.Windows.Forms.Office2010Form
     {
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.BindingSource _bindingSource;

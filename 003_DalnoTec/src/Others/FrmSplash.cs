@@ -86,8 +86,7 @@ namespace DalnoTec.Others
                         MyInformation.MySqlPath = binPath;
                     else
                     {
-                        var frm = new FrmWizard();
-                        frm.ShowDialog();
+                        Invoke(new Action(() => new FrmWizard().ShowDialog())); // a dialog belongs to the UI thread
                         return;
                     }
                     // Start Service 

@@ -45,6 +45,36 @@ namespace DalnoTec.Others
             CodeTecFunctions.OpenInExcel(dataGridView1);
         }
 
+        private void btnImport_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // The sheet's columns are read in the grid's order; row 1 is the header.
+                var table = new DataTable();
+                foreach (var name in new[] { "Item", "Description", "Qty", "Cost_Price", "Sale_Price", "Color", "IsService", "Duration" })
+                    table.Columns.Add(name, typeof(string));
+                MyFunctions.ImportExcel(table);
+                if (table.Rows.Count == 0) return;
+                double Number(object value) => double.TryParse(value?.ToString(), out var d) ? d : 0;
+                _stocks = table.Rows.Cast<DataRow>().Skip(1).Select(r => new stock
+                {
+                    Item = r["Item"].ToString().Trim(),
+                    Description = r["Description"].ToString().Trim(),
+                    Qty = Number(r["Qty"]),
+                    Cost_Price = Number(r["Cost_Price"]),
+                    Sale_Price = Number(r["Sale_Price"]),
+                    Color = r["Color"].ToString(),
+                    IsService = Number(r["IsService"]) > 0 ? 1 : 0,
+                    Duration = (int)Number(r["Duration"])
+                }).ToList();
+                dataGridView1.DataSource = _stocks;
+            }
+            catch (Exception ex)
+            {
+                MyInformation.Msg.ShowErrorMessageWithLog(ex, true);
+            }
+        }
+
         private void btnLoad_Click(object sender, EventArgs e)
         {
             var pr = new CodeTecProgress();

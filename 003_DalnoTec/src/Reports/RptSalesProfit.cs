@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using ElveVoLib;
+using CodeTecLib;
 using DalnoTec.Data;
 using DalnoTec.Tools;
 using Syncfusion.Windows.Forms;
@@ -24,7 +24,7 @@ namespace DalnoTec.Reports
 
         private void btnExport_Click(object sender, EventArgs e)
         {
-            ElveVoFunctions.OpenInExcel(dataGridView1);
+            CodeTecFunctions.OpenInExcel(dataGridView1);
         }
 
         private void btnSearch_Click(object sender, EventArgs e)
@@ -61,7 +61,7 @@ namespace DalnoTec.Reports
                 {
                     // An empty or cleared list gives a null SelectedValue, which is passed on as
                     // 0.
-                    var id = ElveVoNumbers.GetIntegerNumber(cbxList.SelectedValue ?? 0, false);
+                    var id = CodeTecNumbers.GetIntegerNumber(cbxList.SelectedValue ?? 0, false);
                     // Only rows whose CrQty + DrQty is not zero survive here, which keeps the
                     // divisions by that sum below from ever dividing by zero. An unchecked date
                     // picker leaves that end of the range open. Only TranxID 1 and 2 are counted.
@@ -117,7 +117,7 @@ namespace DalnoTec.Reports
                     // The grid's filter and sort strings are applied through BindingSource.Filter
                     // and Sort. These only take effect on a source that supports IBindingListView,
                     // such as a DataTable's view.
-                    myProfitBindingSource.DataSource = ElveVoFunctions.ToDataTable<MyProfit>(list);
+                    myProfitBindingSource.DataSource = CodeTecFunctions.ToDataTable<MyProfit>(list);
                     // Formats are reapplied after every rebind. Quantity and percentage also use
                     // the currency digit count.
                     dataGridView1.Columns[qtyDataGridViewTextBoxColumn.Index].DefaultCellStyle.Format = $"N{MyInformation.SettingsOptions.CurrencyDecimalDigit}";

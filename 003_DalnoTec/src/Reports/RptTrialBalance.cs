@@ -64,7 +64,7 @@ namespace DalnoTec.Reports
                                     OldBalance = ctx.saccounts
                                     .Where(s => s.AID == g.Key.AID && s.Date < dteFrom.Value.Date)
                                     .ToList()
-                                    .Sum(s => (s.Debit - s.Credit) * s.CurrRate) ?? 0d
+                                    .Sum(s => (s.Debit - s.Credit) * s.CurrRate)
                                 }).ToList();
                             if (radZeroBalance.Checked)
                             {

@@ -27,6 +27,9 @@ namespace DalnoTec.Tools
                 // Without the refresh, the cached section keeps the old string until the process
                 // restarts.
                 ConfigurationManager.RefreshSection("connectionStrings");
+                // Mono does not reload the section on refresh; its loaded copy can be set instead.
+                var loaded = ConfigurationManager.ConnectionStrings["Entities"];
+                if (loaded.ConnectionString != entityConnectionString) loaded.ConnectionString = entityConnectionString;
             }
             catch (Exception ex)
             {

@@ -100,7 +100,7 @@ namespace DalnoTec.Tools
         /// Returns the mapped table name for T with MySQL backquotes removed, for example
         /// "`invoices`" becomes "invoices".
         /// </summary>
-        public static string GetTableName<T>(this DbContext context) where T : class
+        public static string GetTableName<T>(this System.Data.Entity.DbContext context) where T : class
         {
             var objectContext = ((IObjectContextAdapter) context).ObjectContext;
             return objectContext.GetTableName<T>().Replace("`", "");

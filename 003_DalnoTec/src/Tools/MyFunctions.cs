@@ -275,7 +275,7 @@ namespace DalnoTec.Tools
             }
         }
 
-        public static Color ColorFromString(string colorName)
+        public static Color ColorFromString(this string colorName)
         {
             return ColorTranslator.FromHtml(colorName);
         }
@@ -317,7 +317,7 @@ namespace DalnoTec.Tools
             MyInformation.Msg.ShowOkMessage();
         }
 
-        public static double GetLocalCurrencyAmount(double amount, double rate, int decimalDigits = 3)
+        public static double GetLocalCurrencyAmount(this double amount, double rate, int decimalDigits = 3)
         {
             return Math.Round(amount * rate, decimalDigits);
         }
@@ -453,7 +453,7 @@ SET FOREIGN_KEY_CHECKS=1;
             return Math.Round(d, afterDecimal);
         }
 
-        public static string SetLocalCurrencyFormat(double number)
+        public static string SetLocalCurrencyFormat(this double number)
         {
             return number.SetCommas(2) + " " + MyInformation.LcCurrencyName;
         }

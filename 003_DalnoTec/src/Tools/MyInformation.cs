@@ -1,6 +1,7 @@
+using CodeTecLib;
 using ElveVoLib;
 using DalnoTec.Data;
-using MyXml;
+using static DalnoTec.Tools.MyXml;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -38,7 +39,7 @@ namespace DalnoTec.Tools
 
         public static next Next;
 
-        public static ElveVoMail ElveVoMail = new ElveVoMail(40000);
+        public static CodeTecMail CodeTecMail = new CodeTecMail(40000);
         /// <summary>
         /// This flag is static mutable state shared by the whole process, and it starts out false.
         /// </summary>

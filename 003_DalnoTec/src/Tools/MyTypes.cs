@@ -31,6 +31,23 @@ namespace DalnoTec.Tools
             public const int EditQty = 12;
         }
 
+        /// <summary>
+        /// Values stored in invoices.Closed.
+        /// </summary>
+        public enum InvoiceStatus
+        {
+            Opened = 0,
+            Closed = 1
+        }
+
+        /// <summary>
+        /// Transaction ids (TranxID) of the invoice kinds.
+        /// </summary>
+        public enum InvoiceType
+        {
+            Invoice = 1
+        }
+
         public enum State
         {
             Insert = 1,

@@ -8,7 +8,7 @@ using DalnoTec.Manage;
 using DalnoTec.Others;
 using DalnoTec.Properties;
 using DalnoTec.Tools;
-using DalnoTec.Tools.MyXml;
+using static DalnoTec.Tools.MyXml;
 using Syncfusion.Grouping;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using static DalnoTec.Tools.MyInformation;
@@ -169,7 +169,7 @@ namespace DalnoTec.Uc
             try
             {
                 // Only one of the two type columns stays visible, matching the UI culture.
-                gridGroupingControl1.TableDescriptor.VisibleColumns.Remove(Settings.Default.CultureUI == "en" ? "TypeAr" : "TypeEn");
+                gridGroupingControl1.TableDescriptor.VisibleColumns.Remove(Properties.Settings.Default.CultureUI == "en" ? "TypeAr" : "TypeEn");
                 gridGroupingControl1.AllowProportionalColumnSizing = SettingsLists.AllJournalFillColumns;
 
                 // Splitting an empty string would give one empty name, so the list is skipped when

@@ -1,0 +1,175 @@
+using System;
+using System.ComponentModel;
+using System.Data.Entity;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DalnoTec.Data;
+using DalnoTec.Manage;
+using DalnoTec.Properties;
+using DalnoTec.Tools;
+using Syncfusion.Windows.Forms.Grid.Grouping;
+
+namespace DalnoTec.Uc;
+
+/// <summary>
+/// The vouchers of view_vouchers, newest first, between the two dates unless Clear was pressed;
+/// only those of one account when aid is not -100, and only those paying one invoice when
+/// invoiceNb is given.
+/// </summary>
+public class UcVouchers : UserControl
+{
+    private readonly MyTypes.State _state;
+    private readonly int _accountId;
+    private readonly string _invoiceNb;
+    private bool _all;
+    private TableLayoutPanel tableLayoutPanel1;
+    private DateTimePicker dteFrom;
+    private DateTimePicker dteTo;
+    private Syncfusion.Windows.Forms.Tools.ContextMenuStripEx contextMenuStripEx1;
+    private GridGroupingControl gridGroupingControl1;
+    private BindingSource viewvouchersBindingSource;
+    private IContainer components;
+
+    public UcVouchers(MyTypes.State state, int aid = -100, string invoiceNb = null)
+    {
+        InitializeComponent();
+        MyStyles.UserControlStyle(this);
+        MyStyles.GridGroupingControlStyle(gridGroupingControl1);
+        _state = state;
+        _accountId = aid;
+        _invoiceNb = invoiceNb;
+    }
+
+    public void _Load()
+    {
+        try
+        {
+            using var db = new Entities();
+            var view = db.view_vouchers.AsNoTracking().OrderByDescending(s => s.Date).ThenBy(s => s.TranxNb).ToList();
+            if (!_all) view = view.Where(s => s.Date >= dteFrom.Value.Date && s.Date <= dteTo.Value.Date).ToList();
+            if (_accountId != -100) view = view.Where(s => s.AID == _accountId).ToList();
+            if (_invoiceNb != null) view = view.Where(s => s.InvoiceNb == _invoiceNb).ToList();
+            viewvouchersBindingSource.DataSource = view;
+        }
+        catch (Exception ex)
+        {
+            MyInformation.Msg.ShowErrorMessageWithLog(ex, true);
+        }
+    }
+
+    private void Search(bool all)
+    {
+        _all = all;
+        _Load();
+    }
+
+    private void Edit()
+    {
+        try
+        {
+            if (viewvouchersBindingSource.Current is not view_vouchers v) return;
+            if (!MyFunctions.HavePrivilege(MyPrivileges.P3Voucher.AllowEdit)) return;
+            new FrmManageVoucher(MyTypes.State.Update, v.TranxID, v.AID, v.AAID, v.TranxNb).ShowDialog();
+            _Load();
+        }
+        catch (Exception ex)
+        {
+            MyInformation.Msg.ShowErrorMessageWithLog(ex, true);
+        }
+    }
+
+    private void tlDelete_Click(object sender, EventArgs e)
+    {
+        if (viewvouchersBindingSource.Current is not view_vouchers v) return;
+        // DeleteVoucher asks for the privilege, the registration and a confirmation itself.
+        if (!MyDb.DeleteVoucher(v.TranxNb)) return;
+        _Load();
+        MyInformation.Msg.ShowOkMessage();
+    }
+
+    private void tlColumnsVisibility_Click(object sender, EventArgs e)
+    {
+        var lists = MyInformation.SettingsLists;
+        (lists.VoucherHiddenColumns, lists.VoucherFillColumns) =
+            UcLists.ChooseColumns(gridGroupingControl1, lists.VoucherHiddenColumns, lists.VoucherFillColumns);
+        MyFunctions.WriteXml(lists);
+    }
+
+    private void UcVouchers_Load(object sender, EventArgs e)
+    {
+        try
+        {
+            UcLists.ShowColumns(gridGroupingControl1, MyInformation.SettingsLists.VoucherHiddenColumns,
+                MyInformation.SettingsLists.VoucherFillColumns);
+            gridGroupingControl1.TableDescriptor.Name = "Vouchers";
+            _Load();
+        }
+        catch (Exception ex)
+        {
+            MyInformation.Msg.ShowErrorMessageWithLog(ex, true);
+        }
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && components != null)
+            components.Dispose();
+        base.Dispose(disposing);
+    }
+
+    private void InitializeComponent()
+    {
+        components = new Container();
+        viewvouchersBindingSource = new BindingSource(components) { DataSource = typeof(view_vouchers) };
+        dteFrom = new DateTimePicker { Name = "dteFrom", Dock = DockStyle.Fill, Format = DateTimePickerFormat.Short };
+        dteTo = new DateTimePicker { Name = "dteTo", Dock = DockStyle.Fill, Format = DateTimePickerFormat.Short };
+        tableLayoutPanel1 = new TableLayoutPanel { Name = "tableLayoutPanel1", Dock = DockStyle.Top, Height = 40, ColumnCount = 8 };
+        tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+        tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50));
+        tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
+        tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50));
+        for (var i = 0; i < 4; i++) tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100));
+        tableLayoutPanel1.Controls.Add(new Label { Name = "lblFromDate", Text = "From", AutoSize = true, Anchor = AnchorStyles.Left }, 0, 0);
+        tableLayoutPanel1.Controls.Add(dteFrom, 1, 0);
+        tableLayoutPanel1.Controls.Add(new Label { Name = "lblToDate", Text = "To", AutoSize = true, Anchor = AnchorStyles.Left }, 2, 0);
+        tableLayoutPanel1.Controls.Add(dteTo, 3, 0);
+        tableLayoutPanel1.Controls.Add(UcLists.HeaderButton("btnSearch", "Search", Resources.img_Search, (s, e) => Search(false)), 4, 0);
+        tableLayoutPanel1.Controls.Add(UcLists.HeaderButton("btnClear", "All", Resources.img_Clear, (s, e) => Search(true)), 5, 0);
+        tableLayoutPanel1.Controls.Add(UcLists.HeaderButton("btnExport", "Export", Resources.img_Excel,
+            (s, e) => MyFunctions.ExportGridToExcel(gridGroupingControl1)), 6, 0);
+        tableLayoutPanel1.Controls.Add(UcLists.HeaderButton("btnClose", "Close", Resources.img_Close, (s, e) => Dispose()), 7, 0);
+
+        contextMenuStripEx1 = new Syncfusion.Windows.Forms.Tools.ContextMenuStripEx { Name = "contextMenuStripEx1" };
+        contextMenuStripEx1.Items.AddRange(new ToolStripItem[]
+        {
+            new ToolStripMenuItem("Edit", Resources.img_Edit, (s, e) => Edit()) { Name = "tlEdit" },
+            new ToolStripMenuItem("Delete", Resources.img_Cancel, tlDelete_Click) { Name = "tlDelete" },
+            new ToolStripSeparator(),
+            new ToolStripMenuItem("Refresh", Resources.img_Refresh, (s, e) => _Load()) { Name = "tlRefresh" },
+            new ToolStripMenuItem("Columns", Resources.img_List, tlColumnsVisibility_Click) { Name = "tlColumnsVisibility" }
+        });
+
+        gridGroupingControl1 = new GridGroupingControl
+        {
+            Name = "gridGroupingControl1", Dock = DockStyle.Fill, ContextMenuStrip = contextMenuStripEx1,
+            DataSource = viewvouchersBindingSource
+        };
+        ((ISupportInitialize)gridGroupingControl1).BeginInit();
+        UcLists.AddColumns(gridGroupingControl1, new[] { "Amount" }, new string[0],
+            "Date", "TranxNb", "Ref", "TypeAr", "TypeEn", "AID", "Account1", "Amount", "Currency", "CurrRate", "AAID",
+            "Account2", "DueDate", "CheckNum", "Bank", "InvoiceNb", "Department", "Contact", "Username", "Notes");
+        gridGroupingControl1.TableControlCellDoubleClick += (s, e) =>
+        {
+            if (_state == MyTypes.State.View) Edit();
+        };
+        ((ISupportInitialize)gridGroupingControl1).EndInit();
+
+        AutoScaleMode = AutoScaleMode.Font;
+        Controls.Add(gridGroupingControl1);
+        Controls.Add(tableLayoutPanel1);
+        Name = "UcVouchers";
+        Size = new Size(900, 500);
+        Load += UcVouchers_Load;
+    }
+}
