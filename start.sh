@@ -14,4 +14,9 @@ start_xvfb
 start_services "$HOME/.dalnotec/services"
 start_printer
 cd "$(dirname "$EXE")"
-mono "$EXE" "$@"
+# The first-run setup (FrmWizard) restarts the program: the server and display stay up while the
+# restarted copy, marked by DALNOTEC_START, still runs.
+status=0
+DALNOTEC_START=$$ mono "$EXE" "$@" || status=$?
+while grep -qsz "^DALNOTEC_START=$$\$" /proc/[0-9]*/environ; do sleep 1; done
+exit $status

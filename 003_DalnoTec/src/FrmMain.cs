@@ -880,6 +880,7 @@ namespace DalnoTec
             foreach (Form child in MdiChildren) child.Close();
 
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(language);
+            IsMdiContainer = false; // Mono: the form's MDI client must not be cleared away while it is still the container
             Controls.Clear();
 
             Settings.Default.CultureUI = language;

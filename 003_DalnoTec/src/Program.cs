@@ -69,7 +69,7 @@ namespace DalnoTec
                 if (!MyInformation.SettingsGeneral.AllowMultiYears || string.IsNullOrEmpty(MyConnection.DbName))
                 {
                     MyConnection.DbName = "dalnotec";
-                    MyInformation.SettingsGeneral.Server = "dalnotec";
+                    MyInformation.SettingsGeneral.Database = "dalnotec";
                     // The chosen server name is saved at once so the next start reads it from the
                     // general settings.
                     MyFunctions.WriteXml(MyInformation.SettingsGeneral);

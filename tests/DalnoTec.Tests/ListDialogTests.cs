@@ -83,7 +83,7 @@ namespace DalnoTec.Tests
         // Makes the grid's row whose property has that value the current one.
         private static void Pick(Form form, string property, object value)
         {
-            var rows = (BindingSource)((DataGridView)Find(form, "grid")).DataSource;
+            var rows = (BindingSource)((Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl)Find(form, "grid")).DataSource;
             rows.Position = rows.List.Cast<object>().ToList().FindIndex(r => Equals(r.GetType().GetProperty(property).GetValue(r), value));
         }
 
@@ -100,6 +100,9 @@ namespace DalnoTec.Tests
             Click(form, "btnNew");
             Click(form, "btnSave", new object[] { field, b }.Concat(others).ToArray());
             Assert.Equal(count + 2, Convert.ToInt32(Scalar($"SELECT COUNT(*) FROM `{table}`")));
+            // What the grid shows.
+            var shown = Find(form, "grid").Controls.OfType<DataGridView>().First();
+            Assert.Contains(b, shown.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].FormattedValue));
             Pick(form, column, a);
             Click(form, "btnSave", field, a + "2");
             Pick(form, column, b);

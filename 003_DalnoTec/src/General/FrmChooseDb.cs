@@ -85,7 +85,7 @@ namespace DalnoTec.General
         }
 
         /// <summary>Creates a year database with the program's tables, seed rows, views and procedures.</summary>
-        internal static void CreateDatabase(string dbName)
+        public static void CreateDatabase(string dbName)
         {
             WithDatabase(dbName, () =>
             {

@@ -6,7 +6,7 @@ namespace DalnoTec.General
     /// The installation settings (MyInformation.SettingsGeneral, MyGeneral.xml): server and
     /// database, paths, multi-year and start-up flags. The registration key is not edited here.
     /// </summary>
-    public class FrmGeneral : FrmXmlSettings<MyXml.MyGeneral>
+    public partial class FrmGeneral : FrmXmlSettings<MyXml.MyGeneral>
     {
         public FrmGeneral() : base("General", MyInformation.SettingsGeneral, null, nameof(MyXml.MyGeneral.Key))
         {

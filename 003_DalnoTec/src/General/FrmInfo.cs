@@ -14,7 +14,7 @@ namespace DalnoTec.General
     /// The company's details and logo (the settings row) that printouts and the title show.
     /// After a save MyInformation.Settings holds the saved row.
     /// </summary>
-    public class FrmInfo : FrmList<setting>
+    public partial class FrmInfo : FrmList<setting>
     {
         private PictureBox picLogo;
         private Button btnLogo;

@@ -10,7 +10,7 @@ namespace DalnoTec.General
     /// A one-line prompt: OK puts the typed text into the caller's TextBox and returns
     /// DialogResult.OK; Cancel leaves the TextBox as it was. With hideText the typing is masked.
     /// </summary>
-    public class FrmInputDialog : Office2010Form
+    public partial class FrmInputDialog : Office2010Form
     {
         private readonly TextBox _target;
         private TextBox txtInput;

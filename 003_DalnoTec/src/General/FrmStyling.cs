@@ -10,7 +10,7 @@ namespace DalnoTec.General
     /// The look of the forms (MyInformation.SettingsStyling, MyStyling.xml) that
     /// MyStyles.Office2010FormStyle applies: colours, fonts, theme, caption alignment, direction.
     /// </summary>
-    public class FrmStyling : FrmXmlSettings<MyXml.MyStyling>
+    public partial class FrmStyling : FrmXmlSettings<MyXml.MyStyling>
     {
         public FrmStyling() : base("Styling", MyInformation.SettingsStyling, new Dictionary<string, Type>
         {

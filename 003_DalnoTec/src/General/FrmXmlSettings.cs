@@ -15,7 +15,7 @@ namespace DalnoTec.General
     /// a list for an int that stands for an enum, a number box, else a TextBox). Save copies the
     /// fields into the object and writes it with MyFunctions.WriteXml.
     /// </summary>
-    public class FrmXmlSettings<T> : Office2010Form
+    public partial class FrmXmlSettings<T> : Office2010Form
     {
         private readonly T _settings;
         private readonly Dictionary<string, Type> _enums;
@@ -34,6 +34,9 @@ namespace DalnoTec.General
             _enums = enums ?? new Dictionary<string, Type>();
             foreach (var property in typeof(T).GetProperties().Where(p => p.CanWrite && !hidden.Contains(p.Name)))
                 AddField(property);
+            // The room left goes to an empty last row, not to the last field.
+            tblFields.RowCount++;
+            tblFields.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
             MyStyles.Office2010FormStyle(this);
         }
 

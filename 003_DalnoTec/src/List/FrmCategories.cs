@@ -10,7 +10,7 @@ namespace DalnoTec.List
     /// The stock categories of one level (category, first or second subcategory). LastId is the
     /// id of the last category added here, 0 if none, so the caller can select it.
     /// </summary>
-    public class FrmCategories : FrmList<category>
+    public partial class FrmCategories : FrmList<category>
     {
         private readonly int _type;
 
@@ -25,7 +25,11 @@ namespace DalnoTec.List
 
         protected override IQueryable<category> Rows(Entities ctx) => ctx.categories.Where(s => s.Type == _type);
 
-        protected override category NewRow() => new category { Type = _type, ShowInStock = 1 };
+        protected override void NewRow(category row)
+        {
+            row.Type = _type;
+            row.ShowInStock = 1;
+        }
 
         protected override void Changed(category row, bool added)
         {

@@ -4,7 +4,7 @@ using static DalnoTec.Tools.MyPrivileges;
 namespace DalnoTec.List
 {
     /// <summary>The contacts that invoices, vouchers and ledger lines may name.</summary>
-    public class FrmContacts : FrmList<contact>
+    public partial class FrmContacts : FrmList<contact>
     {
         public FrmContacts() : base("Contacts", P7Other.Contacts)
         {

@@ -9,7 +9,7 @@ namespace DalnoTec.List
     /// The currencies and their rates. The first one is the local currency; the lists read at
     /// start-up (MyInformation.Currencies, LcCurrencyName) follow every change.
     /// </summary>
-    public class FrmCurrencies : FrmList<currency>
+    public partial class FrmCurrencies : FrmList<currency>
     {
         public FrmCurrencies() : base("Currencies", P7Other.Currencies)
         {
@@ -17,7 +17,7 @@ namespace DalnoTec.List
             AddField("Rate", "Rate", true);
         }
 
-        protected override currency NewRow() => new currency { Rate = 1 };
+        protected override void NewRow(currency row) => row.Rate = 1;
 
         protected override void Changed(currency row, bool added)
         {

@@ -4,7 +4,7 @@ using static DalnoTec.Tools.MyPrivileges;
 namespace DalnoTec.List
 {
     /// <summary>The departments that invoices, vouchers and ledger lines are booked to.</summary>
-    public class FrmDepartments : FrmList<department>
+    public partial class FrmDepartments : FrmList<department>
     {
         public FrmDepartments() : base("Departments", P7Other.Departments)
         {

@@ -6,6 +6,7 @@ using DalnoTec.Data;
 using DalnoTec.Properties;
 using DalnoTec.Tools;
 using Syncfusion.Windows.Forms;
+using Syncfusion.Windows.Forms.Grid.Grouping;
 
 namespace DalnoTec.List
 {
@@ -17,10 +18,10 @@ namespace DalnoTec.List
     /// Save refuses an empty required field; a failed save or delete is shown and the rows are
     /// read again on a fresh context.
     /// </summary>
-    public class FrmList<T> : Office2010Form where T : class, new()
+    public partial class FrmList<T> : Office2010Form where T : class
     {
         protected Entities Ctx = new Entities();
-        protected DataGridView Grid;
+        protected GridGroupingControl Grid;
         protected Button BtnNew;
         protected Button BtnSave;
         protected Button BtnDelete;
@@ -77,13 +78,16 @@ namespace DalnoTec.List
             if (property == null) return control;
             _fields.Add(new Field { Property = property, Control = control, Required = required, Key = key });
             if (inGrid)
-                Grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = property, HeaderText = caption, Name = "col" + property });
+                Grid.TableDescriptor.Columns.Add(new GridColumnDescriptor(property) { HeaderText = caption });
             return control;
         }
 
         protected virtual IQueryable<T> Rows(Entities ctx) => ctx.Set<T>();
 
-        protected virtual T NewRow() => new T();
+        /// <summary>Presets a new row.</summary>
+        protected virtual void NewRow(T row)
+        {
+        }
 
         /// <summary>Shows the extra controls of the row; the fields are shown already.</summary>
         protected virtual void ShowRow(T row)
@@ -103,10 +107,12 @@ namespace DalnoTec.List
         private void LoadRows(T current = null)
         {
             var rows = Rows(Ctx).ToList();
-            // Mono's grid reads the old position against the new rows: start from the first.
-            if (_bindingSource.Count > 0) _bindingSource.Position = 0;
+            // The grid is bound again to the new rows: Mono binds its columns to the rows there
+            // are when the source is set, and does not follow a source whose list is replaced.
+            Grid.DataSource = null;
             _bindingSource.DataSource = rows;
             if (current != null && rows.Contains(current)) _bindingSource.Position = rows.IndexOf(current);
+            Grid.DataSource = _bindingSource;
             _Show(_bindingSource.Current as T, false);
         }
 
@@ -135,9 +141,7 @@ namespace DalnoTec.List
         {
             try
             {
-                MyStyles.DataGridViewStyle(Grid);
-                // Bound once the dialog's columns are there (Mono binds only the columns it has).
-                Grid.DataSource = _bindingSource;
+                MyStyles.GridGroupingControlStyle(Grid);
                 BtnNew.Visible = BtnDelete.Visible = !EditOnly;
                 LoadRows();
             }
@@ -154,7 +158,10 @@ namespace DalnoTec.List
 
         private void BtnNew_Click(object sender, EventArgs e)
         {
-            _Show(NewRow(), true);
+            // Made by the context, so that it is of the same (proxy) type as the rows read.
+            var row = Ctx.Set<T>().Create();
+            NewRow(row);
+            _Show(row, true);
             _fields.FirstOrDefault()?.Control.Focus();
         }
 
@@ -235,7 +242,7 @@ namespace DalnoTec.List
 
         private void InitializeComponent()
         {
-            Grid = new DataGridView();
+            Grid = new GridGroupingControl();
             _tblFields = new TableLayoutPanel();
             _pnlButtons = new FlowLayoutPanel();
             BtnNew = new Button();
@@ -246,16 +253,9 @@ namespace DalnoTec.List
 
             Grid.Name = "grid";
             Grid.Dock = DockStyle.Fill;
-            Grid.AutoGenerateColumns = false;
-            Grid.ReadOnly = true;
-            Grid.AllowUserToAddRows = false;
-            Grid.AllowUserToDeleteRows = false;
-            Grid.MultiSelect = false;
-            Grid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            Grid.RowHeadersVisible = false;
             _bindingSource.CurrentChanged += BindingSource_CurrentChanged;
-            // A click on the current row after New shows that row again.
-            Grid.CellClick += BindingSource_CurrentChanged;
+            // A double-click on the current row after New shows that row again.
+            Grid.TableControlCellDoubleClick += BindingSource_CurrentChanged;
 
             _tblFields.Name = "tblFields";
             _tblFields.Dock = DockStyle.Bottom;

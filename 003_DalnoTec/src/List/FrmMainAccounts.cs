@@ -7,7 +7,7 @@ namespace DalnoTec.List
     /// The main account types (type_acc): the type number that leads the account numbers, and
     /// its English and Arabic names.
     /// </summary>
-    public class FrmMainAccounts : FrmList<type_acc>
+    public partial class FrmMainAccounts : FrmList<type_acc>
     {
         public FrmMainAccounts() : base("Main accounts", P7Other.Settings)
         {

@@ -7,7 +7,7 @@ namespace DalnoTec.List
     /// The privilege table: the name of each privilege code (MyPrivileges) in English and the
     /// other language, and its group. The codes are fixed, so rows are edited only.
     /// </summary>
-    public class FrmPrivileges : FrmList<privilege>
+    public partial class FrmPrivileges : FrmList<privilege>
     {
         public FrmPrivileges() : base("Privileges", P6User.Edit)
         {

@@ -9,7 +9,7 @@ namespace DalnoTec.List
     /// The transaction types (type_tranx): the id the documents carry and its names; the list read
     /// at start-up (MyInformation.TypeTranx) follows every change.
     /// </summary>
-    public class FrmTransactions : FrmList<type_tranx>
+    public partial class FrmTransactions : FrmList<type_tranx>
     {
         public FrmTransactions() : base("Transaction types", P7Other.Transactions)
         {

@@ -9,7 +9,7 @@ namespace DalnoTec.List
     /// The column captions by key (a grid column's property name) in English and the other
     /// language; the list read at start-up (MyInformation.Translations) follows every change.
     /// </summary>
-    public class FrmTranslations : FrmList<translation>
+    public partial class FrmTranslations : FrmList<translation>
     {
         public FrmTranslations() : base("Translations", P7Other.Translations)
         {

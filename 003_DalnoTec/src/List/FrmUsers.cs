@@ -13,7 +13,7 @@ namespace DalnoTec.List
     /// privilege table and stored as the comma list MyFunctions.HavePrivilege reads. A user is
     /// deactivated by clearing Active.
     /// </summary>
-    public class FrmUsers : FrmList<user>
+    public partial class FrmUsers : FrmList<user>
     {
         private readonly CheckedListBox lstPrivileges = new CheckedListBox { CheckOnClick = true, Height = 160 };
         private List<privilege> _privileges = new List<privilege>();
@@ -35,7 +35,7 @@ namespace DalnoTec.List
             }
         }
 
-        protected override user NewRow() => new user { Active = 1, Privilege = "" };
+        protected override void NewRow(user row) => row.Active = 1;
 
         protected override void ShowRow(user row)
         {

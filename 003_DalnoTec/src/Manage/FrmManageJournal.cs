@@ -63,8 +63,16 @@ namespace DalnoTec.Manage
                 cbxCurr.DataSource = _ctx.currencies.OrderBy(s => s.ID).ToList();
                 cbxDepartment.DataSource = _ctx.departments.OrderBy(s => s.Name).ToList();
                 cbxContact.DataSource = _ctx.contacts.OrderBy(s => s.Name).ToList();
-                colAccount.DataSource = _ctx.accounts.Where(s => s.Active == 1).OrderBy(s => s.AID).ToList()
+                var accounts = _ctx.accounts.Where(s => s.Active == 1).OrderBy(s => s.AID).ToList()
                     .Select(s => new { s.AID, Name = s.AID + " - " + s.Name }).ToList();
+                colAccount.DataSource = accounts;
+                // Mono's combo cell shows the value itself: the name is written in here.
+                dataGridView1.CellFormatting += (s, a) =>
+                {
+                    if (a.ColumnIndex != colAccount.Index || !(a.Value is int aid)) return;
+                    a.Value = accounts.FirstOrDefault(x => x.AID == aid)?.Name ?? "";
+                    a.FormattingApplied = true;
+                };
                 txtRate2.Text = MyInformation.Currencies[1].Rate.ToString();
                 if (_state == MyTypes.State.Update)
                 {

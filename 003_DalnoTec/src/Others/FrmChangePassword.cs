@@ -12,7 +12,7 @@ namespace DalnoTec.Others
     /// Changes the password of the signed-in user (MyInformation.User): the old one must match
     /// the stored one and the new one its confirmation.
     /// </summary>
-    public class FrmChangePassword : Office2010Form
+    public partial class FrmChangePassword : Office2010Form
     {
         private TableLayoutPanel tblFields;
         private TextBox txtOldPassword;

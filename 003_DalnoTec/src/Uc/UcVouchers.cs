@@ -47,7 +47,8 @@ public class UcVouchers : UserControl
         {
             using var db = new Entities();
             var view = db.view_vouchers.AsNoTracking().OrderByDescending(s => s.Date).ThenBy(s => s.TranxNb).ToList();
-            if (!_all) view = view.Where(s => s.Date >= dteFrom.Value.Date && s.Date <= dteTo.Value.Date).ToList();
+            // Whole days: a voucher keeps the time it was saved at.
+            if (!_all) view = view.Where(s => s.Date.Date >= dteFrom.Value.Date && s.Date.Date <= dteTo.Value.Date).ToList();
             if (_accountId != -100) view = view.Where(s => s.AID == _accountId).ToList();
             if (_invoiceNb != null) view = view.Where(s => s.InvoiceNb == _invoiceNb).ToList();
             viewvouchersBindingSource.DataSource = view;
