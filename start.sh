@@ -14,6 +14,9 @@ start_xvfb
 start_services "$HOME/.dalnotec/services"
 start_printer
 cd "$(dirname "$EXE")"
+# Linux has no "runas": make the empty first-run file that the program's elevated copy would make
+# (Program.cs), so that a user who is not root gets the first-run setup instead of a relaunch.
+[ -e mysql.txt ] || : > mysql.txt
 # The first-run setup (FrmWizard) restarts the program: the server and display stay up while the
 # restarted copy, marked by DALNOTEC_START, still runs.
 status=0

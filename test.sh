@@ -8,4 +8,5 @@ DBDIR="$(mktemp -d /tmp/dalnotec-test-db.XXXXXX)/data"
 start_mariadb "$DBDIR"
 start_xvfb
 start_services "$(dirname "$DBDIR")/services" 12525 13128
-dotnet test tests/DalnoTec.Tests/DalnoTec.Tests.csproj -c Debug --no-build -nologo "$@"
+# a test stuck on a dialog is ended (and fails the run) instead of hanging CI
+dotnet test tests/DalnoTec.Tests/DalnoTec.Tests.csproj -c Debug --no-build -nologo --blame-hang-timeout 5m --blame-hang-dump-type none "$@"

@@ -145,7 +145,9 @@ namespace CodeTecLib
         public static Bitmap ResizeImage(this Image image, int width, int height)
         {
             var result = new Bitmap(width, height);
-            result.SetResolution(image.HorizontalResolution, image.VerticalResolution);
+            // Mono gives 0 dpi for some images (e.g. ones made in memory), which SetResolution refuses.
+            if (image.HorizontalResolution > 0 && image.VerticalResolution > 0)
+                result.SetResolution(image.HorizontalResolution, image.VerticalResolution);
             using (var graphics = Graphics.FromImage(result))
             {
                 graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;

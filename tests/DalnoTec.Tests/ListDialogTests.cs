@@ -148,7 +148,7 @@ namespace DalnoTec.Tests
         [Fact]
         public void Users_SavesPrivilegesAsTheCommaList()
         {
-            Scalar("INSERT INTO privileges (ID, Type, En) VALUES (160, 6, 'Add user'), (163, 6, 'View users')");
+            Scalar("DELETE FROM privileges; INSERT INTO privileges (ID, Type, En) VALUES (160, 6, 'Add user'), (163, 6, 'View users')");
             var form = new FrmUsers();
             form.Show();
             Click(form, "btnNew");
@@ -166,7 +166,7 @@ namespace DalnoTec.Tests
         [Fact]
         public void Privileges_RenamesACode()
         {
-            Scalar("INSERT INTO privileges (ID, Type, En) VALUES (171, 7, 'Categories')");
+            Scalar("DELETE FROM privileges; INSERT INTO privileges (ID, Type, En) VALUES (171, 7, 'Categories')");
             var form = new FrmPrivileges();
             form.Show();
             Click(form, "btnSave", "txtEn", "Stock categories");
@@ -214,7 +214,8 @@ namespace DalnoTec.Tests
             }
             finally
             {
-                // The files go beside the test host.
+                // The files go beside the test host; the right-to-left look stays with this test.
+                MyInformation.SettingsStyling = new MyXml.MyStyling();
                 System.IO.File.Delete(MyXml.SettingsStylingPath);
                 System.IO.File.Delete(MyXml.SettingsGeneralPath);
             }

@@ -59,6 +59,7 @@ namespace DalnoTec.Tests
             Click(form, "btnSend");
             Assert.Contains("filename=" + Path.GetFileName(attachment), Mail(subject));
             Assert.Contains("To: client@mail.example", Mail(subject));
+            File.Delete(attachment);
 
             MyInformation.Msg.ShowErrorMessageWithLog(new Exception("logged"), false);
             var company = Guid.NewGuid().ToString("N");

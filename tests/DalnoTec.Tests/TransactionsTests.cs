@@ -77,10 +77,8 @@ namespace DalnoTec.Tests
         {
             var form = new FrmManageJournal(State.Insert, 26, "");
             form.Show();
-            form.Lines[0].AID = 530001;
-            form.Lines[0].Debit = 100;
-            form.Lines[1].AID = 101001;
-            form.Lines[1].Credit = 90;
+            form.Lines.Add(new saccount { AID = 530001, Debit = 100 });
+            form.Lines.Add(new saccount { AID = 101001, Credit = 90 });
             Assert.Contains("must be equal", Click(form, "btnSave").Single());
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM journals"));
 

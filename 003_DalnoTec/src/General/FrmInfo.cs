@@ -77,7 +77,7 @@ namespace DalnoTec.General
             var pnlLogo = new FlowLayoutPanel { AutoSize = true };
             pnlLogo.Controls.AddRange(new Control[] { picLogo, btnLogo, btnClearLogo });
             AddField(null, "Logo", control: pnlLogo);
-            ClientSize = new Size(520, 420);
+            ClientSize = new Size(520, 380);
         }
     }
 }

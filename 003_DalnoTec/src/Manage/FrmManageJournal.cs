@@ -24,7 +24,7 @@ namespace DalnoTec.Manage
         private MyTypes.State _state;
         private string _tranxNb;
         private journal _journal;
-        /// <summary>The lines in the grid; rows with no account and no amount are left out on save.</summary>
+        /// <summary>The lines in the grid; lines with no amount are left out on save.</summary>
         public readonly BindingList<saccount> Lines = new BindingList<saccount>();
         private TableLayoutPanel tblMain;
         private TextBox txtAutoNb;
@@ -37,7 +37,10 @@ namespace DalnoTec.Manage
         private ComboBox cbxContact;
         private TextBox txtNotes;
         private DataGridView dataGridView1;
-        private DataGridViewComboBoxColumn colAccount;
+        private DataGridViewTextBoxColumn colAccount;
+        private ComboBox cbxAccount;
+        private TextBox txtDebit;
+        private TextBox txtCredit;
         private Label lblTotals;
 
         public FrmManageJournal(MyTypes.State state, int tranxId, string tranxNb)
@@ -65,8 +68,9 @@ namespace DalnoTec.Manage
                 cbxContact.DataSource = _ctx.contacts.OrderBy(s => s.Name).ToList();
                 var accounts = _ctx.accounts.Where(s => s.Active == 1).OrderBy(s => s.AID).ToList()
                     .Select(s => new { s.AID, Name = s.AID + " - " + s.Name }).ToList();
-                colAccount.DataSource = accounts;
-                // Mono's combo cell shows the value itself: the name is written in here.
+                cbxAccount.DisplayMember = "Name";
+                cbxAccount.ValueMember = "AID";
+                cbxAccount.DataSource = accounts;
                 dataGridView1.CellFormatting += (s, a) =>
                 {
                     if (a.ColumnIndex != colAccount.Index || !(a.Value is int aid)) return;
@@ -89,27 +93,25 @@ namespace DalnoTec.Manage
                     txtRate1.Text = _journal.CurrRate.ToString();
                     txtRate2.Text = _journal.CurrRate2.ToString();
                     txtNotes.Text = _journal.Notes;
-                    var first = _journal.saccounts.OrderBy(s => s.ID).ToList();
-                    if (first.Count > 0)
+                    var lines = _journal.saccounts.OrderBy(s => s.ID).ToList();
+                    if (lines.Count > 0)
                     {
-                        cbxDepartment.SelectedValue = first[0].Dept_ID;
-                        cbxContact.SelectedValue = first[0].Contact_ID;
+                        cbxDepartment.SelectedValue = lines[0].Dept_ID;
+                        cbxContact.SelectedValue = lines[0].Contact_ID;
                     }
-                    first.ForEach(Lines.Add);
+                    lines.ForEach(Lines.Add);
                 }
                 else
                 {
                     // Numbered on the first save, as the vouchers are.
                     _journal = new journal();
                     _ctx.journals.Add(_journal);
-                    Lines.Add(new saccount());
-                    Lines.Add(new saccount());
+                    txtRate1.Text = MyInformation.Currencies[0].Rate.ToString();
                 }
                 cbxCurr.SelectedIndexChanged += (s, a) =>
                 {
                     if (cbxCurr.SelectedItem is currency c) txtRate1.Text = c.Rate.ToString();
                 };
-                if (_state != MyTypes.State.Update) txtRate1.Text = MyInformation.Currencies[0].Rate.ToString();
                 dataGridView1.DataSource = Lines;
                 ShowTotals();
             }
@@ -127,14 +129,24 @@ namespace DalnoTec.Manage
             lblTotals.ForeColor = IsBalanced(debit, credit) ? Color.DarkGreen : Color.Red;
         }
 
+        /// <summary>Adds a line of the chosen account with the typed debit and credit.</summary>
+        private void btnAddLine_Click(object sender, EventArgs e)
+        {
+            if (!(cbxAccount.SelectedValue is int aid)) return;
+            Lines.Add(new saccount { AID = aid, Debit = txtDebit.Text.GetDoubleNumber(), Credit = txtCredit.Text.GetDoubleNumber() });
+            txtDebit.Clear();
+            txtCredit.Clear();
+            ShowTotals();
+        }
+
         private void btnSave_Click(object sender, EventArgs e)
         {
             Validate();
             dataGridView1.EndEdit();
-            var lines = Lines.Where(s => s.AID != 0 || s.Debit != 0 || s.Credit != 0).ToList();
+            var lines = Lines.Where(s => s.Debit != 0 || s.Credit != 0).ToList();
             var debit = lines.Sum(s => s.Debit);
             var credit = lines.Sum(s => s.Credit);
-            if (lines.Any(s => s.AID == 0 || s.Debit < 0 || s.Credit < 0) || cbxCurr.SelectedIndex == -1 ||
+            if (lines.Any(s => s.Debit < 0 || s.Credit < 0) || cbxCurr.SelectedIndex == -1 ||
                 cbxDepartment.SelectedIndex == -1 || cbxContact.SelectedIndex == -1)
             {
                 MyInformation.Msg.ShowWarningMessage(Resources.msg_FillRequired);
@@ -239,7 +251,10 @@ namespace DalnoTec.Manage
             cbxDepartment = new ComboBox { Name = "cbxDepartment", DropDownStyle = ComboBoxStyle.DropDownList };
             cbxContact = new ComboBox { Name = "cbxContact", DropDownStyle = ComboBoxStyle.DropDownList };
             txtNotes = new TextBox { Name = "txtNotes" };
-            tblMain = new TableLayoutPanel { Name = "tblMain", Dock = DockStyle.Top, Height = 100, ColumnCount = 6, RowCount = 3 };
+            cbxAccount = new ComboBox { Name = "cbxAccount", DropDownStyle = ComboBoxStyle.DropDownList };
+            txtDebit = new TextBox { Name = "txtDebit" };
+            txtCredit = new TextBox { Name = "txtCredit" };
+            tblMain = new TableLayoutPanel { Name = "tblMain", Dock = DockStyle.Top, Height = 136, ColumnCount = 6, RowCount = 4 };
             for (var i = 0; i < 3; i++)
             {
                 tblMain.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
@@ -254,13 +269,16 @@ namespace DalnoTec.Manage
             AddField("Department", cbxDepartment, 0, 2);
             AddField("Contact", cbxContact, 2, 2);
             AddField("Notes", txtNotes, 4, 2);
+            AddField("Account", cbxAccount, 0, 3);
+            AddField("Debit", txtDebit, 2, 3);
+            AddField("Credit", txtCredit, 4, 3);
 
-            colAccount = new DataGridViewComboBoxColumn
+            // The account of a line is chosen above it (Add line); its name is written into the cell.
+            colAccount = new DataGridViewTextBoxColumn
             {
-                Name = "colAccount", HeaderText = "Account", DataPropertyName = "AID", DisplayMember = "Name",
-                ValueMember = "AID", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill, FillWeight = 200
+                Name = "colAccount", HeaderText = "Account", DataPropertyName = "AID", ReadOnly = true,
+                AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill, FillWeight = 200
             };
-            // Lines are added with the New line button (the grid's own new row misbehaves under Mono).
             dataGridView1 = new DataGridView { Name = "dataGridView1", Dock = DockStyle.Fill, AutoGenerateColumns = false, AllowUserToAddRows = false };
             dataGridView1.Columns.AddRange(colAccount,
                 new DataGridViewTextBoxColumn { Name = "colDebit", HeaderText = "Debit", DataPropertyName = "Debit" },
@@ -270,7 +288,6 @@ namespace DalnoTec.Manage
                     Name = "colNotes", HeaderText = "Notes", DataPropertyName = "Notes",
                     AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill, FillWeight = 150
                 });
-            // A new row has no account yet; the list has no account 0.
             dataGridView1.DataError += (s, e) => e.ThrowException = false;
             dataGridView1.CellEndEdit += (s, e) => ShowTotals();
             dataGridView1.UserDeletedRow += (s, e) => ShowTotals();
@@ -281,8 +298,8 @@ namespace DalnoTec.Manage
             btnClose.Click += (s, e) => Close();
             var btnSave = new Button { Name = "btnSave", Text = "Save", Size = new Size(110, 32), Image = Resources.img_Edit24, ImageAlign = ContentAlignment.MiddleLeft };
             btnSave.Click += btnSave_Click;
-            var btnAddLine = new Button { Name = "btnAddLine", Text = "New line", Size = new Size(110, 32), Image = Resources.img_Add24, ImageAlign = ContentAlignment.MiddleLeft };
-            btnAddLine.Click += (s, e) => Lines.Add(new saccount());
+            var btnAddLine = new Button { Name = "btnAddLine", Text = "Add line", Size = new Size(110, 32), Image = Resources.img_Add24, ImageAlign = ContentAlignment.MiddleLeft };
+            btnAddLine.Click += btnAddLine_Click;
             pnlButtons.Controls.Add(btnClose);
             pnlButtons.Controls.Add(btnSave);
             pnlButtons.Controls.Add(btnAddLine);

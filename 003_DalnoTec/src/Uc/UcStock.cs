@@ -25,7 +25,6 @@ public class UcStock : UserControl
     private Syncfusion.Windows.Forms.Tools.ContextMenuStripEx contextMenuStripEx1;
     private GridGroupingControl gridGroupingControl1;
     private BindingSource viewstockBindingSource;
-    private IContainer components;
 
     public UcStock()
     {
@@ -173,17 +172,9 @@ public class UcStock : UserControl
         }
     }
 
-    protected override void Dispose(bool disposing)
-    {
-        if (disposing && components != null)
-            components.Dispose();
-        base.Dispose(disposing);
-    }
-
     private void InitializeComponent()
     {
-        components = new Container();
-        viewstockBindingSource = new BindingSource(components) { DataSource = typeof(view_stock) };
+        viewstockBindingSource = new BindingSource { DataSource = typeof(view_stock) };
         txtSearch = new TextBox { Name = "txtSearch", Dock = DockStyle.Fill };
         txtSearch.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) _Load(); };
         cbxCategory = new ComboBox { Name = "cbxCategory", Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList };

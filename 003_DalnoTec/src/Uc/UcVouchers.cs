@@ -29,7 +29,6 @@ public class UcVouchers : UserControl
     private Syncfusion.Windows.Forms.Tools.ContextMenuStripEx contextMenuStripEx1;
     private GridGroupingControl gridGroupingControl1;
     private BindingSource viewvouchersBindingSource;
-    private IContainer components;
 
     public UcVouchers(MyTypes.State state, int aid = -100, string invoiceNb = null)
     {
@@ -112,17 +111,9 @@ public class UcVouchers : UserControl
         }
     }
 
-    protected override void Dispose(bool disposing)
-    {
-        if (disposing && components != null)
-            components.Dispose();
-        base.Dispose(disposing);
-    }
-
     private void InitializeComponent()
     {
-        components = new Container();
-        viewvouchersBindingSource = new BindingSource(components) { DataSource = typeof(view_vouchers) };
+        viewvouchersBindingSource = new BindingSource { DataSource = typeof(view_vouchers) };
         dteFrom = new DateTimePicker { Name = "dteFrom", Dock = DockStyle.Fill, Format = DateTimePickerFormat.Short };
         dteTo = new DateTimePicker { Name = "dteTo", Dock = DockStyle.Fill, Format = DateTimePickerFormat.Short };
         tableLayoutPanel1 = new TableLayoutPanel { Name = "tableLayoutPanel1", Dock = DockStyle.Top, Height = 40, ColumnCount = 8 };
