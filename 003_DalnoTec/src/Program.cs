@@ -17,6 +17,8 @@ namespace DalnoTec
         {
             try
             {
+                // The language chosen in Help > Language (FrmMain.ChangeLanguage) applies from the next start.
+                if (!string.IsNullOrEmpty(Properties.Settings.Default.CultureUI)) System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(Properties.Settings.Default.CultureUI);
                 if (MyFunctions.IsAdministrator()) CodeTecFunctions.GrantAccess(System.Windows.Forms.Application.StartupPath);
                 
                 // A missing MySqlBinPath file is treated as a first run: a non-administrator

@@ -205,42 +205,19 @@ namespace DalnoTec.General
 
         private void InitializeComponent()
         {
-            lstDatabases = new ListBox();
-            btnOpen = new Button();
-            btnAdd = new Button();
-            btnRename = new Button();
-            btnDelete = new Button();
-            btnClose = new Button();
+            lstDatabases = new ListBox { Name = "lstDatabases", Location = new Point(12, 12), Size = new Size(230, 200) };
+            btnOpen = MyLayout.NewButton("btnOpen", "Open", BtnOpen_Click);
+            btnAdd = MyLayout.NewButton("btnAdd", "Add", BtnAdd_Click);
+            btnRename = MyLayout.NewButton("btnRename", "Rename", BtnRename_Click);
+            btnDelete = MyLayout.NewButton("btnDelete", "Delete", BtnDelete_Click);
+            btnClose = MyLayout.NewButton("btnClose", "Close", (s, e) => Close());
             SuspendLayout();
-            lstDatabases.Name = "lstDatabases";
-            lstDatabases.Location = new Point(12, 12);
-            lstDatabases.Size = new Size(230, 200);
             lstDatabases.DoubleClick += BtnOpen_Click;
-            var y = 12;
-            foreach (var (button, name, text, handler) in new (Button, string, string, EventHandler)[]
-                     {
-                         (btnOpen, "btnOpen", "Open", BtnOpen_Click), (btnAdd, "btnAdd", "Add", BtnAdd_Click),
-                         (btnRename, "btnRename", "Rename", BtnRename_Click), (btnDelete, "btnDelete", "Delete", BtnDelete_Click),
-                         (btnClose, "btnClose", "Close", (s, e) => Close())
-                     })
-            {
-                button.Name = name;
-                button.Text = text;
-                button.Location = new Point(252, y);
-                button.Size = new Size(100, 30);
-                button.Click += handler;
-                Controls.Add(button);
-                y += 36;
-            }
-            ClientSize = new Size(364, 224);
+            var buttons = new FlowLayoutPanel { Location = new Point(248, 8), Size = new Size(112, 210), FlowDirection = FlowDirection.TopDown };
+            buttons.Controls.AddRange(new Control[] { btnOpen, btnAdd, btnRename, btnDelete, btnClose });
             Controls.Add(lstDatabases);
-            AcceptButton = btnOpen;
-            CancelButton = btnClose;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterScreen;
-            Text = "Choose the database";
+            Controls.Add(buttons);
+            MyLayout.SetDialog(this, "Choose the database", new Size(364, 224), btnOpen, btnClose);
             Load += FrmChooseDb_Load;
             ResumeLayout(false);
             PerformLayout();

@@ -19,7 +19,6 @@ namespace DalnoTec.General
     /// </summary>
     public class FrmOpenYear : Office2010Form
     {
-        private TableLayoutPanel tblFields;
         private TextBox txtDatabase;
         private DateTimePicker dteDate;
         private Button btnOpen;
@@ -153,44 +152,13 @@ namespace DalnoTec.General
 
         private void InitializeComponent()
         {
-            tblFields = new TableLayoutPanel();
-            txtDatabase = new TextBox();
-            dteDate = new DateTimePicker();
-            btnOpen = new Button();
-            btnClose = new Button();
+            txtDatabase = new TextBox { Name = "txtDatabase" };
+            dteDate = new DateTimePicker { Name = "dteDate", Format = DateTimePickerFormat.Short };
+            btnOpen = MyLayout.NewButton("btnOpen", "Open year", BtnOpen_Click);
+            btnClose = MyLayout.NewButton("btnClose", "Close", (s, e) => Close());
             SuspendLayout();
-            tblFields.Name = "tblFields";
-            tblFields.Dock = DockStyle.Fill;
-            tblFields.Padding = new Padding(6);
-            tblFields.ColumnCount = 2;
-            tblFields.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 130F));
-            tblFields.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-            txtDatabase.Name = "txtDatabase";
-            txtDatabase.Dock = DockStyle.Fill;
-            dteDate.Name = "dteDate";
-            dteDate.Format = DateTimePickerFormat.Short;
-            tblFields.Controls.Add(new Label { Text = "New database", AutoSize = true, Anchor = AnchorStyles.Left }, 0, 0);
-            tblFields.Controls.Add(txtDatabase, 1, 0);
-            tblFields.Controls.Add(new Label { Text = "Opening date", AutoSize = true, Anchor = AnchorStyles.Left }, 0, 1);
-            tblFields.Controls.Add(dteDate, 1, 1);
-            btnOpen.Name = "btnOpen";
-            btnOpen.Text = "Open year";
-            btnOpen.Size = new Size(100, 30);
-            btnOpen.Click += BtnOpen_Click;
-            btnClose.Name = "btnClose";
-            btnClose.Text = "Close";
-            btnClose.Size = new Size(90, 30);
-            btnClose.Click += (s, e) => Close();
-            tblFields.Controls.Add(btnOpen, 0, 2);
-            tblFields.Controls.Add(btnClose, 1, 2);
-            ClientSize = new Size(360, 130);
-            Controls.Add(tblFields);
-            AcceptButton = btnOpen;
-            CancelButton = btnClose;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            Text = "Open a new year";
+            MyLayout.AddFields(this, 130F, new (string, Control)[] { ("New database", txtDatabase), ("Opening date", dteDate) }, btnOpen, btnClose);
+            MyLayout.SetDialog(this, "Open a new year", new Size(360, 130), btnOpen, btnClose);
             ResumeLayout(false);
             PerformLayout();
         }

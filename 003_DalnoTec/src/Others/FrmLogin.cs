@@ -19,7 +19,6 @@ namespace DalnoTec.Others
     public class FrmLogin : Office2010Form
     {
         private bool _loggedIn;
-        private TableLayoutPanel tblFields;
         private TextBox txtUsername;
         private TextBox txtPassword;
         private Button btnLogin;
@@ -73,45 +72,13 @@ namespace DalnoTec.Others
 
         private void InitializeComponent()
         {
-            tblFields = new TableLayoutPanel();
-            txtUsername = new TextBox();
-            txtPassword = new TextBox();
-            btnLogin = new Button();
-            btnClose = new Button();
+            txtUsername = new TextBox { Name = "txtUsername" };
+            txtPassword = new TextBox { Name = "txtPassword", PasswordChar = '*' };
+            btnLogin = MyLayout.NewButton("btnLogin", "Login", BtnLogin_Click);
+            btnClose = MyLayout.NewButton("btnClose", "Close", (s, e) => Close());
             SuspendLayout();
-            tblFields.Name = "tblFields";
-            tblFields.Dock = DockStyle.Fill;
-            tblFields.Padding = new Padding(6);
-            tblFields.ColumnCount = 2;
-            tblFields.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 110F));
-            tblFields.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-            txtUsername.Name = "txtUsername";
-            txtUsername.Dock = DockStyle.Fill;
-            txtPassword.Name = "txtPassword";
-            txtPassword.Dock = DockStyle.Fill;
-            txtPassword.PasswordChar = '*';
-            tblFields.Controls.Add(new Label { Text = "Username", AutoSize = true, Anchor = AnchorStyles.Left }, 0, 0);
-            tblFields.Controls.Add(txtUsername, 1, 0);
-            tblFields.Controls.Add(new Label { Text = "Password", AutoSize = true, Anchor = AnchorStyles.Left }, 0, 1);
-            tblFields.Controls.Add(txtPassword, 1, 1);
-            btnLogin.Name = "btnLogin";
-            btnLogin.Text = "Login";
-            btnLogin.Size = new Size(90, 30);
-            btnLogin.Click += BtnLogin_Click;
-            btnClose.Name = "btnClose";
-            btnClose.Text = "Close";
-            btnClose.Size = new Size(90, 30);
-            btnClose.Click += (s, e) => Close();
-            tblFields.Controls.Add(btnLogin, 0, 2);
-            tblFields.Controls.Add(btnClose, 1, 2);
-            ClientSize = new Size(330, 130);
-            Controls.Add(tblFields);
-            AcceptButton = btnLogin;
-            CancelButton = btnClose;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            StartPosition = FormStartPosition.CenterScreen;
-            Text = "Login";
+            MyLayout.AddFields(this, 110F, new (string, Control)[] { ("Username", txtUsername), ("Password", txtPassword) }, btnLogin, btnClose);
+            MyLayout.SetDialog(this, "Login", new Size(330, 130), btnLogin, btnClose);
             FormClosed += FrmLogin_FormClosed;
             ResumeLayout(false);
             PerformLayout();

@@ -475,7 +475,7 @@ namespace DalnoTec.Others
             // 
             // Sale_Price1
             // 
-            Sale_Price1.DataPropertyName = "Sale_Price1";
+            Sale_Price1.DataPropertyName = "Sale_Price";
             resources.ApplyResources(Sale_Price1, "Sale_Price1");
             Sale_Price1.Name = "Sale_Price1";
             // 

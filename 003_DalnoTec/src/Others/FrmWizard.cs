@@ -18,7 +18,6 @@ namespace DalnoTec.Others
     /// </summary>
     public class FrmWizard : Office2010Form
     {
-        private TableLayoutPanel tblFields;
         private TextBox txtBinPath;
         private Button btnBrowse;
         private CheckBox chkPrimary;
@@ -73,63 +72,19 @@ namespace DalnoTec.Others
 
         private void InitializeComponent()
         {
-            tblFields = new TableLayoutPanel();
-            txtBinPath = new TextBox();
-            btnBrowse = new Button();
-            chkPrimary = new CheckBox();
-            txtServer = new TextBox();
-            chkService = new CheckBox();
-            btnSave = new Button();
-            btnClose = new Button();
+            txtBinPath = new TextBox { Name = "txtBinPath" };
+            btnBrowse = MyLayout.NewButton("btnBrowse", "Browse...", BtnBrowse_Click);
+            chkPrimary = new CheckBox { Name = "chkPrimary", Text = "Primary machine (runs the MySQL server)", AutoSize = true };
+            txtServer = new TextBox { Name = "txtServer" };
+            chkService = new CheckBox { Name = "chkService", Text = "MySQL runs as a service", AutoSize = true };
+            btnSave = MyLayout.NewButton("btnSave", "Save", BtnSave_Click);
+            btnClose = MyLayout.NewButton("btnClose", "Close", (s, e) => Close());
             SuspendLayout();
-            tblFields.Name = "tblFields";
-            tblFields.Dock = DockStyle.Fill;
-            tblFields.Padding = new Padding(6);
-            tblFields.ColumnCount = 3;
-            tblFields.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 150F));
-            tblFields.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-            tblFields.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 40F));
-            txtBinPath.Name = "txtBinPath";
-            txtBinPath.Dock = DockStyle.Fill;
-            btnBrowse.Name = "btnBrowse";
-            btnBrowse.Text = "...";
-            btnBrowse.Size = new Size(32, 24);
-            btnBrowse.Click += BtnBrowse_Click;
-            chkPrimary.Name = "chkPrimary";
-            chkPrimary.Text = "Primary machine (runs the MySQL server)";
-            chkPrimary.AutoSize = true;
-            txtServer.Name = "txtServer";
-            txtServer.Dock = DockStyle.Fill;
-            chkService.Name = "chkService";
-            chkService.Text = "MySQL runs as a service";
-            chkService.AutoSize = true;
-            tblFields.Controls.Add(new Label { Text = "MySQL bin folder", AutoSize = true, Anchor = AnchorStyles.Left }, 0, 0);
-            tblFields.Controls.Add(txtBinPath, 1, 0);
-            tblFields.Controls.Add(btnBrowse, 2, 0);
-            tblFields.Controls.Add(chkPrimary, 1, 1);
-            tblFields.SetColumnSpan(chkPrimary, 2);
-            tblFields.Controls.Add(new Label { Text = "Server", AutoSize = true, Anchor = AnchorStyles.Left }, 0, 2);
-            tblFields.Controls.Add(txtServer, 1, 2);
-            tblFields.Controls.Add(chkService, 1, 3);
-            tblFields.SetColumnSpan(chkService, 2);
-            btnSave.Name = "btnSave";
-            btnSave.Text = "Save";
-            btnSave.Size = new Size(90, 30);
-            btnSave.Click += BtnSave_Click;
-            btnClose.Name = "btnClose";
-            btnClose.Text = "Close";
-            btnClose.Size = new Size(90, 30);
-            btnClose.Click += (s, e) => Close();
-            tblFields.Controls.Add(btnSave, 0, 4);
-            tblFields.Controls.Add(btnClose, 1, 4);
-            ClientSize = new Size(520, 190);
-            Controls.Add(tblFields);
-            AcceptButton = btnSave;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            StartPosition = FormStartPosition.CenterScreen;
-            Text = "Setup";
+            MyLayout.AddFields(this, 150F, new (string, Control)[]
+            {
+                ("MySQL bin folder", txtBinPath), (null, btnBrowse), (null, chkPrimary), ("Server", txtServer), (null, chkService)
+            }, btnSave, btnClose);
+            MyLayout.SetDialog(this, "Setup", new Size(520, 220), btnSave, btnClose);
             FormClosed += (s, e) => { if (e.CloseReason == CloseReason.UserClosing) Application.Exit(); };
             ResumeLayout(false);
             PerformLayout();
