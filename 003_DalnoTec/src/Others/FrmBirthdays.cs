@@ -40,7 +40,10 @@ namespace DalnoTec.Others
         private void InitializeComponent()
         {
             dataGridView1 = new DataGridView { Name = "dataGridView1", Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false };
+            var btnClose = new Button { Name = "btnClose", Text = "Close", Dock = DockStyle.Bottom, Height = 32, DialogResult = DialogResult.Cancel };
             Controls.Add(dataGridView1);
+            Controls.Add(btnClose);
+            CancelButton = btnClose;
             ClientSize = new Size(600, 350);
             Text = "Birthdays";
             Load += FrmBirthdays_Load;
