@@ -239,9 +239,8 @@ CREATE TABLE IF NOT EXISTS `stocks` (
   `IsService` INT NOT NULL DEFAULT 0,
   `Image` VARCHAR(500) NULL,
   `Duration` INT NOT NULL DEFAULT 0,
-  FOREIGN KEY (`Category_ID`) REFERENCES `categories` (`ID`),
-  FOREIGN KEY (`SubCat1_ID`) REFERENCES `categories` (`ID`),
-  FOREIGN KEY (`SubCat2_ID`) REFERENCES `categories` (`ID`)
+  -- no keys on the sub-categories: the item editor stores 0 when none is chosen
+  FOREIGN KEY (`Category_ID`) REFERENCES `categories` (`ID`)
 );
 
 CREATE TABLE IF NOT EXISTS `items` (
