@@ -24,10 +24,13 @@ namespace DalnoTec.Tests
         private const string Db = "dalnotec_test_reports";
         private static readonly DateTime Day = new DateTime(2024, 5, 2);
 
-        public ReportsTests()
+        public ReportsTests() => Seed(Db);
+
+        // Also the data of ExistingReportsTests.
+        internal static void Seed(string db)
         {
-            DataLayerTests.UseDatabase(Db);
-            MyConnection.ExecuteQuery(MyConnection.ConString(false), $"DROP DATABASE IF EXISTS `{Db}`");
+            DataLayerTests.UseDatabase(db);
+            MyConnection.ExecuteQuery(MyConnection.ConString(false), $"DROP DATABASE IF EXISTS `{db}`");
             MyConnection.ExecuteQuery(MyConnection.ConString(false), MyConnection.Query());
             MyPatches.RunPatches();
             MyConfigManager.ModifyConfigurationManager();
@@ -63,10 +66,10 @@ namespace DalnoTec.Tests
         private static saccount Line(int tranxId, int aid, double debit, double credit, DateTime date, int dept) =>
             new saccount { TranxID = tranxId, AID = aid, Debit = debit, Credit = credit, Date = date, DueDate = date, CurrID = 1, CurrRate = 1, CurrRate2 = 1, Dept_ID = dept, Contact_ID = 1 };
 
-        // A sale (1) debits the client and credits sales; a purchase (3) debits purchases, credits the supplier.
-        private static journal Invoice(string nb, int tranxId, DateTime date, int aid, int aaid, string code, double qty, double price)
+        // A sale (1) or sales order (12) debits the client and credits sales; a purchase (3) debits purchases, credits the supplier.
+        internal static journal Invoice(string nb, int tranxId, DateTime date, int aid, int aaid, string code, double qty, double price)
         {
-            var sale = tranxId == 1;
+            var sale = tranxId == 1 || tranxId == 12;
             var j = new journal { TranxNb = nb, TranxID = tranxId, Date = date, DueDate = date, Amount = qty * price, CurrID = 1, CurrRate = 1, CurrRate2 = 1, AID = aid, AAID = aaid, UID = 1 };
             j.invoice = new invoice { TranxID = tranxId, Date = date, DueDate = date, AID = aid, AAID = aaid, CurrID = 1, CurrRate = 1, CurrRate2 = 1, Total = qty * price, UID = 1, Dept_ID = 1, Contact_ID = 1, Closed = 1 };
             j.invoice.items.Add(new item { TranxNb = nb, TranxID = tranxId, Date = date, Item1 = code, Qty = qty, CurrID = 1, CurrRate = 1, UnitPrice = price, Total = qty * price, CrQty = sale ? qty : 0, DrQty = sale ? 0 : qty, AID = aid, UID = 1, Dept_ID = 1, Contact_ID = 1 });

@@ -27,7 +27,7 @@ namespace DalnoTec.Reports
             try
             {
                 ctx = new Entities();
-                var query = ctx.saccounts.Select(s => s).ToList();
+                var query = ctx.saccounts.Where(s => s.TranxID != 13 && s.TranxID != 12).ToList();
                 // Both bounds are inclusive and compare against the picker's date at midnight. An
                 // unchecked picker leaves that side open.
                 if (dteFrom.Checked)  query = query.Where(s => s.Date >= dteFrom.Value.Date).ToList();

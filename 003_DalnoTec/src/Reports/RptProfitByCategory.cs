@@ -146,9 +146,10 @@ namespace DalnoTec.Reports
                         Where(s => s.account.account_category.Any(p => p.CategoryId == id)).ToList();
 
                     // ToList runs first, so the TranxNb match against the journals happens in
-                    // memory. Every view row with TranxID 1 or 2 is loaded before that match.
+                    // memory. Every view row with TranxID 1 or 2 is loaded before that match, which keeps
+                    // the lines of the journal's own account (the client's side).
                     var incoms = context.view_saccounts.Where(s => s.TranxID == 1 || s.TranxID == 2).ToList().
-                        Where(s => journals.Select(p => p.TranxNb).Contains(s.TranxNb)).ToList();
+                        Where(s => journals.Any(p => p.TranxNb == s.TranxNb && p.AID == s.AID)).ToList();
                     var incomesCategories = new MyHelpers.SortableBindingList<view_saccounts>(incoms);
                     // The grids are bound to a DataTable so that the Filter and Sort strings from
                     // the grid headers can be applied by the BindingSource.

@@ -31,7 +31,7 @@ namespace DalnoTec.Reports
 
                     var lstAccnts = _ctx.view_accounts.Where(s=>s.TID==(int)TnAccountType.Referral).ToList();
                     // Referral is matched by exact string equality with the typed text.
-                    if (chkReferral.Checked) lstAccnts = lstAccnts.Where(s=>s.Referral.Equals(txtReferral.Text)).OrderBy(s=>s.Referral).ThenBy(s=>s.Name).ToList();
+                    if (chkReferral.Checked) lstAccnts = lstAccnts.Where(s=>s.Referral == txtReferral.Text).OrderBy(s=>s.Referral).ThenBy(s=>s.Name).ToList();
                     report.RegisterData(lstAccnts, "MyAccounts");
 
                     // Only service lines from the two outpatient transaction types are counted.

@@ -64,7 +64,7 @@ namespace DalnoTec.Reports
                                     OldBalance = ctx.saccounts
                                     .Where(s => s.AID == g.Key.AID && s.Date < dteFrom.Value.Date)
                                     .ToList()
-                                    .Sum(s => (s.Debit - s.Credit) * s.CurrRate)
+                                    .Sum(s => (double?)((s.Debit - s.Credit) * s.CurrRate)) ?? 0d
                                 }).ToList();
                             if (radZeroBalance.Checked)
                             {
@@ -131,8 +131,8 @@ namespace DalnoTec.Reports
             try
             {
                 grpAccount.Enabled = radNumber.Checked;
-                // The default range covers every seven-digit account number.
-                txtFromAcc.Text = "1000000";
+                // The default range covers every six- and seven-digit account number.
+                txtFromAcc.Text = "100000";
                 txtToAcc.Text = "9999999";
                 using (Entities ctx = new Entities())
                 {
