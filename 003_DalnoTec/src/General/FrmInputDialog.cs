@@ -34,33 +34,13 @@ namespace DalnoTec.General
 
         private void InitializeComponent()
         {
-            txtInput = new TextBox();
-            btnOk = new Button();
-            btnCancel = new Button();
-            SuspendLayout();
-            txtInput.Name = "txtInput";
-            txtInput.Location = new Point(12, 14);
-            txtInput.Size = new Size(296, 24);
-            btnOk.Name = "btnOk";
-            btnOk.Text = "OK";
-            btnOk.Location = new Point(122, 48);
-            btnOk.Size = new Size(90, 30);
-            btnOk.Click += BtnOk_Click;
-            btnCancel.Name = "btnCancel";
-            btnCancel.Text = "Cancel";
-            btnCancel.Location = new Point(218, 48);
-            btnCancel.Size = new Size(90, 30);
+            txtInput = new TextBox { Name = "txtInput" };
+            btnOk = MyLayout.NewButton("btnOk", "OK", BtnOk_Click);
+            btnCancel = MyLayout.NewButton("btnCancel", "Cancel", null);
             btnCancel.DialogResult = DialogResult.Cancel;
-            ClientSize = new Size(320, 90);
-            Controls.Add(txtInput);
-            Controls.Add(btnOk);
-            Controls.Add(btnCancel);
-            AcceptButton = btnOk;
-            CancelButton = btnCancel;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            Text = "Input";
+            SuspendLayout();
+            MyLayout.AddFields(this, 0F, new (string, Control)[] { (null, txtInput) }, btnOk, btnCancel);
+            MyLayout.SetDialog(this, "Input", new Size(320, 90), btnOk, btnCancel);
             ResumeLayout(false);
             PerformLayout();
         }

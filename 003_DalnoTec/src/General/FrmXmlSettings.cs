@@ -83,11 +83,8 @@ namespace DalnoTec.General
                 control = new TextBox { Name = "txt" + name, Text = Convert.ToString(value) };
 
             control.Dock = DockStyle.Fill;
-            var row = tblFields.RowCount++;
-            tblFields.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             // "CaptionForeColor" is shown as "Caption Fore Color".
-            tblFields.Controls.Add(new Label { Text = Regex.Replace(name, "(?<=[a-z])(?=[A-Z])", " "), AutoSize = true, Anchor = AnchorStyles.Left }, 0, row);
-            tblFields.Controls.Add(control, 1, row);
+            MyLayout.AddRow(tblFields, Regex.Replace(name, "(?<=[a-z])(?=[A-Z])", " "), control);
             _fields.Add((property, control));
         }
 
@@ -117,39 +114,15 @@ namespace DalnoTec.General
             }
         }
 
-        private void BtnClose_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
         private void InitializeComponent()
         {
-            tblFields = new TableLayoutPanel();
-            pnlButtons = new FlowLayoutPanel();
-            btnSave = new Button();
-            btnClose = new Button();
+            tblFields = MyLayout.FieldTable(180F);
+            btnSave = MyLayout.NewButton("btnSave", "Save", BtnSave_Click);
+            btnClose = MyLayout.NewButton("btnClose", "Close", (s, e) => Close());
+            pnlButtons = MyLayout.ButtonPanel(btnSave, btnClose);
             SuspendLayout();
-            tblFields.Name = "tblFields";
             tblFields.Dock = DockStyle.Fill;
             tblFields.AutoScroll = true;
-            tblFields.ColumnCount = 2;
-            tblFields.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 180F));
-            tblFields.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-            tblFields.Padding = new Padding(6);
-            btnSave.Name = "btnSave";
-            btnSave.Text = "Save";
-            btnSave.Size = new Size(90, 30);
-            btnSave.Click += BtnSave_Click;
-            btnClose.Name = "btnClose";
-            btnClose.Text = "Close";
-            btnClose.Size = new Size(90, 30);
-            btnClose.Click += BtnClose_Click;
-            pnlButtons.Name = "pnlButtons";
-            pnlButtons.Dock = DockStyle.Bottom;
-            pnlButtons.AutoSize = true;
-            pnlButtons.Padding = new Padding(6);
-            pnlButtons.Controls.Add(btnSave);
-            pnlButtons.Controls.Add(btnClose);
             ClientSize = new Size(520, 560);
             Controls.Add(tblFields);
             Controls.Add(pnlButtons);

@@ -71,10 +71,7 @@ namespace DalnoTec.List
             control = control ?? new TextBox();
             control.Name = (control is CheckBox ? "chk" : control is TextBox ? "txt" : "ctl") + (property ?? caption);
             control.Dock = DockStyle.Fill;
-            var row = _tblFields.RowCount++;
-            _tblFields.RowStyles.Add(new RowStyle(SizeType.AutoSize));
-            _tblFields.Controls.Add(new Label { Text = caption + (required ? " *" : ""), AutoSize = true, Anchor = AnchorStyles.Left }, 0, row);
-            _tblFields.Controls.Add(control, 1, row);
+            MyLayout.AddRow(_tblFields, caption + (required ? " *" : ""), control);
             if (property == null) return control;
             _fields.Add(new Field { Property = property, Control = control, Required = required, Key = key });
             if (inGrid)
@@ -243,12 +240,12 @@ namespace DalnoTec.List
         private void InitializeComponent()
         {
             Grid = new GridGroupingControl();
-            _tblFields = new TableLayoutPanel();
-            _pnlButtons = new FlowLayoutPanel();
-            BtnNew = new Button();
-            BtnSave = new Button();
-            BtnDelete = new Button();
-            BtnClose = new Button();
+            _tblFields = MyLayout.FieldTable(140F);
+            BtnNew = MyLayout.NewButton("btnNew", "New", BtnNew_Click);
+            BtnSave = MyLayout.NewButton("btnSave", "Save", BtnSave_Click);
+            BtnDelete = MyLayout.NewButton("btnDelete", "Delete", BtnDelete_Click);
+            BtnClose = MyLayout.NewButton("btnClose", "Close", BtnClose_Click);
+            _pnlButtons = MyLayout.ButtonPanel(BtnNew, BtnSave, BtnDelete, BtnClose);
             SuspendLayout();
 
             Grid.Name = "grid";
@@ -257,30 +254,8 @@ namespace DalnoTec.List
             // A double-click on the current row after New shows that row again.
             Grid.TableControlCellDoubleClick += BindingSource_CurrentChanged;
 
-            _tblFields.Name = "tblFields";
             _tblFields.Dock = DockStyle.Bottom;
             _tblFields.AutoSize = true;
-            _tblFields.ColumnCount = 2;
-            _tblFields.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 140F));
-            _tblFields.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-            _tblFields.Padding = new Padding(6);
-
-            _pnlButtons.Name = "pnlButtons";
-            _pnlButtons.Dock = DockStyle.Bottom;
-            _pnlButtons.AutoSize = true;
-            _pnlButtons.Padding = new Padding(6);
-            foreach (var (button, name, text, handler) in new (Button, string, string, EventHandler)[]
-                     {
-                         (BtnNew, "btnNew", "New", BtnNew_Click), (BtnSave, "btnSave", "Save", BtnSave_Click),
-                         (BtnDelete, "btnDelete", "Delete", BtnDelete_Click), (BtnClose, "btnClose", "Close", BtnClose_Click)
-                     })
-            {
-                button.Name = name;
-                button.Text = text;
-                button.Size = new System.Drawing.Size(90, 30);
-                button.Click += handler;
-                _pnlButtons.Controls.Add(button);
-            }
 
             ClientSize = new System.Drawing.Size(640, 520);
             Controls.Add(Grid);

@@ -62,13 +62,10 @@ namespace DalnoTec.List
             ((ISupportInitialize)gridGroupingControl1).EndInit();
             lblTotals = new Label { Name = "lblTotals", Dock = DockStyle.Bottom, Height = 30, TextAlign = ContentAlignment.MiddleLeft };
             lblTotals.Font = new Font(lblTotals.Font, FontStyle.Bold);
-            var btnClose = new Button { Name = "btnClose", Text = "Close", Dock = DockStyle.Bottom, Height = 32 };
-            btnClose.Click += (s, e) => Close();
-            CancelButton = btnClose;
             ClientSize = new Size(800, 400);
             Controls.Add(gridGroupingControl1);
             Controls.Add(lblTotals);
-            Controls.Add(btnClose);
+            CancelButton = MyLayout.BottomButton(this, "btnClose", "Close", (s, e) => Close());
             Name = "FrmPayments";
             Text = "Payments";
             Load += (s, e) => _Load();

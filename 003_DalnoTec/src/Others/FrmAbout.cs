@@ -25,37 +25,14 @@ namespace DalnoTec.Others
 
         private void InitializeComponent()
         {
-            lblProduct = new Label();
-            lblVersion = new Label();
-            lblCompany = new Label();
-            btnClose = new Button();
-            SuspendLayout();
-            lblProduct.Name = "lblProduct";
-            lblProduct.Font = new Font(FontFamily.GenericSansSerif, 14F, FontStyle.Bold);
-            lblProduct.Location = new Point(20, 18);
-            lblProduct.Size = new Size(300, 30);
-            lblVersion.Name = "lblVersion";
-            lblVersion.Location = new Point(20, 56);
-            lblVersion.Size = new Size(300, 22);
-            lblCompany.Name = "lblCompany";
-            lblCompany.Location = new Point(20, 82);
-            lblCompany.Size = new Size(300, 22);
-            btnClose.Name = "btnClose";
-            btnClose.Text = "Close";
-            btnClose.Location = new Point(230, 116);
-            btnClose.Size = new Size(90, 30);
+            lblProduct = new Label { Name = "lblProduct", AutoSize = true, Font = new Font(FontFamily.GenericSansSerif, 14F, FontStyle.Bold) };
+            lblVersion = new Label { Name = "lblVersion", AutoSize = true };
+            lblCompany = new Label { Name = "lblCompany", AutoSize = true };
+            btnClose = MyLayout.NewButton("btnClose", "Close", null);
             btnClose.DialogResult = DialogResult.Cancel;
-            ClientSize = new Size(340, 160);
-            Controls.Add(lblProduct);
-            Controls.Add(lblVersion);
-            Controls.Add(lblCompany);
-            Controls.Add(btnClose);
-            AcceptButton = btnClose;
-            CancelButton = btnClose;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            Text = "About";
+            SuspendLayout();
+            MyLayout.AddFields(this, 14F, new (string, Control)[] { (null, lblProduct), (null, lblVersion), (null, lblCompany) }, btnClose);
+            MyLayout.SetDialog(this, "About", new Size(340, 120), btnClose, btnClose);
             ResumeLayout(false);
             PerformLayout();
         }

@@ -58,13 +58,10 @@ namespace DalnoTec.Others
             dteDate = new DateTimePicker { Name = "dteDate", Dock = DockStyle.Top, Format = DateTimePickerFormat.Long };
             dteDate.ValueChanged += _Load;
             lstSlots = new ListBox { Name = "lstSlots", Dock = DockStyle.Fill, IntegralHeight = false };
-            var btnClose = new Button { Name = "btnClose", Text = "Close", Dock = DockStyle.Bottom, Height = 32 };
-            btnClose.Click += (s, e) => Close();
-            CancelButton = btnClose;
             ClientSize = new Size(320, 480);
             Controls.Add(lstSlots);
             Controls.Add(dteDate);
-            Controls.Add(btnClose);
+            CancelButton = MyLayout.BottomButton(this, "btnClose", "Close", (s, e) => Close());
             Name = "FrmAvailableSchedule";
             Text = "Available appointments";
             Load += _Load;

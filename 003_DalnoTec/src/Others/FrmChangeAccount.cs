@@ -72,16 +72,11 @@ namespace DalnoTec.Others
         {
             lblLine = new Label { Name = "lblLine", Dock = DockStyle.Top, Height = 40, TextAlign = ContentAlignment.MiddleLeft };
             cbxAccount = new ComboBox { Name = "cbxAccount", Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList };
-            var btnChange = new Button { Name = "btnChange", Text = "Change account", Dock = DockStyle.Bottom, Height = 32 };
-            btnChange.Click += btnChange_Click;
-            var btnClose = new Button { Name = "btnClose", Text = "Close", Dock = DockStyle.Bottom, Height = 32 };
-            btnClose.Click += (s, e) => Close();
-            CancelButton = btnClose;
             ClientSize = new Size(520, 150);
             Controls.Add(cbxAccount);
             Controls.Add(lblLine);
-            Controls.Add(btnChange);
-            Controls.Add(btnClose);
+            MyLayout.BottomButton(this, "btnChange", "Change account", btnChange_Click);
+            CancelButton = MyLayout.BottomButton(this, "btnClose", "Close", (s, e) => Close());
             Name = "FrmChangeAccount";
             Text = "Change account";
             Load += FrmChangeAccount_Load;

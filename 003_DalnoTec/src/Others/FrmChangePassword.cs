@@ -14,7 +14,6 @@ namespace DalnoTec.Others
     /// </summary>
     public partial class FrmChangePassword : Office2010Form
     {
-        private TableLayoutPanel tblFields;
         private TextBox txtOldPassword;
         private TextBox txtNewPassword;
         private TextBox txtConfirmPassword;
@@ -66,54 +65,17 @@ namespace DalnoTec.Others
             }
         }
 
-        private void BtnClose_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
         private void InitializeComponent()
         {
-            tblFields = new TableLayoutPanel();
-            txtOldPassword = new TextBox();
-            txtNewPassword = new TextBox();
-            txtConfirmPassword = new TextBox();
-            btnSave = new Button();
-            btnClose = new Button();
+            txtOldPassword = new TextBox { Name = "txtOldPassword", PasswordChar = '*' };
+            txtNewPassword = new TextBox { Name = "txtNewPassword", PasswordChar = '*' };
+            txtConfirmPassword = new TextBox { Name = "txtConfirmPassword", PasswordChar = '*' };
+            btnSave = MyLayout.NewButton("btnSave", "Save", BtnSave_Click);
+            btnClose = MyLayout.NewButton("btnClose", "Close", (s, e) => Close());
             SuspendLayout();
-            tblFields.Name = "tblFields";
-            tblFields.Dock = DockStyle.Fill;
-            tblFields.Padding = new Padding(6);
-            tblFields.ColumnCount = 2;
-            tblFields.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 150F));
-            tblFields.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-            var row = 0;
-            foreach (var (text, box, name) in new[] { ("Old password", txtOldPassword, "txtOldPassword"), ("New password", txtNewPassword, "txtNewPassword"), ("Confirm password", txtConfirmPassword, "txtConfirmPassword") })
-            {
-                box.Name = name;
-                box.PasswordChar = '*';
-                box.Dock = DockStyle.Fill;
-                tblFields.Controls.Add(new Label { Text = text, AutoSize = true, Anchor = AnchorStyles.Left }, 0, row);
-                tblFields.Controls.Add(box, 1, row++);
-            }
-
-            btnSave.Name = "btnSave";
-            btnSave.Text = "Save";
-            btnSave.Size = new Size(90, 30);
-            btnSave.Click += BtnSave_Click;
-            btnClose.Name = "btnClose";
-            btnClose.Text = "Close";
-            btnClose.Size = new Size(90, 30);
-            btnClose.Click += BtnClose_Click;
-            tblFields.Controls.Add(btnSave, 0, row);
-            tblFields.Controls.Add(btnClose, 1, row);
-            ClientSize = new Size(380, 170);
-            Controls.Add(tblFields);
-            AcceptButton = btnSave;
-            CancelButton = btnClose;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            Text = "Change password";
+            MyLayout.AddFields(this, 150F, new (string, Control)[]
+                { ("Old password", txtOldPassword), ("New password", txtNewPassword), ("Confirm password", txtConfirmPassword) }, btnSave, btnClose);
+            MyLayout.SetDialog(this, "Change password", new Size(380, 170), btnSave, btnClose);
             ResumeLayout(false);
             PerformLayout();
         }

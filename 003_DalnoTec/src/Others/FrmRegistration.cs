@@ -14,7 +14,6 @@ namespace DalnoTec.Others
     /// </summary>
     public class FrmRegistration : Office2010Form
     {
-        private TableLayoutPanel tblFields;
         private TextBox txtSerial;
         private TextBox txtKey;
         private Label lblStatus;
@@ -45,57 +44,16 @@ namespace DalnoTec.Others
             }
         }
 
-        private void BtnClose_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
         private void InitializeComponent()
         {
-            tblFields = new TableLayoutPanel();
-            txtSerial = new TextBox();
-            txtKey = new TextBox();
-            lblStatus = new Label();
-            btnSave = new Button();
-            btnClose = new Button();
+            txtSerial = new TextBox { Name = "txtSerial", ReadOnly = true };
+            txtKey = new TextBox { Name = "txtKey" };
+            lblStatus = new Label { Name = "lblStatus", AutoSize = true, ForeColor = Color.Red };
+            btnSave = MyLayout.NewButton("btnSave", "Save", BtnSave_Click);
+            btnClose = MyLayout.NewButton("btnClose", "Close", (s, e) => Close());
             SuspendLayout();
-            tblFields.Name = "tblFields";
-            tblFields.Dock = DockStyle.Fill;
-            tblFields.Padding = new Padding(6);
-            tblFields.ColumnCount = 2;
-            tblFields.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 110F));
-            tblFields.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
-            txtSerial.Name = "txtSerial";
-            txtSerial.ReadOnly = true;
-            txtSerial.Dock = DockStyle.Fill;
-            txtKey.Name = "txtKey";
-            txtKey.Dock = DockStyle.Fill;
-            lblStatus.Name = "lblStatus";
-            lblStatus.AutoSize = true;
-            lblStatus.ForeColor = Color.Red;
-            tblFields.Controls.Add(new Label { Text = "Serial", AutoSize = true, Anchor = AnchorStyles.Left }, 0, 0);
-            tblFields.Controls.Add(txtSerial, 1, 0);
-            tblFields.Controls.Add(new Label { Text = "Key", AutoSize = true, Anchor = AnchorStyles.Left }, 0, 1);
-            tblFields.Controls.Add(txtKey, 1, 1);
-            tblFields.Controls.Add(lblStatus, 1, 2);
-            btnSave.Name = "btnSave";
-            btnSave.Text = "Save";
-            btnSave.Size = new Size(90, 30);
-            btnSave.Click += BtnSave_Click;
-            btnClose.Name = "btnClose";
-            btnClose.Text = "Close";
-            btnClose.Size = new Size(90, 30);
-            btnClose.Click += BtnClose_Click;
-            tblFields.Controls.Add(btnSave, 0, 3);
-            tblFields.Controls.Add(btnClose, 1, 3);
-            ClientSize = new Size(420, 160);
-            Controls.Add(tblFields);
-            AcceptButton = btnSave;
-            CancelButton = btnClose;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            MaximizeBox = false;
-            MinimizeBox = false;
-            Text = "Registration";
+            MyLayout.AddFields(this, 110F, new (string, Control)[] { ("Serial", txtSerial), ("Key", txtKey), (null, lblStatus) }, btnSave, btnClose);
+            MyLayout.SetDialog(this, "Registration", new Size(420, 160), btnSave, btnClose);
             ResumeLayout(false);
             PerformLayout();
         }

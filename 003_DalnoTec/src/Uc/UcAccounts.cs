@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -19,23 +18,10 @@ namespace DalnoTec.Uc;
 public class UcAccounts : UserControl
 {
     private readonly MyTypes.TypeAccount _type;
-    private Panel panel1;
     private TableLayoutPanel tableLayoutPanel1;
     private TextBox txtSearch;
-    private Button btnSearch;
-    private Button btnClear;
-    private Button btnAdd;
-    private Button btnExport;
-    private Button btnClose;
-    private Syncfusion.Windows.Forms.Tools.ContextMenuStripEx contextMenuStripEx1;
-    private ToolStripMenuItem tlEdit;
-    private ToolStripMenuItem tlDelete;
-    private ToolStripMenuItem tlDetails;
-    private ToolStripMenuItem tlRefresh;
-    private ToolStripMenuItem tlColumnsVisibility;
     private GridGroupingControl gridGroupingControl1;
     private BindingSource viewaccountsBindingSource;
-    private IContainer components;
 
     public UcAccounts(MyTypes.TypeAccount type)
     {
@@ -52,8 +38,7 @@ public class UcAccounts : UserControl
             var text = txtSearch.Text.Trim();
             var view = FrmChooseAccount.Accounts(_type);
             if (text != "")
-                view = view.Where(s => new[] { s.AID.ToString(), s.Name, s.Mobile, s.Phone }
-                    .Any(v => v?.IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0)).ToList();
+                view = view.Where(s => UcLists.Matches(text, s.AID.ToString(), s.Name, s.Mobile, s.Phone)).ToList();
             viewaccountsBindingSource.DataSource = view;
         }
         catch (Exception ex)
@@ -137,18 +122,7 @@ public class UcAccounts : UserControl
             ctx.images.RemoveRange(account.images);
             ctx.account_category.RemoveRange(account.account_category);
             ctx.accounts.Remove(account);
-            ctx.histories.Add(new history
-            {
-                Name = account.Name,
-                Date = DateTime.Now.Date,
-                Time = DateTime.Now.TimeOfDay,
-                FromValue = account.Balance.ToString(),
-                ToValue = "",
-                TypeId = MyTypes.History.DelAccount,
-                UID = MyInformation.User.UID,
-                Note = "",
-                ObjID = account.AID.ToString()
-            });
+            ctx.histories.Add(UcLists.Deleted(account.Name, account.Balance.ToString(), MyTypes.History.DelAccount, account.AID.ToString()));
             ctx.SaveChanges();
             _Load();
             MyInformation.Msg.ShowOkMessage();
@@ -186,68 +160,35 @@ public class UcAccounts : UserControl
         }
     }
 
-    protected override void Dispose(bool disposing)
-    {
-        if (disposing && components != null)
-            components.Dispose();
-        base.Dispose(disposing);
-    }
-
     private void InitializeComponent()
     {
-        components = new Container();
-        viewaccountsBindingSource = new BindingSource(components) { DataSource = typeof(view_accounts) };
+        viewaccountsBindingSource = new BindingSource { DataSource = typeof(view_accounts) };
         txtSearch = new TextBox { Name = "txtSearch", Dock = DockStyle.Fill };
         txtSearch.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) _Load(); };
-        btnSearch = UcLists.HeaderButton("btnSearch", "Search", Resources.img_Search, (s, e) => _Load());
-        btnClear = UcLists.HeaderButton("btnClear", "Clear", Resources.img_Clear, (s, e) => { txtSearch.Clear(); _Load(); });
-        btnAdd = UcLists.HeaderButton("btnAdd", "Add", Resources.img_Add24, btnAdd_Click);
-        btnExport = UcLists.HeaderButton("btnExport", "Export", Resources.img_Excel, (s, e) => MyFunctions.ExportGridToExcel(gridGroupingControl1));
-        btnClose = UcLists.HeaderButton("btnClose", "Close", Resources.img_Close, (s, e) => Dispose());
-        tableLayoutPanel1 = new TableLayoutPanel { Name = "tableLayoutPanel1", Dock = DockStyle.Fill, ColumnCount = 7 };
-        tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
-        for (var i = 0; i < 5; i++) tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100));
-        tableLayoutPanel1.Controls.Add(txtSearch, 0, 0);
-        tableLayoutPanel1.Controls.Add(btnSearch, 1, 0);
-        tableLayoutPanel1.Controls.Add(btnClear, 2, 0);
-        tableLayoutPanel1.Controls.Add(btnAdd, 3, 0);
-        tableLayoutPanel1.Controls.Add(btnExport, 4, 0);
-        tableLayoutPanel1.Controls.Add(btnClose, 5, 0);
-        panel1 = new Panel { Name = "panel1", Dock = DockStyle.Top, Height = 40, BackColor = Color.Transparent };
-        panel1.Controls.Add(tableLayoutPanel1);
+        tableLayoutPanel1 = UcLists.Header(new[] { new ColumnStyle(SizeType.Percent, 100) }, txtSearch,
+            UcLists.HeaderButton("btnSearch", "Search", Resources.img_Search, (s, e) => _Load()),
+            UcLists.HeaderButton("btnClear", "Clear", Resources.img_Clear, (s, e) => { txtSearch.Clear(); _Load(); }),
+            UcLists.HeaderButton("btnAdd", "Add", Resources.img_Add24, btnAdd_Click),
+            UcLists.HeaderButton("btnExport", "Export", Resources.img_Excel, (s, e) => MyFunctions.ExportGridToExcel(gridGroupingControl1)),
+            UcLists.HeaderButton("btnClose", "Close", Resources.img_Close, (s, e) => Dispose()));
 
-        tlEdit = new ToolStripMenuItem("Edit", Resources.img_Edit, (s, e) => Edit()) { Name = "tlEdit" };
-        tlDelete = new ToolStripMenuItem("Delete", Resources.img_Cancel, tlDelete_Click) { Name = "tlDelete" };
-        tlDetails = new ToolStripMenuItem("Details", Resources.img_Transactions, (s, e) => Details()) { Name = "tlDetails" };
-        tlRefresh = new ToolStripMenuItem("Refresh", Resources.img_Refresh, (s, e) => _Load()) { Name = "tlRefresh" };
-        tlColumnsVisibility = new ToolStripMenuItem("Columns", Resources.img_List, tlColumnsVisibility_Click) { Name = "tlColumnsVisibility" };
-        contextMenuStripEx1 = new Syncfusion.Windows.Forms.Tools.ContextMenuStripEx { Name = "contextMenuStripEx1" };
-        contextMenuStripEx1.Items.AddRange(new ToolStripItem[]
+        gridGroupingControl1 = UcLists.Grid(viewaccountsBindingSource, new ToolStripItem[]
         {
-            tlEdit, tlDelete, tlDetails, new ToolStripSeparator(), tlRefresh, new ToolStripSeparator(), tlColumnsVisibility
-        });
-
-        gridGroupingControl1 = new GridGroupingControl
-        {
-            Name = "gridGroupingControl1", Dock = DockStyle.Fill, ContextMenuStrip = contextMenuStripEx1,
-            DataSource = viewaccountsBindingSource
-        };
-        ((ISupportInitialize)gridGroupingControl1).BeginInit();
-        UcLists.AddColumns(gridGroupingControl1, new[] { "Debit", "Credit", "Balance" }, new[] { "Active" }, "AID", "Name",
+            new ToolStripMenuItem("Edit", Resources.img_Edit, (s, e) => Edit()) { Name = "tlEdit" },
+            new ToolStripMenuItem("Delete", Resources.img_Cancel, tlDelete_Click) { Name = "tlDelete" },
+            new ToolStripMenuItem("Details", Resources.img_Transactions, (s, e) => Details()) { Name = "tlDetails" },
+            new ToolStripSeparator(),
+            new ToolStripMenuItem("Refresh", Resources.img_Refresh, (s, e) => _Load()) { Name = "tlRefresh" },
+            new ToolStripSeparator(),
+            new ToolStripMenuItem("Columns", Resources.img_List, tlColumnsVisibility_Click) { Name = "tlColumnsVisibility" }
+        }, new[] { "Debit", "Credit", "Balance" }, new[] { "Active" }, "AID", "Name",
             "TypeEN", "TypeAR", "Debit", "Credit", "Balance", "Mobile", "Phone", "Address", "Email", "Referral", "Active", "Notes");
         gridGroupingControl1.TableControlCellDoubleClick += (s, e) =>
         {
             if (MyInformation.SettingsOptions.DblClickAccountsToDetails) Details();
             else Edit();
         };
-        ((ISupportInitialize)gridGroupingControl1).EndInit();
-
-        AutoScaleMode = AutoScaleMode.Font;
         BackColor = Color.LightBlue;
-        Controls.Add(gridGroupingControl1);
-        Controls.Add(panel1);
-        Name = "UcAccounts";
-        Size = new Size(900, 500);
-        Load += UcAccounts_Load;
+        UcLists.Fill(this, gridGroupingControl1, tableLayoutPanel1, UcAccounts_Load);
     }
 }

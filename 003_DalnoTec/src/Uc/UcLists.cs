@@ -1,14 +1,17 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using DalnoTec.Data;
 using DalnoTec.General;
+using DalnoTec.Tools;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 
 namespace DalnoTec.Uc;
 
 /// <summary>
-/// What the stock and voucher lists share: the header buttons, the grid columns and the columns
+/// What the account, stock and voucher lists share: the header buttons, the grid columns and the columns
 /// dialog, with the hidden columns kept as a comma list and a fill flag (SettingsLists).
 /// </summary>
 internal static class UcLists
@@ -22,6 +25,18 @@ internal static class UcLists
         };
         button.Click += click;
         return button;
+    }
+
+    /// <summary>The header row, 40 high: the controls side by side, the first in columns of the styles given, the buttons after them 100 wide.</summary>
+    public static TableLayoutPanel Header(ColumnStyle[] styles, params Control[] controls)
+    {
+        var table = new TableLayoutPanel { Name = "tableLayoutPanel1", Dock = DockStyle.Top, Height = 40, ColumnCount = controls.Length };
+        for (var i = 0; i < controls.Length; i++)
+        {
+            table.ColumnStyles.Add(i < styles.Length ? styles[i] : new ColumnStyle(SizeType.Absolute, 100));
+            table.Controls.Add(controls[i], i, 0);
+        }
+        return table;
     }
 
     /// <summary>Adds the columns; money columns show as currency, flag columns as 1/0 check boxes.</summary>
@@ -62,4 +77,45 @@ internal static class UcLists
         grid.Reinitialize();
         return (string.Join(",", frm.HiddenColumns), frm.FillColumns);
     }
+
+    /// <summary>The list's grid on the binding source, with the columns and a context menu of the items.</summary>
+    public static GridGroupingControl Grid(BindingSource source, ToolStripItem[] menu, string[] money, string[] flags, params string[] names)
+    {
+        var strip = new Syncfusion.Windows.Forms.Tools.ContextMenuStripEx { Name = "contextMenuStripEx1" };
+        strip.Items.AddRange(menu);
+        var grid = new GridGroupingControl { Name = "gridGroupingControl1", Dock = DockStyle.Fill, ContextMenuStrip = strip, DataSource = source };
+        ((ISupportInitialize)grid).BeginInit();
+        AddColumns(grid, money, flags, names);
+        ((ISupportInitialize)grid).EndInit();
+        return grid;
+    }
+
+    /// <summary>The grid under the header; the control is named after its type and loads with load.</summary>
+    public static void Fill(UserControl list, Control grid, Control header, EventHandler load)
+    {
+        list.AutoScaleMode = AutoScaleMode.Font;
+        list.Controls.Add(grid);
+        list.Controls.Add(header);
+        list.Name = list.GetType().Name;
+        list.Size = new Size(900, 500);
+        list.Load += load;
+    }
+
+    /// <summary>Whether one of the values holds the text, in any case.</summary>
+    public static bool Matches(string text, params string[] values) =>
+        values.Any(v => v?.IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0);
+
+    /// <summary>The history line of a deleted object, by the signed-in user now.</summary>
+    public static history Deleted(string name, string fromValue, int type, string id) => new history
+    {
+        Name = name,
+        Date = DateTime.Now.Date,
+        Time = DateTime.Now.TimeOfDay,
+        FromValue = fromValue,
+        ToValue = "",
+        TypeId = type,
+        UID = MyInformation.User.UID,
+        Note = "",
+        ObjID = id
+    };
 }

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Data.Entity;
 using System.Drawing;
 using System.Linq;
@@ -22,7 +21,6 @@ public class UcStock : UserControl
     private TableLayoutPanel tableLayoutPanel1;
     private TextBox txtSearch;
     private ComboBox cbxCategory;
-    private Syncfusion.Windows.Forms.Tools.ContextMenuStripEx contextMenuStripEx1;
     private GridGroupingControl gridGroupingControl1;
     private BindingSource viewstockBindingSource;
 
@@ -43,8 +41,7 @@ public class UcStock : UserControl
             var view = db.view_stock.AsNoTracking().Where(s => category == 0 || s.Category_ID == category)
                 .OrderBy(s => s.Item).ToList();
             if (text != "")
-                view = view.Where(s => new[] { s.Item, s.Description, s.Description2 }
-                    .Any(v => v?.IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0)).ToList();
+                view = view.Where(s => UcLists.Matches(text, s.Item, s.Description, s.Description2)).ToList();
             viewstockBindingSource.DataSource = view;
         }
         catch (Exception ex)
@@ -117,18 +114,7 @@ public class UcStock : UserControl
 
             var stock = ctx.stocks.First(s => s.Item == row.Item);
             ctx.stocks.Remove(stock);
-            ctx.histories.Add(new history
-            {
-                Name = stock.Description,
-                Date = DateTime.Now.Date,
-                Time = DateTime.Now.TimeOfDay,
-                FromValue = stock.Qty.ToString(),
-                ToValue = "",
-                TypeId = MyTypes.History.DelStock,
-                UID = MyInformation.User.UID,
-                Note = "",
-                ObjID = stock.Item
-            });
+            ctx.histories.Add(UcLists.Deleted(stock.Description, stock.Qty.ToString(), MyTypes.History.DelStock, stock.Item));
             ctx.SaveChanges();
             _Load();
             MyInformation.Msg.ShowOkMessage();
@@ -178,26 +164,19 @@ public class UcStock : UserControl
         txtSearch = new TextBox { Name = "txtSearch", Dock = DockStyle.Fill };
         txtSearch.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) _Load(); };
         cbxCategory = new ComboBox { Name = "cbxCategory", Dock = DockStyle.Fill, DropDownStyle = ComboBoxStyle.DropDownList };
-        tableLayoutPanel1 = new TableLayoutPanel { Name = "tableLayoutPanel1", Dock = DockStyle.Top, Height = 40, ColumnCount = 7 };
-        tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 60));
-        tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 40));
-        for (var i = 0; i < 5; i++) tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100));
-        tableLayoutPanel1.Controls.Add(txtSearch, 0, 0);
-        tableLayoutPanel1.Controls.Add(cbxCategory, 1, 0);
-        tableLayoutPanel1.Controls.Add(UcLists.HeaderButton("btnSearch", "Search", Resources.img_Search, (s, e) => _Load()), 2, 0);
-        tableLayoutPanel1.Controls.Add(UcLists.HeaderButton("btnClear", "Clear", Resources.img_Clear, (s, e) =>
-        {
-            txtSearch.Clear();
-            cbxCategory.SelectedIndex = 0;
-            _Load();
-        }), 3, 0);
-        tableLayoutPanel1.Controls.Add(UcLists.HeaderButton("btnAdd", "Add", Resources.img_Add24, btnAdd_Click), 4, 0);
-        tableLayoutPanel1.Controls.Add(UcLists.HeaderButton("btnExport", "Export", Resources.img_Excel,
-            (s, e) => MyFunctions.ExportGridToExcel(gridGroupingControl1)), 5, 0);
-        tableLayoutPanel1.Controls.Add(UcLists.HeaderButton("btnClose", "Close", Resources.img_Close, (s, e) => Dispose()), 6, 0);
+        tableLayoutPanel1 = UcLists.Header(new[] { new ColumnStyle(SizeType.Percent, 60), new ColumnStyle(SizeType.Percent, 40) }, txtSearch, cbxCategory,
+            UcLists.HeaderButton("btnSearch", "Search", Resources.img_Search, (s, e) => _Load()),
+            UcLists.HeaderButton("btnClear", "Clear", Resources.img_Clear, (s, e) =>
+            {
+                txtSearch.Clear();
+                cbxCategory.SelectedIndex = 0;
+                _Load();
+            }),
+            UcLists.HeaderButton("btnAdd", "Add", Resources.img_Add24, btnAdd_Click),
+            UcLists.HeaderButton("btnExport", "Export", Resources.img_Excel, (s, e) => MyFunctions.ExportGridToExcel(gridGroupingControl1)),
+            UcLists.HeaderButton("btnClose", "Close", Resources.img_Close, (s, e) => Dispose()));
 
-        contextMenuStripEx1 = new Syncfusion.Windows.Forms.Tools.ContextMenuStripEx { Name = "contextMenuStripEx1" };
-        contextMenuStripEx1.Items.AddRange(new ToolStripItem[]
+        gridGroupingControl1 = UcLists.Grid(viewstockBindingSource, new ToolStripItem[]
         {
             new ToolStripMenuItem("Edit", Resources.img_Edit, (s, e) => Edit()) { Name = "tlEdit" },
             new ToolStripMenuItem("Delete", Resources.img_Cancel, tlDelete_Click) { Name = "tlDelete" },
@@ -206,15 +185,7 @@ public class UcStock : UserControl
             new ToolStripSeparator(),
             new ToolStripMenuItem("Refresh", Resources.img_Refresh, (s, e) => _Load()) { Name = "tlRefresh" },
             new ToolStripMenuItem("Columns", Resources.img_List, tlColumnsVisibility_Click) { Name = "tlColumnsVisibility" }
-        });
-
-        gridGroupingControl1 = new GridGroupingControl
-        {
-            Name = "gridGroupingControl1", Dock = DockStyle.Fill, ContextMenuStrip = contextMenuStripEx1,
-            DataSource = viewstockBindingSource
-        };
-        ((ISupportInitialize)gridGroupingControl1).BeginInit();
-        UcLists.AddColumns(gridGroupingControl1, new[] { "Cost_Price", "Sale_Price" }, new[] { "IsService", "ShowInStock" },
+        }, new[] { "Cost_Price", "Sale_Price" }, new[] { "IsService", "ShowInStock" },
             "Item", "Description", "Description2", "Category", "Sub1", "Sub2", "Qty", "MinQty", "Cost_Price", "Sale_Price",
             "VatPerc", "DiscountPerc", "Color", "IsService", "Duration", "Image");
         gridGroupingControl1.TableControlCellDoubleClick += (s, e) =>
@@ -222,13 +193,6 @@ public class UcStock : UserControl
             if (MyInformation.SettingsOptions.DblClickStockToDetails) Details();
             else Edit();
         };
-        ((ISupportInitialize)gridGroupingControl1).EndInit();
-
-        AutoScaleMode = AutoScaleMode.Font;
-        Controls.Add(gridGroupingControl1);
-        Controls.Add(tableLayoutPanel1);
-        Name = "UcStock";
-        Size = new Size(900, 500);
-        Load += UcStock_Load;
+        UcLists.Fill(this, gridGroupingControl1, tableLayoutPanel1, UcStock_Load);
     }
 }

@@ -1,7 +1,5 @@
 using System;
-using System.ComponentModel;
 using System.Data.Entity;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DalnoTec.Data;
@@ -26,7 +24,6 @@ public class UcVouchers : UserControl
     private TableLayoutPanel tableLayoutPanel1;
     private DateTimePicker dteFrom;
     private DateTimePicker dteTo;
-    private Syncfusion.Windows.Forms.Tools.ContextMenuStripEx contextMenuStripEx1;
     private GridGroupingControl gridGroupingControl1;
     private BindingSource viewvouchersBindingSource;
 
@@ -116,52 +113,32 @@ public class UcVouchers : UserControl
         viewvouchersBindingSource = new BindingSource { DataSource = typeof(view_vouchers) };
         dteFrom = new DateTimePicker { Name = "dteFrom", Dock = DockStyle.Fill, Format = DateTimePickerFormat.Short };
         dteTo = new DateTimePicker { Name = "dteTo", Dock = DockStyle.Fill, Format = DateTimePickerFormat.Short };
-        tableLayoutPanel1 = new TableLayoutPanel { Name = "tableLayoutPanel1", Dock = DockStyle.Top, Height = 40, ColumnCount = 8 };
-        tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
-        tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50));
-        tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
-        tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50));
-        for (var i = 0; i < 4; i++) tableLayoutPanel1.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 100));
-        tableLayoutPanel1.Controls.Add(new Label { Name = "lblFromDate", Text = "From", AutoSize = true, Anchor = AnchorStyles.Left }, 0, 0);
-        tableLayoutPanel1.Controls.Add(dteFrom, 1, 0);
-        tableLayoutPanel1.Controls.Add(new Label { Name = "lblToDate", Text = "To", AutoSize = true, Anchor = AnchorStyles.Left }, 2, 0);
-        tableLayoutPanel1.Controls.Add(dteTo, 3, 0);
-        tableLayoutPanel1.Controls.Add(UcLists.HeaderButton("btnSearch", "Search", Resources.img_Search, (s, e) => Search(false)), 4, 0);
-        tableLayoutPanel1.Controls.Add(UcLists.HeaderButton("btnClear", "All", Resources.img_Clear, (s, e) => Search(true)), 5, 0);
-        tableLayoutPanel1.Controls.Add(UcLists.HeaderButton("btnExport", "Export", Resources.img_Excel,
-            (s, e) => MyFunctions.ExportGridToExcel(gridGroupingControl1)), 6, 0);
-        tableLayoutPanel1.Controls.Add(UcLists.HeaderButton("btnClose", "Close", Resources.img_Close, (s, e) => Dispose()), 7, 0);
+        tableLayoutPanel1 = UcLists.Header(new[]
+            {
+                new ColumnStyle(SizeType.AutoSize), new ColumnStyle(SizeType.Percent, 50), new ColumnStyle(SizeType.AutoSize),
+                new ColumnStyle(SizeType.Percent, 50)
+            },
+            new Label { Name = "lblFromDate", Text = "From", AutoSize = true, Anchor = AnchorStyles.Left }, dteFrom,
+            new Label { Name = "lblToDate", Text = "To", AutoSize = true, Anchor = AnchorStyles.Left }, dteTo,
+            UcLists.HeaderButton("btnSearch", "Search", Resources.img_Search, (s, e) => Search(false)),
+            UcLists.HeaderButton("btnClear", "All", Resources.img_Clear, (s, e) => Search(true)),
+            UcLists.HeaderButton("btnExport", "Export", Resources.img_Excel, (s, e) => MyFunctions.ExportGridToExcel(gridGroupingControl1)),
+            UcLists.HeaderButton("btnClose", "Close", Resources.img_Close, (s, e) => Dispose()));
 
-        contextMenuStripEx1 = new Syncfusion.Windows.Forms.Tools.ContextMenuStripEx { Name = "contextMenuStripEx1" };
-        contextMenuStripEx1.Items.AddRange(new ToolStripItem[]
+        gridGroupingControl1 = UcLists.Grid(viewvouchersBindingSource, new ToolStripItem[]
         {
             new ToolStripMenuItem("Edit", Resources.img_Edit, (s, e) => Edit()) { Name = "tlEdit" },
             new ToolStripMenuItem("Delete", Resources.img_Cancel, tlDelete_Click) { Name = "tlDelete" },
             new ToolStripSeparator(),
             new ToolStripMenuItem("Refresh", Resources.img_Refresh, (s, e) => _Load()) { Name = "tlRefresh" },
             new ToolStripMenuItem("Columns", Resources.img_List, tlColumnsVisibility_Click) { Name = "tlColumnsVisibility" }
-        });
-
-        gridGroupingControl1 = new GridGroupingControl
-        {
-            Name = "gridGroupingControl1", Dock = DockStyle.Fill, ContextMenuStrip = contextMenuStripEx1,
-            DataSource = viewvouchersBindingSource
-        };
-        ((ISupportInitialize)gridGroupingControl1).BeginInit();
-        UcLists.AddColumns(gridGroupingControl1, new[] { "Amount" }, new string[0],
+        }, new[] { "Amount" }, new string[0],
             "Date", "TranxNb", "Ref", "TypeAr", "TypeEn", "AID", "Account1", "Amount", "Currency", "CurrRate", "AAID",
             "Account2", "DueDate", "CheckNum", "Bank", "InvoiceNb", "Department", "Contact", "Username", "Notes");
         gridGroupingControl1.TableControlCellDoubleClick += (s, e) =>
         {
             if (_state == MyTypes.State.View) Edit();
         };
-        ((ISupportInitialize)gridGroupingControl1).EndInit();
-
-        AutoScaleMode = AutoScaleMode.Font;
-        Controls.Add(gridGroupingControl1);
-        Controls.Add(tableLayoutPanel1);
-        Name = "UcVouchers";
-        Size = new Size(900, 500);
-        Load += UcVouchers_Load;
+        UcLists.Fill(this, gridGroupingControl1, tableLayoutPanel1, UcVouchers_Load);
     }
 }
