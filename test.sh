@@ -9,4 +9,7 @@ start_mariadb "$DBDIR"
 start_xvfb
 start_services "$(dirname "$DBDIR")/services" 12525 13128
 # a test stuck on a dialog is ended (and fails the run) instead of hanging CI
-dotnet test tests/DalnoTec.Tests/DalnoTec.Tests.csproj -c Debug --no-build -nologo --blame-hang-timeout 5m --blame-hang-dump-type none "$@"
+LOG="$(dirname "$DBDIR")/test.log"
+dotnet test tests/DalnoTec.Tests/DalnoTec.Tests.csproj -c Debug --no-build -nologo --blame-hang-timeout 5m --blame-hang-dump-type none "$@" | tee "$LOG"
+# the summary in the plain form: "N passed, N failed"
+sed -n 's/.*Failed: *\([0-9]*\), Passed: *\([0-9]*\).*/\2 passed, \1 failed/p' "$LOG" | tail -1
