@@ -839,7 +839,7 @@ namespace DalnoTec.Manage
 							};
 							//Update cost local
 							if (s.CostLC <= 0 && _tranxId == 3)
-								myItem.CostLC = s.UnitPrice * s.CurrRate;
+								myItem.CostLC = s.UnitPrice * curRate;
 							else
 								myItem.CostLC = s.CostLC;
 							//Update stock in stock table
@@ -1316,8 +1316,12 @@ namespace DalnoTec.Manage
 				frm.ShowDialog();
 				if (string.IsNullOrEmpty(frm.InvoiceTranxNb)) return;
 				string id = frm.InvoiceTranxNb;
+				// Only the grid takes the imported lines: _items stays this invoice's own rows,
+				// which the save gives back to stock and deletes.
+				List<item> ownItems = _items;
 				_items = _ctx.items.Where(s => s.TranxNb == id).ToList();
 				ConvertToView();
+				_items = ownItems;
 				viewitemsBindingSource.DataSource = _listViewItems;
 				viewitemsBindingSource.ResetBindings(false);
 			}

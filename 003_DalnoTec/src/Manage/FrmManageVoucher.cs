@@ -513,7 +513,7 @@ namespace DalnoTec.Manage
                     cbxDepartment.SelectedValue = _voucher.Dept_ID;
                     rtxNotes.Text = _voucher.Notes;
                     txtCheckNumber.Text = _voucher.CheckNum;
-                    dteDueDate.Text = _voucher.DueDate.ToString();
+                    dteDueDate.Value = _voucher.DueDate;
                     txtBank.Text = _voucher.Bank;
                     txtInvID.Text = _voucher.InvoiceNb ?? "";
                     MyStyles.ControlDecimalStyle(tblMain, cbxCurr.Text);

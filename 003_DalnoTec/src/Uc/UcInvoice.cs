@@ -56,7 +56,7 @@ public class UcInvoice : UserControl
             var view = db.view_invoices.AsNoTracking().OrderByDescending(s => s.Date).ThenBy(s => s.TranxNb).ToList();
             if (!_all)
                 view = view
-                    .Where(s => s.Date >= dteFrom.Value.Date && s.Date <= dteTo.Value.Date)
+                    .Where(s => s.Date >= dteFrom.Value.Date && s.Date.Date <= dteTo.Value.Date)
                     .ToList();
             if (_accountId != -100) view = view.Where(s => s.AID == _accountId).ToList();
             viewinvoicesBindingSource.DataSource = view;
@@ -374,7 +374,7 @@ public class UcInvoice : UserControl
             gridColumnDescriptor1,
             new Syncfusion.Windows.Forms.Grid.Grouping.GridColumnDescriptor("Ref"),
             new Syncfusion.Windows.Forms.Grid.Grouping.GridColumnDescriptor("TypeAr"),
-            new Syncfusion.Windows.Forms.Grid.Grouping.GridColumnDescriptor("TypeEn"),
+            new Syncfusion.Windows.Forms.Grid.Grouping.GridColumnDescriptor("TypeEn") { Name = "TypeEn", MappingName = "TypreEn" },
             new Syncfusion.Windows.Forms.Grid.Grouping.GridColumnDescriptor("AID"),
             new Syncfusion.Windows.Forms.Grid.Grouping.GridColumnDescriptor("Account1"),
             new Syncfusion.Windows.Forms.Grid.Grouping.GridColumnDescriptor("Currency"),
