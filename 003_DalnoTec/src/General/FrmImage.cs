@@ -91,8 +91,8 @@ namespace DalnoTec.General
 
         private void FrmImage_Load(object sender, EventArgs e)
         {
-            dlgPicture.Filter = @"All Files (*.jpg,*.jpeg,*.gif,*.bmp,*.png)|*.jpg;*.gif;*.bmp;*.png;|
-JPEG Files (*.jpg,*.jpeg)|*.jpg|
+            dlgPicture.Filter = @"All Files (*.jpg,*.jpeg,*.gif,*.bmp,*.png)|*.jpg;*.jpeg;*.gif;*.bmp;*.png;|
+JPEG Files (*.jpg,*.jpeg)|*.jpg;*.jpeg|
 GIF Files (*.gif)|*.gif|
 Bitmap Files (*.bmp)|*.bmp|
 PNG Files (*.png)|*.png";

@@ -238,11 +238,10 @@ namespace DalnoTec.Others
 
                 using (var db = new Entities())
                 {
-                    // Both combos are bound to the same list instance, so on this form they share
-                    // one currency manager and a selection in one moves the other. Only categories
-                    // of Type 1 are offered.
-                    cbxCategory.DataSource = cbxLoadCategory.DataSource =
-                        db.categories.Where(s => s.Type == 1).OrderBy(s => s.Name).ToList();
+                    // Each combo gets its own copy of the list, so a pick in one does not move the
+                    // other. Only categories of Type 1 are offered.
+                    cbxCategory.DataSource = db.categories.Where(s => s.Type == 1).OrderBy(s => s.Name).ToList();
+                    cbxLoadCategory.DataSource = ((List<category>)cbxCategory.DataSource).ToList();
                     cbxCategory.DisplayMember = cbxLoadCategory.DisplayMember = "Name";
                     cbxCategory.ValueMember = cbxLoadCategory.ValueMember = "ID";
                 }

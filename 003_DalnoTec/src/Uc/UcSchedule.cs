@@ -250,6 +250,9 @@ namespace DalnoTec.Uc
                         appList.Add(app);
                     }
 
+                    // The selected booking follows the reload, so Pay and Edit see what was saved since
+                    // (its client and service were read above).
+                    _schedule = schedule.FirstOrDefault(s => s.ID == _schedule?.ID) ?? _schedule;
                     // One sorted list is shared by all four views.
                     appList.SortAppointments();
                     return appList;
@@ -467,7 +470,8 @@ namespace DalnoTec.Uc
                     // Captures the selected tab at its on-screen size, so only what is visible is
                     // printed. It is then stretched to 1070×625 without keeping its aspect ratio.
                     var bitmap = new Bitmap(tab.Width, tab.Height);
-                    tab.DrawToBitmap(bitmap, new Rectangle(0, 0, tab.Width, tab.Height));
+                    // The tab's one view (docked to fill it) is drawn: Mono's DrawToBitmap leaves child controls blank.
+                    tab.Controls[0].DrawToBitmap(bitmap, new Rectangle(0, 0, tab.Width, tab.Height));
                     var image = bitmap.ResizeImage(1070, 750 - w);
 
                     var r = new Rectangle(x, y + w, 1070, 750 - w);
