@@ -46,7 +46,7 @@ namespace DalnoTec.General
             try
             {
                 //Check if there are images in the image directory
-                if(Directory.GetFiles(MyInformation.SettingsGeneral.StockImagesPath).ToList().Count == 0 ||
+                if(Directory.GetFiles(MyInformation.SettingsGeneral.StockImagesPath).ToList().Count == 0 &&
                    Directory.GetFiles(MyInformation.SettingsGeneral.ClientImagesPath).ToList().Count == 0)
                 {
                     MyInformation.Msg.ShowWarningMessage(Properties.Resources.msg_NoImages);

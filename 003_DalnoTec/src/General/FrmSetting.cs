@@ -424,13 +424,13 @@ namespace DalnoTec.General
         private void BtnClientPath_Click(object sender, EventArgs e)
         {
             if (fbd.ShowDialog() != DialogResult.OK) return;
-            txtClientPath.Text = fbd.SelectedPath;
+            txtClientPath.Text = fbd.SelectedPath + System.IO.Path.DirectorySeparatorChar; // the image code appends file names
         }
 
         private void BtnStockPath_Click(object sender, EventArgs e)
         {
             if (fbd.ShowDialog() != DialogResult.OK) return;
-            txtStockPath.Text = fbd.SelectedPath;
+            txtStockPath.Text = fbd.SelectedPath + System.IO.Path.DirectorySeparatorChar; // the image code appends file names
         }
 
         private void btnScheduleFont_Click(object sender, EventArgs e)
