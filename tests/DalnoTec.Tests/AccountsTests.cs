@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Linq;
 using System.Windows.Forms;
 using DalnoTec.Choose;
@@ -8,9 +7,9 @@ using DalnoTec.Data;
 using DalnoTec.Manage;
 using DalnoTec.Tools;
 using DalnoTec.Uc;
-using MySql.Data.MySqlClient;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using Xunit;
+using static DalnoTec.Tests.TestDb;
 using static DalnoTec.Tools.MyTypes;
 
 namespace DalnoTec.Tests
@@ -24,42 +23,7 @@ namespace DalnoTec.Tests
     {
         private const string Db = "dalnotec_test_accounts";
 
-        public AccountsTests()
-        {
-            DataLayerTests.UseDatabase(Db);
-            MyConnection.ExecuteQuery(MyConnection.ConString(false), $"DROP DATABASE IF EXISTS `{Db}`");
-            MyConnection.ExecuteQuery(MyConnection.ConString(false), MyConnection.Query());
-            MyPatches.RunPatches();
-            MyConfigManager.ModifyConfigurationManager();
-            // Mono does not refresh the section in the process: the saved string goes into the loaded one.
-            ConfigurationManager.ConnectionStrings["Entities"].ConnectionString = ConfigurationManager
-                .OpenExeConfiguration(ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings["Entities"].ConnectionString;
-            MyInformation.SettingsStyling = new MyXml.MyStyling();
-            MyInformation.SettingsOptions = new MyXml.MyOptions();
-            MyInformation.SettingsLists = new MyXml.MyLists();
-            MyInformation.User = new user { UID = 1, Username = "admin" };
-            using (var db = new Entities())
-            {
-                MyInformation.TypeTranx = db.type_tranx.ToList();
-                MyInformation.Settings = db.settings.First();
-                MyInformation.Translations = db.translations.ToList();
-                MyInformation.Options = db.options.First();
-                MyInformation.Next = db.nexts.First();
-                MyInformation.Currencies = db.currencies.ToList();
-                MyInformation.LcCurrencyName = MyInformation.Currencies[0].Name;
-            }
-        }
-
-        private static object Scalar(string sql)
-        {
-            using (var con = new MySqlConnection(MyConnection.ConString(true)))
-            {
-                con.Open();
-                return new MySqlCommand(sql, con).ExecuteScalar();
-            }
-        }
-
-        private static Control Find(Form form, string name) => form.Controls.Find(name, true).Single();
+        public AccountsTests() => TestDb.Create(Db);
 
         // Runs the action; every other form shown meanwhile (a message box, a document) is kept
         // with the text of its account label, then closed.

@@ -7,22 +7,13 @@ using DalnoTec.LiteDb;
 using DalnoTec.Tools;
 using MySql.Data.MySqlClient;
 using Xunit;
+using static DalnoTec.Tests.TestDb;
 
 namespace DalnoTec.Tests
 {
     [Collection("Database")]
     public class BackupTests
     {
-        // A new year database with the program's schema and seed rows, made as FrmSplash makes
-        // it, and made the current one.
-        private static void NewDb(string name)
-        {
-            DataLayerTests.UseDatabase(name);
-            MyConnection.ExecuteQuery(MyConnection.ConString(false), $"DROP DATABASE IF EXISTS `{name}`;");
-            MyConnection.ExecuteQuery(MyConnection.ConString(false), MyConnection.Query());
-            MyPatches.RunPatches();
-        }
-
         // "table=checksum" of every base table of db.
         private static string Rows(string db)
         {
@@ -44,7 +35,7 @@ namespace DalnoTec.Tests
         [Fact]
         public void Backup_RestoresIntoAnEmptyDatabaseWithTheSameRows()
         {
-            NewDb("dalnotec_test_backup_src");
+            Create("dalnotec_test_backup_src");
             MyInformation.SettingsGeneral.CloudBackupPath = Path.GetTempPath();
             MyBackup.CloudBackupDb("", false, false);
 
@@ -59,8 +50,8 @@ namespace DalnoTec.Tests
         [Fact]
         public void LiteDb_ExportedTransactionsImportIntoAnotherDatabase()
         {
-            NewDb("dalnotec_test_litedb_dst");
-            NewDb("dalnotec_test_litedb_src");
+            Create("dalnotec_test_litedb_dst");
+            Create("dalnotec_test_litedb_src");
             using (var ctx = new Entities())
             {
                 ctx.Database.Connection.ConnectionString = MyConnection.ConString(true);

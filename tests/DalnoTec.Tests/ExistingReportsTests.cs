@@ -4,12 +4,12 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DalnoTec.Data;
 using DalnoTec.Reports;
 using DalnoTec.Tools;
 using Xunit;
+using static DalnoTec.Tests.TestDb;
 
 namespace DalnoTec.Tests
 {
@@ -44,21 +44,16 @@ namespace DalnoTec.Tests
                 // The invoice editor keeps the item's cost price on each sold line.
                 foreach (var i in ctx.items.Where(s => s.TranxID == 1).ToList()) i.CostLC = ctx.stocks.Single(s => s.Item == i.Item1).Cost_Price;
                 ctx.SaveChanges();
-                MyInformation.Currencies = ctx.currencies.ToList();
-                MyInformation.LcCurrencyName = MyInformation.Currencies[0].Name;
             }
             var frx = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "frx");
             MyInformation.ReportPathTrialBalance = Path.Combine(frx, "TrialBalance.frx");
             MyInformation.ReportPathSalesBy = Path.Combine(frx, "Sales.frx");
         }
 
-        private static T F<T>(object form, string field) =>
-            (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-
         private static void Dates(Form form, DateTime from, DateTime to)
         {
-            F<DateTimePicker>(form, "dteFrom").Value = from;
-            F<DateTimePicker>(form, "dteTo").Value = to;
+            Field<DateTimePicker>(form, "dteFrom").Value = from;
+            Field<DateTimePicker>(form, "dteTo").Value = to;
         }
 
         private static string Row(object row, params string[] fields) =>
@@ -81,7 +76,7 @@ namespace DalnoTec.Tests
                             foreach (TabPage p in f.Controls.OfType<TabControl>().Single().TabPages)
                                 shown.AddRange(new[] { p.Text }.Concat(((IList)p.Controls.OfType<DataGridView>().Single().DataSource).Cast<object>().Select(r => Row(r, fields))));
                         }
-                        else shown.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+                        else shown.Add(Field<string>(f, "msgbox_text"));
                         f.Close();
                     }
                 };
@@ -98,17 +93,17 @@ namespace DalnoTec.Tests
             {
                 form.Show();
                 Dates(form, new DateTime(2024, 5, 5), new DateTime(2024, 5, 31));
-                F<RadioButton>(form, "radNumber").Checked = true;
-                var shown = Preview(F<Button>(form, "btnEn"), "AID", "Debit", "Credit", "Balance", "OldBalance");
+                Field<RadioButton>(form, "radNumber").Checked = true;
+                var shown = Preview(Field<Button>(form, "btnEn"), "AID", "Debit", "Credit", "Balance", "OldBalance");
                 Assert.Equal(new[] { "MySaccounts (5)", "401001 12 0 12 -20", "411001 0 15 -15 20", "411002 70 0 70 0", "530001 15 12 3 0", "701001 0 70 -70 -20" },
                     shown.SkipWhile(l => !l.StartsWith("MySaccounts")));
                 Assert.Contains("From date: 05/05/2024", shown);
 
                 // By type (customers), only the debit balances, on the Arabic page.
-                F<RadioButton>(form, "radType").Checked = true;
-                F<ComboBox>(form, "cbxType").SelectedValue = 411;
-                F<RadioButton>(form, "radPosBalance").Checked = true;
-                shown = Preview(F<Button>(form, "btnAr"), "AID", "Balance");
+                Field<RadioButton>(form, "radType").Checked = true;
+                Field<ComboBox>(form, "cbxType").SelectedValue = 411;
+                Field<RadioButton>(form, "radPosBalance").Checked = true;
+                shown = Preview(Field<Button>(form, "btnAr"), "AID", "Balance");
                 Assert.Equal(new[] { "MySaccounts (1)", "411002 70" }, shown.SkipWhile(l => !l.StartsWith("MySaccounts")));
                 Assert.Contains("الحسابات من 4110000 إلى 4119999 - المبالغ بـ LBP", shown);
             }
@@ -120,13 +115,13 @@ namespace DalnoTec.Tests
             using (var form = new RptBalanceSheet())
             {
                 form.Show();
-                F<Button>(form, "btnSearch").PerformClick();
-                string Grid(string name) => string.Join(", ", ((IEnumerable)F<DataGridView>(form, name).DataSource).Cast<object>().Select(r => Row(r, "Id", "Name", "Amount1")));
+                Field<Button>(form, "btnSearch").PerformClick();
+                string Grid(string name) => string.Join(", ", ((IEnumerable)Field<DataGridView>(form, name).DataSource).Cast<object>().Select(r => Row(r, "Id", "Name", "Amount1")));
                 Assert.Equal("411 Customer 75, 530 Cash 3", Grid("gridAssets"));
                 Assert.Equal("401 Supplier -8", Grid("gridLiabilities"));
                 Assert.Equal("678 Current Result -70", Grid("gridEquity"));
-                Assert.Equal("Total Assets: 78.00 LBP", F<Label>(form, "lblTotalAssets").Text);
-                Assert.Equal("Total Liabilities & Equity: -78.00 LBP", F<Label>(form, "lblTotalLiabilitiesAndEquity").Text);
+                Assert.Equal("Total Assets: 78.00 LBP", Field<Label>(form, "lblTotalAssets").Text);
+                Assert.Equal("Total Liabilities & Equity: -78.00 LBP", Field<Label>(form, "lblTotalLiabilitiesAndEquity").Text);
             }
         }
 
@@ -137,12 +132,12 @@ namespace DalnoTec.Tests
             {
                 form.Show();
                 Dates(form, new DateTime(2024, 4, 1), new DateTime(2024, 5, 31));
-                F<Button>(form, "btnSearch").PerformClick();
+                Field<Button>(form, "btnSearch").PerformClick();
                 Assert.Equal(new[] { "A1 2 4 10 8 20 12 60", "A2 1 15 30 15 30 15 50", "S1 1 0 40 0 40 40 100" },
-                    F<DataGridView>(form, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => Row(r.DataBoundItem is DataRowView v ? v.Row : r.DataBoundItem,
+                    Field<DataGridView>(form, "dataGridView1").Rows.Cast<DataGridViewRow>().Select(r => Row(r.DataBoundItem is DataRowView v ? v.Row : r.DataBoundItem,
                         "Item", "Qty", "AvgCost", "AvgPrice", "TotalCost", "TotalSales", "Profit", "ProfitPercentage")));
-                Assert.Equal(67m, F<Syncfusion.Windows.Forms.Tools.CurrencyEdit>(form, "txtProfit").DecimalValue);
-                Assert.Equal(90m, F<Syncfusion.Windows.Forms.Tools.CurrencyEdit>(form, "txtTotal").DecimalValue);
+                Assert.Equal(67m, Field<Syncfusion.Windows.Forms.Tools.CurrencyEdit>(form, "txtProfit").DecimalValue);
+                Assert.Equal(90m, Field<Syncfusion.Windows.Forms.Tools.CurrencyEdit>(form, "txtTotal").DecimalValue);
             }
         }
 
@@ -155,9 +150,9 @@ namespace DalnoTec.Tests
                 Dates(form, new DateTime(2024, 4, 1), new DateTime(2024, 5, 31));
                 string Search(string category)
                 {
-                    F<ComboBox>(form, "cbxCategory").Text = category;
-                    F<Button>(form, "btnSearch").PerformClick();
-                    return $"{F<TextBox>(form, "txtSales1").Text} {F<TextBox>(form, "txtCosts1").Text} {F<TextBox>(form, "txtTotal1").Text}";
+                    Field<ComboBox>(form, "cbxCategory").Text = category;
+                    Field<Button>(form, "btnSearch").PerformClick();
+                    return $"{Field<TextBox>(form, "txtSales1").Text} {Field<TextBox>(form, "txtCosts1").Text} {Field<TextBox>(form, "txtTotal1").Text}";
                 }
                 Assert.StartsWith("20 ", Search("Clients"));
                 Assert.Equal("0 6 -6", Search("Suppliers"));
@@ -170,8 +165,8 @@ namespace DalnoTec.Tests
             using (var form = new RptProfit())
             {
                 form.Show();
-                F<Button>(form, "btnSearch").PerformClick();
-                double V(string box) => F<Syncfusion.Windows.Forms.Tools.DoubleTextBox>(form, box).DoubleValue;
+                Field<Button>(form, "btnSearch").PerformClick();
+                double V(string box) => Field<Syncfusion.Windows.Forms.Tools.DoubleTextBox>(form, box).DoubleValue;
                 Assert.Equal(new[] { 75d, 8, 3, 78, 70 }, new[] { "txtCustomer", "txtSupplier", "txtCash", "txtComing", "txtProfit" }.Select(V));
                 Assert.Equal(new[] { 90d, 20, 70, 70 }, new[] { "txtSales", "txtPurchase", "txtSalesPurchaseTotals", "txtNetProfit" }.Select(V));
             }
@@ -183,16 +178,16 @@ namespace DalnoTec.Tests
             using (var form = new RptSalesBy())
             {
                 form.Show();
-                F<RadioButton>(form, "radTherapist").Checked = true;
+                Field<RadioButton>(form, "radTherapist").Checked = true;
                 Assert.Equal(new[] { "MyTherapist (1)", "Dr Sam S1 1 40" },
-                    Preview(F<Button>(form, "btnPrint"), "Therapist", "Item", "Visit", "Amount").SkipWhile(l => !l.StartsWith("MyTherapist")));
+                    Preview(Field<Button>(form, "btnPrint"), "Therapist", "Item", "Visit", "Amount").SkipWhile(l => !l.StartsWith("MyTherapist")));
 
                 // Client A has no referral.
-                F<RadioButton>(form, "radReferral").Checked = true;
-                F<CheckBox>(form, "chkReferral").Checked = true;
-                F<TextBox>(form, "txtReferral").Text = "Web";
+                Field<RadioButton>(form, "radReferral").Checked = true;
+                Field<CheckBox>(form, "chkReferral").Checked = true;
+                Field<TextBox>(form, "txtReferral").Text = "Web";
                 Assert.Equal(new[] { "MyAccounts (1)", "Client B Web" },
-                    Preview(F<Button>(form, "btnPrint"), "Name", "Referral").SkipWhile(l => !l.StartsWith("MyAccounts")));
+                    Preview(Field<Button>(form, "btnPrint"), "Name", "Referral").SkipWhile(l => !l.StartsWith("MyAccounts")));
             }
         }
             [Fact]
@@ -204,10 +199,10 @@ namespace DalnoTec.Tests
             using (var form = new Others.FrmDetailsAccount(source))
             {
                 form.Show();
-                string Ledger() => string.Join(", ", F<Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl>(form, "gridTranx").Table.Records.Cast<Syncfusion.Grouping.Record>()
+                string Ledger() => string.Join(", ", Field<Syncfusion.Windows.Forms.Grid.Grouping.GridGroupingControl>(form, "gridTranx").Table.Records.Cast<Syncfusion.Grouping.Record>()
                     .Select(r => $"{((view_saccounts)r.GetData()).TranxNb} {r.GetValue("myBalance")}"));
-                string Pivot() => string.Join(", ", ((DataTable)F<Control>(form, "pivotGridControl1").Controls.OfType<DataGridView>().Single().DataSource).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
-                string Items(string list) => string.Join(", ", ((IEnumerable<view_items>)F<BindingSource>(form, list).DataSource).Select(s => s.Item));
+                string Pivot() => string.Join(", ", ((DataTable)Field<Control>(form, "pivotGridControl1").Controls.OfType<DataGridView>().Single().DataSource).Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+                string Items(string list) => string.Join(", ", ((IEnumerable<view_items>)Field<BindingSource>(form, list).DataSource).Select(s => s.Item));
                 Assert.Equal("1000002 30, 1000006 70", Ledger());
                 Assert.Equal("Sales|70|70, Total|70|70", Pivot());
                 Assert.Equal("S1", Items("viewitemsBindingSource1"));

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Linq;
 using System.Windows.Forms;
 using DalnoTec.Choose;
@@ -8,9 +7,9 @@ using DalnoTec.Data;
 using DalnoTec.Manage;
 using DalnoTec.Tools;
 using DalnoTec.Uc;
-using MySql.Data.MySqlClient;
 using Syncfusion.Windows.Forms.Grid.Grouping;
 using Xunit;
+using static DalnoTec.Tests.TestDb;
 using static DalnoTec.Tools.MyTypes;
 
 namespace DalnoTec.Tests
@@ -27,17 +26,7 @@ namespace DalnoTec.Tests
 
         public InvoiceJobsTests()
         {
-            DataLayerTests.UseDatabase(Db);
-            MyConnection.ExecuteQuery(MyConnection.ConString(false), $"DROP DATABASE IF EXISTS `{Db}`");
-            MyConnection.ExecuteQuery(MyConnection.ConString(false), MyConnection.Query());
-            MyPatches.RunPatches();
-            MyConfigManager.ModifyConfigurationManager();
-            ConfigurationManager.ConnectionStrings["Entities"].ConnectionString = ConfigurationManager
-                .OpenExeConfiguration(ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings["Entities"].ConnectionString;
-            MyInformation.SettingsStyling = new MyXml.MyStyling();
-            MyInformation.SettingsOptions = new MyXml.MyOptions();
-            MyInformation.SettingsLists = new MyXml.MyLists();
-            MyInformation.User = new user { UID = 1, Username = "admin" };
+            TestDb.Create(Db);
             MyInformation.ReportPathInvoices = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "frx", "Invoice.frx");
             using (var db = new Entities())
             {
@@ -46,26 +35,8 @@ namespace DalnoTec.Tests
                 db.stocks.Add(new stock { Item = "A1", Description = "Pen", Category_ID = 1, Qty = 50, Sale_Price = 10, Cost_Price = 6 });
                 db.stocks.Add(new stock { Item = "A2", Description = "Ink", Category_ID = 1, Qty = 30, Sale_Price = 20, Cost_Price = 12 });
                 db.SaveChanges();
-                MyInformation.TypeTranx = db.type_tranx.ToList();
-                MyInformation.Settings = db.settings.First();
-                MyInformation.Translations = db.translations.ToList();
-                MyInformation.Options = db.options.First();
-                MyInformation.Next = db.nexts.First();
-                MyInformation.Currencies = db.currencies.ToList();
-                MyInformation.LcCurrencyName = MyInformation.Currencies[0].Name;
             }
         }
-
-        private static object Scalar(string sql)
-        {
-            using (var con = new MySqlConnection(MyConnection.ConString(true)))
-            {
-                con.Open();
-                return new MySqlCommand(sql, con).ExecuteScalar();
-            }
-        }
-
-        private static Control Find(Form form, string name) => form.Controls.Find(name, true).Single();
 
         private static List<string> _texts;
 
@@ -85,7 +56,7 @@ namespace DalnoTec.Tests
                 {
                     foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && seen.Add(f)).ToList())
                     {
-                        texts.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box));
+                        texts.Add(Field<string>(box, "msgbox_text"));
                         box.Close();
                     }
                 };

@@ -7,8 +7,8 @@ using DalnoTec.General;
 using DalnoTec.List;
 using DalnoTec.Others;
 using DalnoTec.Tools;
-using MySql.Data.MySqlClient;
 using Xunit;
+using static DalnoTec.Tests.TestDb;
 
 namespace DalnoTec.Tests
 {
@@ -23,52 +23,13 @@ namespace DalnoTec.Tests
 
         public ListDialogTests()
         {
-            DataLayerTests.UseDatabase(Db);
-            MyConnection.ExecuteQuery(MyConnection.ConString(false), $"DROP DATABASE IF EXISTS `{Db}`");
-            MyConnection.ExecuteQuery(MyConnection.ConString(false), MyConnection.Query());
-            MyPatches.RunPatches();
-            MyConfigManager.ModifyConfigurationManager();
-            MyInformation.SettingsStyling = new MyXml.MyStyling();
-            MyInformation.SettingsOptions = new MyXml.MyOptions();
-            MyInformation.Translations = new List<translation>();
-            MyInformation.User = new user { UID = 1, Username = "admin", Password = "admin" };
-        }
-
-        private static object Scalar(string sql)
-        {
-            using (var con = new MySqlConnection(MyConnection.ConString(true)))
-            {
-                con.Open();
-                return new MySqlCommand(sql, con).ExecuteScalar();
-            }
+            TestDb.Create(Db);
         }
 
         private static string Res(string name) =>
             new System.Resources.ResourceManager("DalnoTec.Properties.Resources", typeof(FrmUsers).Assembly).GetString(name);
 
-        private static Control Find(Form form, string name) => form.Controls.Find(name, true).Single();
-
-        // Answers every message box shown while the action runs; returns their texts.
-        private static List<string> Answer(Action action)
-        {
-            var texts = new List<string>();
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                    {
-                        texts.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box));
-                        box.DialogResult = DialogResult.Yes;
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return texts;
-        }
-
-        // Types the values into the named fields, then clicks the button.
+        // Types the values into the named fields, then clicks the button, answering Yes to the message boxes; returns their texts.
         private static List<string> Click(Form form, string button, params object[] fieldValues)
         {
             for (var i = 0; i < fieldValues.Length; i += 2)
@@ -77,7 +38,7 @@ namespace DalnoTec.Tests
                 if (control is CheckBox chk) chk.Checked = (bool)fieldValues[i + 1];
                 else control.Text = (string)fieldValues[i + 1];
             }
-            return Answer(() => ((Button)Find(form, button)).PerformClick());
+            return Boxes(Find<Button>(form, button).PerformClick, DialogResult.Yes);
         }
 
         // Makes the grid's row whose property has that value the current one.

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -10,6 +9,7 @@ using DalnoTec.Pivots;
 using DalnoTec.Reports;
 using DalnoTec.Tools;
 using Xunit;
+using static DalnoTec.Tests.TestDb;
 
 namespace DalnoTec.Tests
 {
@@ -29,18 +29,7 @@ namespace DalnoTec.Tests
         // Also the data of ExistingReportsTests.
         internal static void Seed(string db)
         {
-            DataLayerTests.UseDatabase(db);
-            MyConnection.ExecuteQuery(MyConnection.ConString(false), $"DROP DATABASE IF EXISTS `{db}`");
-            MyConnection.ExecuteQuery(MyConnection.ConString(false), MyConnection.Query());
-            MyPatches.RunPatches();
-            MyConfigManager.ModifyConfigurationManager();
-            // Mono does not refresh the section in the process: the saved string goes into the loaded one.
-            ConfigurationManager.ConnectionStrings["Entities"].ConnectionString = ConfigurationManager
-                .OpenExeConfiguration(ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings["Entities"].ConnectionString;
-            MyInformation.SettingsStyling = new MyXml.MyStyling();
-            MyInformation.SettingsOptions = new MyXml.MyOptions();
-            MyInformation.Translations = new List<translation>();
-            MyInformation.User = new user { UID = 1, Username = "admin" };
+            TestDb.Create(db);
             using (var ctx = new Entities())
             {
                 var shop = ctx.departments.Add(new department { Name = "Shop" });
@@ -88,8 +77,6 @@ namespace DalnoTec.Tests
             j.saccounts.Add(Line(tranxId, receipt ? aid : 530001, 0, amount, date, dept));
             return j;
         }
-
-        private static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
         // Shows the report, searches April-May 2024 (after picking filter entry `filter`), returns the grid's rows and the totals line.
         private static (List<T> Rows, string Totals) Search<T>(Form form, int filter = -1, Action<Form> more = null)

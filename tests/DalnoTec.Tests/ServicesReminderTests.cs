@@ -9,6 +9,7 @@ using DalnoTec.Tools;
 using DalnoTec.Uc;
 using MySql.Data.MySqlClient;
 using Xunit;
+using static DalnoTec.Tests.TestDb;
 
 namespace DalnoTec.Tests
 {
@@ -24,11 +25,7 @@ namespace DalnoTec.Tests
         [Fact]
         public void Reminder_SendsTheAppointmentToTheClientsPhone()
         {
-            DataLayerTests.UseDatabase(Db);
-            MyConnection.ExecuteQuery(MyConnection.ConString(false), $"DROP DATABASE IF EXISTS `{Db}`");
-            MyConnection.ExecuteQuery(MyConnection.ConString(false), MyConnection.Query());
-            MyPatches.RunPatches();
-            MyConfigManager.ModifyConfigurationManager();
+            TestDb.Create(Db);
             var phone = "+9617" + new Random().Next(1000000, 9999999);
             using (var con = new MySqlConnection(MyConnection.ConString(true)))
             {
@@ -42,23 +39,16 @@ namespace DalnoTec.Tests
                 cmd.ExecuteNonQuery();
             }
             MyInformation.Settings = new setting { Company = "Clinic", Mobile = "+96171000999" };
-            MyInformation.SettingsStyling = new MyXml.MyStyling();
-            MyInformation.SettingsOptions = new MyXml.MyOptions();
             MyInformation.SettingsGeneral = new MyXml.MyGeneral { WpUsername = "AC42", WpPassword = "token" };
 
             var schedule = new UcSchedule();
             var form = new Form();
             form.Controls.Add(schedule);
             form.Show();
-            var view = (DalraZo.BaseScheduleControl)typeof(UcSchedule).GetField("dayView7", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(schedule);
+            var view = Field<DalraZo.BaseScheduleControl>(schedule, "dayView7");
             typeof(UcSchedule).GetMethod("_AppointmentClick", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(schedule, new object[] { view, new DalraZo.Events.AppointmentClickEventArgs(view.Appointments.Single()) });
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.Close());
-                timer.Start();
-                ((Button)schedule.Controls.Find("btnSendReminder", true).Single()).PerformClick();
-            }
+            Boxes(Find<Button>(schedule, "btnSendReminder").PerformClick);
             form.Close();
 
             var sms = File.ReadAllLines(Path.Combine(Environment.GetEnvironmentVariable("DALNOTEC_SERVICES"), "sms.jsonl"))

@@ -8,6 +8,7 @@ using CodeTecLib;
 using DalnoTec.Others;
 using DalnoTec.Tools;
 using Xunit;
+using static DalnoTec.Tests.TestDb;
 
 namespace DalnoTec.Tests
 {
@@ -22,21 +23,6 @@ namespace DalnoTec.Tests
         {
             MyInformation.SettingsStyling = new MyXml.MyStyling();
             MyInformation.SettingsGeneral = new MyXml.MyGeneral();
-        }
-
-        // Clicks the form's button, closing the message boxes it shows.
-        private static void Click(Form form, string button)
-        {
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                        box.Close();
-                };
-                timer.Start();
-                ((Button)form.Controls.Find(button, true).Single()).PerformClick();
-            }
         }
 
         private static string Mail(string subject) =>

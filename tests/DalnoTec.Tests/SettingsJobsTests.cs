@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -9,8 +8,8 @@ using DalnoTec.Data;
 using DalnoTec.General;
 using DalnoTec.Tools;
 using DalnoTec.Uc;
-using MySql.Data.MySqlClient;
 using Xunit;
+using static DalnoTec.Tests.TestDb;
 
 namespace DalnoTec.Tests
 {
@@ -23,41 +22,7 @@ namespace DalnoTec.Tests
     {
         private const string Db = "dalnotec_test_settings";
 
-        public SettingsJobsTests()
-        {
-            DataLayerTests.UseDatabase(Db);
-            MyConnection.ExecuteQuery(MyConnection.ConString(false), $"DROP DATABASE IF EXISTS `{Db}`");
-            MyConnection.ExecuteQuery(MyConnection.ConString(false), MyConnection.Query());
-            MyPatches.RunPatches();
-            MyConfigManager.ModifyConfigurationManager();
-            ConfigurationManager.ConnectionStrings["Entities"].ConnectionString = ConfigurationManager
-                .OpenExeConfiguration(ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings["Entities"].ConnectionString;
-            MyInformation.SettingsStyling = new MyXml.MyStyling();
-            MyInformation.SettingsOptions = new MyXml.MyOptions();
-            MyInformation.SettingsLists = new MyXml.MyLists();
-            MyInformation.User = new user { UID = 1, Username = "admin" };
-            using (var db = new Entities())
-            {
-                MyInformation.Options = db.options.First();
-                MyInformation.TypeTranx = db.type_tranx.ToList();
-                MyInformation.Settings = db.settings.First();
-                MyInformation.Translations = db.translations.ToList();
-                MyInformation.Next = db.nexts.First();
-                MyInformation.Currencies = db.currencies.ToList();
-                MyInformation.LcCurrencyName = MyInformation.Currencies[0].Name;
-            }
-        }
-
-        private static object Scalar(string sql)
-        {
-            using (var con = new MySqlConnection(MyConnection.ConString(true)))
-            {
-                con.Open();
-                return new MySqlCommand(sql, con).ExecuteScalar();
-            }
-        }
-
-        private static T Find<T>(Control form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
+        public SettingsJobsTests() => TestDb.Create(Db);
 
         // Clicks the button; each form shown meanwhile is answered: the code box gets `code`, a
         // file dialog `file`, a question Yes. Returns the texts of the message boxes and the

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Windows.Forms;
 using CodeTecLib;
 using DalnoTec.Data;
 using DalnoTec.General;
@@ -8,6 +7,7 @@ using DalnoTec.Others;
 using DalnoTec.Tools;
 using MySql.Data.MySqlClient;
 using Xunit;
+using static DalnoTec.Tests.TestDb;
 
 namespace DalnoTec.Tests
 {
@@ -19,18 +19,6 @@ namespace DalnoTec.Tests
     public class StartupTests
     {
         private const string Db = "dalnotec_test_startup";
-
-        // Closes the message boxes the action shows (the program logs its errors too), so that a
-        // failing step fails the test instead of waiting for a click.
-        private static void Unattended(Action action)
-        {
-            using (var timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList().ForEach(f => f.Close());
-                timer.Start();
-                action();
-            }
-        }
 
         [Fact]
         public void SettingsFilesAreWrittenAndReadBack()
@@ -56,7 +44,8 @@ namespace DalnoTec.Tests
             MySqlConnection.ClearAllPools();
             Assert.Throws<MySqlException>(() => MyConnection.ExecuteQuery(MyConnection.ConString(false), "SELECT 1"));
 
-            Unattended(() => MyFunctions.UpdateUser("", MyConnection.Password, CodeTecFunctions.GetMySqlBinPath(), "*", "root"));
+            // Message boxes are closed (the program logs its errors too): a failing step fails the test.
+            Boxes(() => MyFunctions.UpdateUser("", MyConnection.Password, CodeTecFunctions.GetMySqlBinPath(), "*", "root"));
             FrmChooseDb.CreateDatabase(Db);
             Assert.Contains(Db, FrmChooseDb.GetDatabases());
         }
@@ -91,7 +80,7 @@ INSERT INTO stocks (Item, Description, Category_ID, Cost_Price) VALUES ('A1', 'I
 INSERT INTO invoices (TranxNb, TranxID, Date, DueDate, AID, AAID, CurrID, Total, UID, Dept_ID, Contact_ID) VALUES ('1000002', 6, '2026-03-01', '2026-03-01', 370001, 370001, 1, 10, 1, 1, 1);
 INSERT INTO items (TranxNb, TranxID, Date, Item, Qty, CurrID, DrQty, AID, UID, Dept_ID, Contact_ID) VALUES ('1000002', 6, '2026-03-01', 'A1', 4, 1, 4, 370001, 1, 1, 1);");
 
-            Unattended(() => FrmOpenYear.OpenYear(next, new DateTime(2027, 1, 1)));
+            Boxes(() => FrmOpenYear.OpenYear(next, new DateTime(2027, 1, 1)));
 
             using (var ctx = new Entities())
             {

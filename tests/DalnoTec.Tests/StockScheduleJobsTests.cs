@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -10,8 +9,8 @@ using DalnoTec.Manage;
 using DalnoTec.Others;
 using DalnoTec.Tools;
 using DalnoTec.Uc;
-using MySql.Data.MySqlClient;
 using Xunit;
+using static DalnoTec.Tests.TestDb;
 using static DalnoTec.Tools.MyTypes;
 
 namespace DalnoTec.Tests
@@ -26,41 +25,7 @@ namespace DalnoTec.Tests
     {
         private const string Db = "dalnotec_test_stockschedule";
 
-        public StockScheduleJobsTests()
-        {
-            DataLayerTests.UseDatabase(Db);
-            MyConnection.ExecuteQuery(MyConnection.ConString(false), $"DROP DATABASE IF EXISTS `{Db}`");
-            MyConnection.ExecuteQuery(MyConnection.ConString(false), MyConnection.Query());
-            MyPatches.RunPatches();
-            MyConfigManager.ModifyConfigurationManager();
-            ConfigurationManager.ConnectionStrings["Entities"].ConnectionString = ConfigurationManager
-                .OpenExeConfiguration(ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings["Entities"].ConnectionString;
-            MyInformation.SettingsStyling = new MyXml.MyStyling();
-            MyInformation.SettingsOptions = new MyXml.MyOptions();
-            MyInformation.SettingsLists = new MyXml.MyLists();
-            MyInformation.User = new user { UID = 1, Username = "admin" };
-            using (var db = new Entities())
-            {
-                MyInformation.TypeTranx = db.type_tranx.ToList();
-                MyInformation.Settings = db.settings.First();
-                MyInformation.Translations = db.translations.ToList();
-                MyInformation.Options = db.options.First();
-                MyInformation.Next = db.nexts.First();
-                MyInformation.Currencies = db.currencies.ToList();
-                MyInformation.LcCurrencyName = MyInformation.Currencies[0].Name;
-            }
-        }
-
-        private static object Scalar(string sql)
-        {
-            using (var con = new MySqlConnection(MyConnection.ConString(true)))
-            {
-                con.Open();
-                return new MySqlCommand(sql, con).ExecuteScalar();
-            }
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
+        public StockScheduleJobsTests() => TestDb.Create(Db);
 
         private static void Click(Control parent, string button) => Find<Button>(parent, button).PerformClick();
 

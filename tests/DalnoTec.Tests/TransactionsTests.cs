@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Linq;
 using System.Windows.Forms;
 using DalnoTec.Data;
@@ -8,8 +7,8 @@ using DalnoTec.List;
 using DalnoTec.Manage;
 using DalnoTec.Others;
 using DalnoTec.Tools;
-using MySql.Data.MySqlClient;
 using Xunit;
+using static DalnoTec.Tests.TestDb;
 using static DalnoTec.Tools.MyTypes;
 
 namespace DalnoTec.Tests
@@ -23,54 +22,7 @@ namespace DalnoTec.Tests
     {
         private const string Db = "dalnotec_test_transactions";
 
-        public TransactionsTests()
-        {
-            DataLayerTests.UseDatabase(Db);
-            MyConnection.ExecuteQuery(MyConnection.ConString(false), $"DROP DATABASE IF EXISTS `{Db}`");
-            MyConnection.ExecuteQuery(MyConnection.ConString(false), MyConnection.Query());
-            MyPatches.RunPatches();
-            MyConfigManager.ModifyConfigurationManager();
-            ConfigurationManager.ConnectionStrings["Entities"].ConnectionString = ConfigurationManager
-                .OpenExeConfiguration(ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings["Entities"].ConnectionString;
-            MyInformation.SettingsStyling = new MyXml.MyStyling();
-            MyInformation.SettingsOptions = new MyXml.MyOptions();
-            MyInformation.User = new user { UID = 1, Username = "admin" };
-            MyInformation.Translations = new List<translation>();
-            using (var db = new Entities())
-            {
-                MyInformation.Next = db.nexts.First();
-                MyInformation.Currencies = db.currencies.ToList();
-            }
-        }
-
-        private static object Scalar(string sql)
-        {
-            using (var con = new MySqlConnection(MyConnection.ConString(true)))
-            {
-                con.Open();
-                return new MySqlCommand(sql, con).ExecuteScalar();
-            }
-        }
-
-        // Clicks the form's button, answering the message boxes shown meanwhile; returns their texts.
-        private static List<string> Click(Form form, string button)
-        {
-            var texts = new List<string>();
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                    {
-                        texts.Add((string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box));
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                ((Button)form.Controls.Find(button, true).Single()).PerformClick();
-            }
-            return texts;
-        }
+        public TransactionsTests() => TestDb.Create(Db);
 
         [Fact]
         public void JournalEntry_SavesOnlyWhenDebitEqualsCreditAndMovesBothBalances()
