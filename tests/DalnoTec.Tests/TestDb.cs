@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DalnoTec.Data;
+using DalnoTec.Others;
 using DalnoTec.Tools;
 using MySql.Data.MySqlClient;
 
@@ -22,23 +22,13 @@ namespace DalnoTec.Tests
             MyConnection.ExecuteQuery(MyConnection.ConString(false), MyConnection.Query());
             MyPatches.RunPatches();
             MyConfigManager.ModifyConfigurationManager();
-            // Mono does not refresh the section in the process: the saved string goes into the loaded one.
-            ConfigurationManager.ConnectionStrings["Entities"].ConnectionString = ConfigurationManager
-                .OpenExeConfiguration(ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings["Entities"].ConnectionString;
             MyInformation.SettingsStyling = new MyXml.MyStyling();
             MyInformation.SettingsOptions = new MyXml.MyOptions();
             MyInformation.SettingsLists = new MyXml.MyLists();
             MyInformation.User = new user { UID = 1, Username = "admin", Password = "admin" };
-            using (var db = new Entities())
-            {
-                MyInformation.TypeTranx = db.type_tranx.ToList();
-                MyInformation.Settings = db.settings.First();
-                MyInformation.Translations = db.translations.ToList();
-                MyInformation.Options = db.options.First();
-                MyInformation.Next = db.nexts.First();
-                MyInformation.Currencies = db.currencies.ToList();
-                MyInformation.LcCurrencyName = MyInformation.Currencies[0].Name;
-            }
+            // the lists start-up loads, through the splash screen's own LoadInfo
+            using (var splash = new FrmSplash())
+                typeof(FrmSplash).GetMethod("LoadInfo", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(splash, null);
         }
 
         internal static object Scalar(string sql)
