@@ -56,7 +56,7 @@ public class UcInvoice : UserControl
             var view = db.view_invoices.AsNoTracking().OrderByDescending(s => s.Date).ThenBy(s => s.TranxNb).ToList();
             if (!_all)
                 view = view
-                    .Where(s => s.Date >= dteFrom.Value.Date && s.Date.Date <= dteTo.Value.Date)
+                    .Where(s => s.Date >= dteFrom.Value.Date && s.Date <= dteTo.Value.Date)
                     .ToList();
             if (_accountId != -100) view = view.Where(s => s.AID == _accountId).ToList();
             viewinvoicesBindingSource.DataSource = view;

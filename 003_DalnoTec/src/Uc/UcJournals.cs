@@ -58,7 +58,7 @@ namespace DalnoTec.Uc
                     // Filtering happens in memory after the whole view is loaded and sorted. Both
                     // bounds are inclusive and compare against midnight of the picked days, e.g.
                     // From 01.03 and To 05.03 keeps rows dated 01.03 through 05.03.
-                    if (!_all) journals = journals.Where(s => s.Date >= dteFrom.Value.Date && s.Date.Date <= dteTo.Value.Date).ToList();
+                    if (!_all) journals = journals.Where(s => s.Date >= dteFrom.Value.Date && s.Date <= dteTo.Value.Date).ToList();
                     viewjournalsBindingSource.DataSource = journals;
                 }
             }

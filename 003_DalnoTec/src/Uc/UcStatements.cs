@@ -39,7 +39,7 @@ namespace DalnoTec.Uc
                     // Both bounds are inclusive and use only the date part of each picker, so the
                     // time of day in the pickers is ignored.
                     if(!_all)
-                        x = x.Where(s => s.Date >= dteFrom.Value.Date && s.Date.Date <= dteTo.Value.Date).ToList();
+                        x = x.Where(s => s.Date >= dteFrom.Value.Date && s.Date <= dteTo.Value.Date).ToList();
 
                     BdgViewSaccounts.DataSource = x;
                 }
