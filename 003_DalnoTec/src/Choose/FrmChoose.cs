@@ -42,6 +42,7 @@ namespace DalnoTec.Choose
 
         private void Filter()
         {
+            if (_all == null) return; // a caller's search text set before the rows load; Load filters
             var text = txtSearch.Text.Trim();
             Rows.DataSource = string.IsNullOrEmpty(text)
                 ? _all
