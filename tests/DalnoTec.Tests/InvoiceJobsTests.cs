@@ -227,6 +227,42 @@ namespace DalnoTec.Tests
             Assert.Equal(46d, Scalar("SELECT Qty FROM stocks WHERE Item = 'A1'"));
         }
 
+        // Part of a name typed in the item box opens the picker filtered on it; the pick goes on the line.
+        [Fact]
+        public void ItemBox_PartOfAName_OpensThePickerFilteredOnIt()
+        {
+            List<string> texts = null, shown = null;
+            NewInvoice(3, 401001, 601001, form =>
+            {
+                var strip = (ToolStrip)Find(form, "bindingNavigator1");
+                strip.Items["bdgItem"].Text = "nk";
+                texts = Run(strip.Items["bdgFind"].PerformClick, picker =>
+                {
+                    shown = Find<GridGroupingControl>(picker, "grid").Table.Records.Select(r => ((view_stock)r.GetData()).Item).ToList();
+                    ((Button)Find(picker, "btnChoose")).PerformClick();
+                });
+                texts.AddRange(FillAndSave(form, 0));
+            });
+            Assert.Equal(new[] { "Done successfully." }, texts);
+            Assert.Equal(new[] { "A2" }, shown);
+            Assert.Equal("A2", Scalar("SELECT GROUP_CONCAT(Item) FROM items"));
+        }
+
+        // Orders never take stock: saved, edited and saved again, the quantity stays.
+        [Fact]
+        public void Order_EditedAndSavedAgain_LeavesStockAlone()
+        {
+            NewInvoice(13, 401001, 601001, form => FillAndSave(form, 0, ("A1", 6)));
+            Run(() => new FrmManageInvoice(State.Update, 13, 401001, 601001, (string)Scalar("SELECT TranxNb FROM invoices")).ShowDialog(), form =>
+            {
+                ((DataGridView)Find(form, "dataGridView1")).Rows[0].Cells["qtyDataGridViewTextBoxColumn"].Value = 4d;
+                Run(((Button)Find(form, "btnSave")).PerformClick);
+                form.Close();
+            });
+            Assert.Equal(4d, Scalar("SELECT Qty FROM items"));
+            Assert.Equal(50d, Scalar("SELECT Qty FROM stocks WHERE Item = 'A1'"));
+        }
+
         // The trial: from the 20th journal on, new documents are refused; deletes ask for activation.
         [Fact]
         public void Trial_RefusesThe21stJournalAndAsksActivationToDelete()

@@ -799,8 +799,8 @@ namespace DalnoTec.Manage
 							// Stock taken by the previous save is given back before the old rows
 							// are deleted. The credit quantity is added back and the debit
 							// quantity is taken off, which is the reverse of what UpdateStock did
-							// for the same transaction type.
-							if (s.stock.IsService == 0) s.stock.Qty += (s.CrQty - s.DrQty);
+							// for the same transaction type; orders took none.
+							if (!isOrder && s.stock.IsService == 0) s.stock.Qty += (s.CrQty - s.DrQty);
 						});
 						_ctx.items.RemoveRange(_items);
 						// The rows are rebuilt from the grid. Debit transactions store the
