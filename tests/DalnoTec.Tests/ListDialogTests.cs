@@ -144,6 +144,9 @@ namespace DalnoTec.Tests
             Click(form, "btnSave", "txtCompany", "Acme", "txtPhone", "01 234");
             Assert.Equal("01 234", Scalar("SELECT Phone FROM settings WHERE Company = 'Acme'"));
             Assert.Equal("Acme", MyInformation.Settings.Company);
+            // no logo is stored as null, which the printouts take for "use the built-in image"
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT Logo IS NULL FROM settings WHERE Company = 'Acme'")));
+            Assert.Null(MyInformation.Settings.Logo);
         }
 
         [Fact]

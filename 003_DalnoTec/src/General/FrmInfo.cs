@@ -35,7 +35,7 @@ namespace DalnoTec.General
 
         protected override void WriteRow(setting row)
         {
-            row.Logo = _logo ?? new byte[0];
+            row.Logo = _logo;
         }
 
         protected override void Changed(setting row, bool added)
