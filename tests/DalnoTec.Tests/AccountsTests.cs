@@ -92,6 +92,20 @@ namespace DalnoTec.Tests
             Assert.Equal(new[] { "Lina" }, Listed(TypeAccount.Customer));
         }
 
+        // In the trial the editor's Add new is refused: the open account stays and none is added.
+        [Fact]
+        public void Editor_AddNew_IsRefusedInTheTrial()
+        {
+            Scalar("INSERT INTO accounts (AID, TID, Name) VALUES (401001, 401, 'Acme')");
+            var count = Scalar("SELECT COUNT(*) FROM accounts");
+            var form = new FrmManageAccount(State.Update, TypeAccount.Supplier, aid: 401001);
+            form.Show();
+            Assert.Equal(new[] { "Please activate the product to continue." }, Click(form, "btnAddNew"));
+            Assert.Equal("Acme", Find(form, "txtName").Text);
+            Assert.Equal(count, Scalar("SELECT COUNT(*) FROM accounts"));
+            form.Close();
+        }
+
         [Fact]
         public void Picker_StartsAnInvoiceBelow20AndAVoucherFrom20_OrHandsTheAccountBack()
         {

@@ -227,6 +227,7 @@ namespace DalnoTec.Manage
 
         private void btnAddNew_Click(object sender, EventArgs e)
         {
+            if (!MyFunctions.CheckRegistration(true)) return;
             if (!_SetData()) return;
             NewAccount(Account.TID);
             txtName.Focus();
