@@ -88,12 +88,12 @@ namespace DalnoTec.Tests
         }
 
         [Fact]
-        public void Image_SetThenClearedOnTheItem()
+        public void Image_SetShownAgainThenClearedOnTheItem()
         {
-            var dir = Path.Combine(Path.GetTempPath(), Db) + Path.DirectorySeparatorChar;
+            // the folder of a clean first start
+            var dir = MyInformation.SettingsGeneral.StockImagesPath = new MyXml.MyGeneral().StockImagesPath;
             Directory.CreateDirectory(dir);
-            MyInformation.SettingsGeneral.StockImagesPath = dir;
-            var png = Path.Combine(dir, "pic.png");
+            var png = Path.Combine(Path.GetTempPath(), Db + ".png");
             using (var bmp = new System.Drawing.Bitmap(4, 4)) bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
             MyConnection.ExecuteQuery(MyConnection.ConString(true), "INSERT INTO stocks (Item, Description, Category_ID) VALUES ('77', 'Comb', 1)");
             var form = new FrmImage("77");
@@ -104,6 +104,10 @@ namespace DalnoTec.Tests
             var stored = (string)Scalar("SELECT Image FROM stocks WHERE Item = '77'");
             Assert.StartsWith("77_", stored);
             Assert.True(File.Exists(dir + stored));
+            form.Close();
+            form = new FrmImage("77");
+            Assert.Empty(With(form.Show));
+            Assert.NotNull(Find<PictureBox>(form, "imgLogo").Image);
             Click(form, "btnClear");
             With(() => Click(form, "btnOk"));
             Assert.Equal("", Scalar("SELECT Image FROM stocks WHERE Item = '77'"));

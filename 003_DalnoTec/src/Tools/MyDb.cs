@@ -533,12 +533,12 @@ namespace DalnoTec.Tools
         public class MyGeneral
         {
             /// <summary>
-            /// The paths end in a backslash, so callers can append file names directly.
+            /// The paths end in a separator, so callers can append file names directly.
             /// </summary>
             public string ReportPath { get; set; } = Application.StartupPath + "\\frx\\";
             public string CloudBackupPath { get; set; } = Application.StartupPath + "\\Backups\\";
-            public string ClientImagesPath { get; set; } = Application.StartupPath + "\\Images\\Clients\\";
-            public string StockImagesPath { get; set; } = Application.StartupPath + "\\Images\\Stock\\";
+            public string ClientImagesPath { get; set; } = System.IO.Path.Combine(Application.StartupPath, "Images", "Clients") + System.IO.Path.DirectorySeparatorChar;
+            public string StockImagesPath { get; set; } = System.IO.Path.Combine(Application.StartupPath, "Images", "Stock") + System.IO.Path.DirectorySeparatorChar;
             public string Database { get; set; } = "dalnotec";
             public string Encryption { get; set; } = string.Empty;
             public string WpUsername { get; set; } = string.Empty;
