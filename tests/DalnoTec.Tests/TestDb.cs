@@ -8,6 +8,9 @@ using DalnoTec.Others;
 using DalnoTec.Tools;
 using MySql.Data.MySqlClient;
 
+// WinForms under Mono is not safe from two threads at once: one test at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace DalnoTec.Tests
 {
     /// <summary>The tests' shared setup (a fresh database of the test's own) and form driving.</summary>
