@@ -90,8 +90,9 @@ namespace DalnoTec.Tests
         [Fact]
         public void Image_SetShownAgainThenClearedOnTheItem()
         {
-            // the folder of a clean first start
-            var dir = MyInformation.SettingsGeneral.StockImagesPath = new MyXml.MyGeneral().StockImagesPath;
+            // the folder of a clean first start, moved from the program's folder to a temporary one
+            var dir = MyInformation.SettingsGeneral.StockImagesPath =
+                new MyXml.MyGeneral().StockImagesPath.Replace(Application.StartupPath, Path.Combine(Path.GetTempPath(), Db));
             Directory.CreateDirectory(dir);
             var png = Path.Combine(Path.GetTempPath(), Db + ".png");
             using (var bmp = new System.Drawing.Bitmap(4, 4)) bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
