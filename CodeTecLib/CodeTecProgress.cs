@@ -1,55 +1,42 @@
 using System.Drawing;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace CodeTecLib
 {
     /// <summary>
-    /// A "please wait" window with a marquee bar, run on a thread of its own so that it keeps
-    /// moving while the caller's thread works. StopProgress closes it; without a StartProgress
-    /// before it (or called twice) it does nothing.
+    /// A "please wait" window with a marquee bar, shown on the caller's thread: under Mono, text
+    /// drawn from a second UI thread shares one font map with the caller's and corrupts memory.
+    /// StopProgress closes it; without a StartProgress before it (or called twice) it does nothing.
     /// </summary>
     public class CodeTecProgress
     {
-        private Thread _thread;
         private Form _form;
-        private readonly ManualResetEvent _ready = new ManualResetEvent(false);
 
         public void StartProgress()
         {
-            if (_thread != null) return;
-            _ready.Reset();
-            _thread = new Thread(() =>
+            if (_form != null) return;
+            _form = new Form
             {
-                var form = new Form
-                {
-                    FormBorderStyle = FormBorderStyle.FixedToolWindow,
-                    ControlBox = false,
-                    ShowInTaskbar = false,
-                    TopMost = true,
-                    StartPosition = FormStartPosition.CenterScreen,
-                    ClientSize = new Size(300, 70),
-                    Text = Application.ProductName
-                };
-                form.Controls.Add(new ProgressBar { Style = ProgressBarStyle.Marquee, Bounds = new Rectangle(15, 38, 270, 20) });
-                form.Controls.Add(new Label { Text = "Please wait...", Bounds = new Rectangle(15, 12, 270, 20) });
-                form.Load += (s, e) => _ready.Set();
-                _form = form;
-                Application.Run(form);
-            }) { IsBackground = true, Name = "CodeTecProgress" };
-            _thread.SetApartmentState(ApartmentState.STA);
-            _thread.Start();
+                FormBorderStyle = FormBorderStyle.FixedToolWindow,
+                ControlBox = false,
+                ShowInTaskbar = false,
+                TopMost = true,
+                StartPosition = FormStartPosition.CenterScreen,
+                ClientSize = new Size(300, 70),
+                Text = Application.ProductName
+            };
+            _form.Controls.Add(new ProgressBar { Style = ProgressBarStyle.Marquee, Bounds = new Rectangle(15, 38, 270, 20) });
+            _form.Controls.Add(new Label { Text = "Please wait...", Bounds = new Rectangle(15, 12, 270, 20) });
+            _form.Show();
+            // painted now, as the caller's thread works until StopProgress
+            Application.DoEvents();
         }
 
         public void StopProgress()
         {
-            var thread = _thread;
-            if (thread == null) return;
-            _thread = null;
-            // Waits for the window to exist, so that a stop right after the start still closes it.
-            if (_ready.WaitOne(10000))
-                _form.BeginInvoke(new MethodInvoker(_form.Close));
-            thread.Join(5000);
+            if (_form == null) return;
+            _form.Close();
+            _form = null;
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using CodeTecLib;
@@ -67,6 +68,17 @@ namespace DalnoTec.Tests
                 Assert.False(Refused('\b', false));
                 Assert.True(Refused('.', false));
             }
+        }
+
+        [Fact]
+        public void Progress_ShowsItsWindowOnTheCallersThread_AndStopClosesIt()
+        {
+            var progress = new CodeTecProgress();
+            progress.StartProgress();
+            var window = Application.OpenForms.OfType<Form>().Single(f => f.Controls.OfType<ProgressBar>().Any());
+            Assert.False(window.InvokeRequired); // a second UI thread under Mono corrupts memory
+            progress.StopProgress();
+            Assert.True(window.IsDisposed);
         }
 
         [Fact]

@@ -41,7 +41,7 @@ namespace DalnoTec.Tests
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !before.Contains(f)).ToList())
+                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !before.Contains(f) && f.GetType() != typeof(Form)).ToList()) // not the progress window
                     {
                         if (f is FrmInputDialog)
                         {

@@ -39,7 +39,7 @@ namespace DalnoTec.Tests
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !before.Contains(f)).ToList())
+                    foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !before.Contains(f) && f.GetType() != typeof(Form)).ToList()) // not the progress window
                     {
                         before.Add(form);
                         seen.Add(form.GetType().Name);
