@@ -8,11 +8,23 @@ using DalnoTec.Others;
 using DalnoTec.Tools;
 using MySql.Data.MySqlClient;
 
-// WinForms under Mono is not safe from two threads at once: one test at a time.
+// WinForms under Mono is not safe from two threads at once: one test at a time, and the finalizers
+// (which free GDI+ objects) run between tests, with test.runsettings' large nursery making a
+// collection within a test rare.
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+[assembly: DalnoTec.Tests.FinalizeBetweenTests]
 
 namespace DalnoTec.Tests
 {
+    internal sealed class FinalizeBetweenTestsAttribute : Xunit.Sdk.BeforeAfterTestAttribute
+    {
+        public override void Before(MethodInfo methodUnderTest)
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+    }
+
     /// <summary>The tests' shared setup (a fresh database of the test's own) and form driving.</summary>
     internal static class TestDb
     {
