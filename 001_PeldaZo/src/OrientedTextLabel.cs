@@ -38,7 +38,7 @@ namespace PeldaZo
         /// <summary>
         /// Holds the text that OnPaint draws. The Text setter stores the value here and repaints.
         /// </summary>
-        private string _text;
+        private string _text = string.Empty;
         private Direction _textDirection;
         private Orientation _textOrientation;
         #endregion
@@ -78,7 +78,7 @@ namespace PeldaZo
             get { return _text; }
             set
             {
-                _text = value;
+                _text = value ?? string.Empty;
                 Invalidate();
             }
         }
