@@ -160,7 +160,7 @@ namespace DalraZo
             x += dayWidth;
 
             // When Sunday is hidden, Saturday takes the whole last cell and Sunday's bounds are
-            // not set in this pass.
+            // emptied in this pass.
             var h = WithoutSunday ? height : halfHeight;
             _saturday.Bounds = new Rectangle(x, y, dayWidth, h);
 
@@ -172,6 +172,7 @@ namespace DalraZo
                 h = height - h;
                 _sunday.Bounds = new Rectangle(x, y, dayWidth, h);
             }
+            else _sunday.Bounds = Rectangle.Empty;
 
             // ----------------------------------------------------------------
             // Adjust some of the pieces;
@@ -204,6 +205,7 @@ namespace DalraZo
             {
                 var w = (DayRegion) r;
                 if (_fontHeight >= Bounds.Height) continue;
+                if (WithoutSunday && w == _sunday) continue;
                 if (w == SelectedSlot)
                     RendererCache.Current.HeaderSelected.DrawBox(e.Graphics, Font, w.TitleBounds, w.FormattedName);
                 else RendererCache.Current.Header.DrawBox(e.Graphics, Font, w.TitleBounds, w.FormattedName);
