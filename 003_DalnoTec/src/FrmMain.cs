@@ -451,6 +451,7 @@ namespace DalnoTec
         }
         private void TlUsername_Click(object sender, EventArgs e)
         {
+            if (!MyFunctions.HaveAnyAccess(MyPrivileges.P7Other.Info)) return;
             TextBox txt = new TextBox();
             FrmInputDialog frmInputDialog1 = new FrmInputDialog(txt, false);
             if (frmInputDialog1.ShowDialog() != DialogResult.OK) return;
