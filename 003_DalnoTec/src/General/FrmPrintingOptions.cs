@@ -58,6 +58,7 @@ namespace DalnoTec.General
         {
             // Whichever radio is checked decides which list supplies the name written to the
             // caller's text box.
+            if ((radioLocalPrinters.Checked ? cboLocalPrinters : cboNetworkPrinters).SelectedItem == null) return;
             if (radioLocalPrinters.Checked)
                 _currentTextBox.Text = cboLocalPrinters.SelectedItem.ToString();
             else
