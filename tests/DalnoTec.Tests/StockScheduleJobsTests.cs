@@ -163,7 +163,7 @@ namespace DalnoTec.Tests
         }
 
         // Fills the booking form: client and service through their pickers, start, notes; saves.
-        private static void Book(Form form, DateTime start, string notes, bool canceled = false)
+        private static void Book(Form form, DateTime start, string notes, bool canceled = false, DateTime end = default)
         {
             form.BeginInvoke((Action)(() =>
             {
@@ -175,6 +175,7 @@ namespace DalnoTec.Tests
                     With(() => type.GetMethod("TxtClient_MouseClick", flags).Invoke(form, new object[] { null, null }), c => Pick(c, "Ann"));
                     With(() => type.GetMethod("TxtService_MouseClick", flags).Invoke(form, new object[] { null, null }), c => Pick(c, "Massage"));
                 }
+                if (end != default) Find<DateTimePicker>(form, "dteEnd").Value = end;
                 Find<RichTextBox>(form, "rtxNotes").Text = notes;
                 Find<CheckBox>(form, "chkCanceled").Checked = canceled;
                 Click(form, "btnSave");
@@ -231,10 +232,11 @@ namespace DalnoTec.Tests
                 "INSERT INTO accounts (AID, TID, Name) VALUES (411001, 411, 'Ann'); " +
                 "INSERT INTO stocks (Item, Description, Category_ID, IsService, Duration) VALUES ('S1', 'Massage', 1, 1, 45)");
             var day = DateTime.Today.AddDays(1);
-            foreach (var start in new[] { day.AddHours(8), day.AddHours(17.5) })
+            // Before the day's hours, past them, and 10:55 to 11:00, under the 15-minute minimum.
+            foreach (var (start, end) in new[] { (day.AddHours(8), default(DateTime)), (day.AddHours(17.5), default), (day.AddMinutes(655), day.AddHours(11)) })
             {
                 var form = new FrmManageSchedule(State.Insert);
-                form.Shown += (s, e) => Book(form, start, "x");
+                form.Shown += (s, e) => Book(form, start, "x", end: end);
                 With(() => form.ShowDialog());
             }
             Assert.Equal(0L, Scalar("SELECT COUNT(*) FROM schedules"));

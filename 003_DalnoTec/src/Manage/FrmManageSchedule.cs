@@ -119,22 +119,19 @@ namespace DalnoTec.Manage
                 var start = dteStart.Value;
                 var end = dteEnd.Value;
 
-                // Times are compared by hour first. The minute-level minimum is checked only when
-                // both times fall in the same hour.
-                if(start.Hour > end.Hour)
+                // Full dates and times are compared first. The minimum duration is then checked
+                // in whole minutes.
+                if(start > end)
                 {
                     errorProvider1.SetError(dteEnd, "End time should be greater than Start time");
                     return;
                 }
-                if (start.Hour == end.Hour)
+                errorProvider1.SetError(dteEnd, "");
+                long s = end.Ticks / TimeSpan.TicksPerMinute - start.Ticks / TimeSpan.TicksPerMinute;
+                if (s < MyInformation.SettingsOptions.ScheduleMinDuration)
                 {
-                    errorProvider1.SetError(dteEnd, "");
-                    int s = end.Minute - start.Minute;
-                    if (s < MyInformation.SettingsOptions.ScheduleMinDuration)
-                    {
-                        errorProvider1.SetError(dteEnd, "Time difference should be at least " + string.Format("{0} minute", MyInformation.SettingsOptions.ScheduleMinDuration));
-                        return;
-                    }
+                    errorProvider1.SetError(dteEnd, "Time difference should be at least " + string.Format("{0} minute", MyInformation.SettingsOptions.ScheduleMinDuration));
+                    return;
                 }
                 if (start.Hour < MyInformation.SettingsOptions.ScheduleStartTime)
                 {
