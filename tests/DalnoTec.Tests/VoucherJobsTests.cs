@@ -129,6 +129,15 @@ namespace DalnoTec.Tests
             Assert.Equal("900", Scalar("SELECT InvoiceNb FROM vouchers WHERE TranxID = 22 AND AID = 411001"));
             Assert.Equal(-300d, Balance(411001));
             Assert.Equal(-150d + 105000 + 300, Balance(530001));
+
+            // The payment reopened, its second account switched from Cash to Capital (101) and saved
+            // twice: Cash gets back its credit once, and the payment now credits Acme.
+            var edit = new FrmManageVoucher(State.Update, 20, 401001, 530001, (string)Scalar("SELECT TranxNb FROM vouchers WHERE TranxID = 20 AND AAID = 530001"));
+            edit.Show();
+            Find<ComboBox>(edit, "cbxAccount2").SelectedValue = 101001;
+            Save(edit, 100);
+            Save(edit, 100, true);
+            Assert.Equal(new[] { -110d, -50d + 105000 + 300, 110 }, new[] { 401001, 530001, 101001 }.Select(Balance));
         }
 
         // An invoice ten days back, a journal entry today and a payment voucher today.

@@ -20,7 +20,7 @@ namespace DalnoTec.Manage
         private readonly type_tranx _tranx;
         private readonly account _account1;
         private account _account2;
-        private readonly account _account2Old;
+        private account _account2Old;
         private bool _changeExist;
         private readonly Entities _ctx;
         private bool _formShown;
@@ -212,23 +212,32 @@ namespace DalnoTec.Manage
                     // then rolls the whole save back.
                     var atid1 = _account1.AID.ToString().Substring(0, 3);
                     var atid2 = _account2.AID.ToString().Substring(0, 3);
+                    var atidOld = _account2Old.AID.ToString().Substring(0, 3);
+                    var oldDbCr = tranxDbCr;
+                    if (atid1 == "101" || atidOld == "101") oldDbCr = !oldDbCr;
                     if (atid1 == "101" || atid2 == "101") tranxDbCr = !tranxDbCr;
                     // Undo what this voucher posted last time, at the rate stored with it, before
                     // posting the new amount at the current rate. For example, if the old voucher
                     // converted to 100 and the new one converts to 150, a Credit of 1000 becomes
-                    // 1050. _account2Old is the second account chosen when the form opened, so the
+                    // 1050. _account2Old is the second account the voucher was last posted to, so the
                     // reversal stays on that account even if the user switches accounts.
-                    if (!tranxDbCr)
+                    if (!oldDbCr)
                     {
                         _account1.Credit -= _voucher.Amount.GetLocalCurrencyAmount(_voucher.CurrRate);
                         _account2Old.Debit -= _voucher.Amount.GetLocalCurrencyAmount(_voucher.CurrRate);
-                        _account1.Credit += amount.GetLocalCurrencyAmount(rate);
-                        _account2.Debit += amount.GetLocalCurrencyAmount(rate);
                     }
                     else
                     {
                         _account1.Debit -= _voucher.Amount.GetLocalCurrencyAmount(_voucher.CurrRate);
                         _account2Old.Credit -= _voucher.Amount.GetLocalCurrencyAmount(_voucher.CurrRate);
+                    }
+                    if (!tranxDbCr)
+                    {
+                        _account1.Credit += amount.GetLocalCurrencyAmount(rate);
+                        _account2.Debit += amount.GetLocalCurrencyAmount(rate);
+                    }
+                    else
+                    {
                         _account1.Debit += amount.GetLocalCurrencyAmount(rate);
                         _account2.Credit += amount.GetLocalCurrencyAmount(rate);
                     }
@@ -359,6 +368,7 @@ namespace DalnoTec.Manage
                     }
                     _ctx.SaveChanges();
                     dbContextTransaction.Commit();
+                    _account2Old = _account2;
                     MyInformation.Msg.ShowOkMessage();
                     lblAccBalance.Text = _account1.Balance.SetLocalCurrencyFormat();
                     _changeExist = false;

@@ -468,9 +468,11 @@ namespace DalnoTec.Tools
                 var saccounts = journal.saccounts;
                 var account = voucher.account;
                 var contraAccount = voucher.account1;
-                // TranxID 20 and 24 are receipts, which were posted as a debit to the account. The
-                // other types are reversed as a credit to the account.
+                // TranxID 20 and 24 (pay and expense) were posted as a debit to the account and the
+                // other types as a credit. As FrmManageVoucher posts them, an account number starting
+                // with 101 on either side swaps the two.
                 var receive = voucher.TranxID is 20 or 24;
+                if (account.AID.ToString().Substring(0, 3) == "101" || contraAccount.AID.ToString().Substring(0, 3) == "101") receive = !receive;
 
                 if (!receive)
                 {
