@@ -212,6 +212,11 @@ namespace DalnoTec.Tests
                 source.MoveNext();
                 Assert.Equal("1000003 -20, 1000005 -8", Ledger());
                 Assert.Equal("Pay|0|12|12, Purchase|-20|0|-20, Total|-20|12|-8", Pivot());
+
+                // Back to the client after its service sale was edited elsewhere: the card shows the new amount.
+                Scalar("UPDATE saccount SET Debit = 50 WHERE TranxNb = '1000006' AND AID = 411002");
+                source.MovePrevious();
+                Assert.Equal("1000002 30, 1000006 80", Ledger());
             }
         }
 }

@@ -98,6 +98,8 @@ namespace DalnoTec.Others
         {
             try
             {
+                this._ctx.Dispose();
+                this._ctx = new DalnoTec.Data.Entities();
                 var currentItem = this._bindingSource.Current;
                 var current = currentItem as DalnoTec.Data.view_accounts;
 
@@ -148,6 +150,9 @@ namespace DalnoTec.Others
 
                 //Assigning Data source to PivotControl
                 pivotGridControl1.ItemSource = source3;
+                pivotGridControl1.PivotRows.Clear();
+                pivotGridControl1.PivotColumns.Clear();
+                pivotGridControl1.PivotCalculations.Clear();
 
                 //Creating a PivotRow Item
                 //PivotItem is the built in class in Pivot library
@@ -339,6 +344,10 @@ namespace DalnoTec.Others
             if (disposing && (this.components != null))
             {
                 this.components.Dispose();
+            }
+            if (disposing && this._bindingSource != null)
+            {
+                this._bindingSource.CurrentChanged -= new EventHandler(this._bindingSource_CurrentChanged);
             }
             base.Dispose(disposing);
         }
