@@ -311,7 +311,7 @@ namespace DalnoTec.Others
             var result = MyInformation.Msg.ShowQuestionMessage("Download?", MessageBoxButtons.YesNo);
             if (result == DialogResult.Yes)
                 Process.Start(@"http://downloads.example/Apps/DalnoTec_Setup.msi");
-            timer1.Start();
+            if (!backgroundWorker1.IsBusy) timer1.Start();
         }
 
         private void imgSendErrors_Click(object sender, EventArgs e)
@@ -330,7 +330,7 @@ namespace DalnoTec.Others
             finally
             {
                 progress.StopProgress();
-                timer1.Start();
+                if (!backgroundWorker1.IsBusy) timer1.Start();
             }
 
         }
