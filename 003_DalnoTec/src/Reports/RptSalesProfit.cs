@@ -109,9 +109,9 @@ namespace DalnoTec.Reports
                     txtTotal.DecimalValue = (decimal)myList.Sum(s => s.TotalSales);
                     txtProfit.DecimalValue = (decimal) myList.Sum(s => s.TotalSales - s.TotalCost);
 
-                    // Decimal division by zero throws, so the percentage is only set when there
-                    // are sales.
-                    if (txtTotal.DecimalValue != 0) txtPercentage.PercentValue =(double) (txtProfit.DecimalValue / txtTotal.DecimalValue * 100);
+                    // Decimal division by zero throws, so the percentage is only computed when
+                    // there are sales, and is 0 otherwise.
+                    txtPercentage.PercentValue = txtTotal.DecimalValue != 0 ? (double) (txtProfit.DecimalValue / txtTotal.DecimalValue * 100) : 0d;
 
                     var list = new MyHelpers.SortableBindingList<MyProfit>(myList);
                     // The grid's filter and sort strings are applied through BindingSource.Filter
