@@ -290,7 +290,7 @@ namespace DalnoTec.Tools
                 if (!sales)
                 {
                     account.Credit -= MyFunctions.GetLocalCurrencyAmount(invoice.Total, invoice.CurrRate);
-                    accountDoc.Debit -= MyFunctions.GetLocalCurrencyAmount(invoice.Total, invoice.CurrRate);
+                    accountDoc.Debit -= MyFunctions.GetLocalCurrencyAmount(invoice.Total - invoice.Vat, invoice.CurrRate);
                     if (accountVat != null)
                         accountVat.Debit -= MyFunctions.GetLocalCurrencyAmount(invoice.Vat, invoice.CurrRate);
                 }
