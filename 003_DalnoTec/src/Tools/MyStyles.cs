@@ -155,8 +155,6 @@ namespace DalnoTec.Tools
                         var all = db.translations.ToList();
                         foreach (var column in gridGroupingControl.TableDescriptor.Columns)
                         {
-                            // Keys added earlier in this same loop are not in the loaded list, so
-                            // two columns with the same name would both be inserted.
                             if (all.Any(s => s.Key.ToLower().Equals(column.MappingName.ToLower())))
                                 continue;
                             var tColumn = new translation
@@ -167,6 +165,7 @@ namespace DalnoTec.Tools
                             };
 
                             db.translations.Add(tColumn);
+                            all.Add(tColumn);
                         }
 
                         db.SaveChanges();
@@ -316,6 +315,7 @@ namespace DalnoTec.Tools
                             };
 
                             db.translations.Add(tColumn);
+                            all.Add(tColumn);
                         }
 
                         db.SaveChanges();
