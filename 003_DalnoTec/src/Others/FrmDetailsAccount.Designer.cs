@@ -236,7 +236,7 @@ namespace DalnoTec.Others
 
                 bool flag = false;
 
-                if (current.TranxID == 26)
+                if (current.TranxID == 26 || current.TranxID == 27)
                     flag = DalnoTec.Tools.MyDb.DeleteJournal(current.TranxNb);
                 else if (current.TranxID >= 20)
                     flag = DalnoTec.Tools.MyDb.DeleteVoucher(current.TranxNb);

@@ -200,9 +200,10 @@ namespace DalnoTec.Uc
                 var b = false;
                 switch (journal.TranxID)
                 {
-                    // Only 26 is deleted as a journal. Every other ID from 20 up, 27 included,
-                    // goes to DeleteVoucher.
+                    // 26 and 27 are deleted as journals. Every other ID from 20 up goes to
+                    // DeleteVoucher.
                     case 26:
+                    case 27:
                         if (MyDb.DeleteJournal(journal.TranxNb)) b = true;
                         break;
                     default:

@@ -224,11 +224,12 @@ namespace DalnoTec.Uc
 
                 bool xDel = false;
 
-                // Only 26 is deleted as a journal here; 27 and every other value of 20 or more go
+                // 26 and 27 are deleted as journals here; every other value of 20 or more goes
                 // to DeleteVoucher.
                 switch (xview.TranxID)
                 {
                     case 26:
+                    case 27:
                         if (MyDb.DeleteJournal(xview.TranxNb))
                             xDel = true;
                         break;
