@@ -3,8 +3,8 @@
 set -euo pipefail
 source "$(dirname "$0")/scripts/services.sh"
 cd "$ROOT"
-dotnet build 003_DalnoTec/DalnoTec.csproj -c Debug -nologo -v q
-EXE="$ROOT/003_DalnoTec/bin/Debug/net48/DalnoTec.exe"
+dotnet build DalnoTec/DalnoTec.csproj -c Debug -nologo -v q
+EXE="$ROOT/DalnoTec/bin/Debug/net48/DalnoTec.exe"
 if [ ! -f "$EXE" ]; then
   echo "DalnoTec.exe is not built yet: the program does not compile as a whole (see README, 'Files still out of the build')." >&2
   exit 1
