@@ -37,8 +37,7 @@ namespace DalnoTec.Others
         {
             try
             {
-                var currentItem = this.viewsaccountsBindingSource.Current;
-                var current = currentItem as DalnoTec.Data.view_saccounts;
+                var current = this.viewsaccountsBindingSource.Current as DalnoTec.Data.view_saccounts;
 
                 if (current == null)
                     return;
@@ -51,11 +50,11 @@ namespace DalnoTec.Others
                     if (!DalnoTec.Tools.MyFunctions.HavePrivilege(DalnoTec.Tools.MyPrivileges.P3Voucher.JournalEntry))
                         return;
 
-                    var scalar2 = _ctx.journals.FirstOrDefault(s => s.TranxNb == current.TranxNb);
+                    var journal = _ctx.journals.FirstOrDefault(s => s.TranxNb == current.TranxNb);
 
-                    if (scalar2 != null)
+                    if (journal != null)
                     {
-                        var frmManage = new DalnoTec.Manage.FrmManageJournal(DalnoTec.Tools.MyTypes.State.Update, current.TranxID, scalar2.TranxNb);
+                        var frmManage = new DalnoTec.Manage.FrmManageJournal(DalnoTec.Tools.MyTypes.State.Update, current.TranxID, journal.TranxNb);
                         frmManage.ShowDialog();
                     }
                 }
@@ -64,24 +63,24 @@ namespace DalnoTec.Others
                     if (!DalnoTec.Tools.MyFunctions.HavePrivilege(DalnoTec.Tools.MyPrivileges.P3Voucher.AllowEdit))
                         return;
 
-                    var scalar1 = _ctx.vouchers.FirstOrDefault(s => s.TranxNb == current.TranxNb);
+                    var voucher = _ctx.vouchers.FirstOrDefault(s => s.TranxNb == current.TranxNb);
 
-                    if (scalar1 != null)
+                    if (voucher != null)
                     {
-                        var frmManage = new DalnoTec.Manage.FrmManageVoucher(DalnoTec.Tools.MyTypes.State.Update, current.TranxID, scalar1.journal.AID, scalar1.journal.AAID, current.TranxNb);
+                        var frmManage = new DalnoTec.Manage.FrmManageVoucher(DalnoTec.Tools.MyTypes.State.Update, current.TranxID, voucher.journal.AID, voucher.journal.AAID, current.TranxNb);
                         frmManage.ShowDialog();
                     }
                 }
                 else
                 {
-                    var scalar0 = _ctx.invoices.FirstOrDefault(s => s.TranxNb == current.TranxNb);
+                    var invoice = _ctx.invoices.FirstOrDefault(s => s.TranxNb == current.TranxNb);
 
-                    if (scalar0 != null)
+                    if (invoice != null)
                     {
-                        if (!DalnoTec.Tools.MyFunctions.HavePrivilege(scalar0.Closed == 0 ? DalnoTec.Tools.MyPrivileges.P2Invoice.AllowEditOpenedInvoice : DalnoTec.Tools.MyPrivileges.P2Invoice.AllowEditClosedInvoice))
+                        if (!DalnoTec.Tools.MyFunctions.HavePrivilege(invoice.Closed == 0 ? DalnoTec.Tools.MyPrivileges.P2Invoice.AllowEditOpenedInvoice : DalnoTec.Tools.MyPrivileges.P2Invoice.AllowEditClosedInvoice))
                             return;
 
-                        var frmManage = new DalnoTec.Manage.FrmManageInvoice(DalnoTec.Tools.MyTypes.State.Update, current.TranxID, scalar0.journal.AID, scalar0.journal.AAID, current.TranxNb);
+                        var frmManage = new DalnoTec.Manage.FrmManageInvoice(DalnoTec.Tools.MyTypes.State.Update, current.TranxID, invoice.journal.AID, invoice.journal.AAID, current.TranxNb);
                         frmManage.ShowDialog();
                     }
                 }
@@ -100,8 +99,7 @@ namespace DalnoTec.Others
             {
                 this._ctx.Dispose();
                 this._ctx = new DalnoTec.Data.Entities();
-                var currentItem = this._bindingSource.Current;
-                var current = currentItem as DalnoTec.Data.view_accounts;
+                var current = this._bindingSource.Current as DalnoTec.Data.view_accounts;
 
                 if (current == null)
                     return;
@@ -131,16 +129,16 @@ namespace DalnoTec.Others
                 ((TableDescriptor)this.gridTranx.TableDescriptor).Name = "Transactions";
                 var source = this._ctx.view_saccounts.OrderBy(s => s.Date).ThenBy(s => s.ID).Where(s => s.AID == current.AID).ToList();
                 this.viewsaccountsBindingSource.DataSource = source;
-                double num1 = 0.0;
-                double num2 = 0.0;
+                double balance = 0.0;
+                double balance2 = 0.0;
 
                 foreach (Record record in (RecordsInTableCollectionBase)((Table)this.gridTranx.Table).Records)
                 {
                     var t = (DalnoTec.Data.view_saccounts)record.GetData();
-                    num1 += (t.Debit - t.Credit) * t.Rate;
-                    num2 += (t.Debit - t.Credit) * t.Rate / t.Rate2;
-                    record.SetValue("myBalance", (object)num1);
-                    record.SetValue("myBalance2", (object)num2);
+                    balance += (t.Debit - t.Credit) * t.Rate;
+                    balance2 += (t.Debit - t.Credit) * t.Rate / t.Rate2;
+                    record.SetValue("myBalance", balance);
+                    record.SetValue("myBalance2", balance2);
                 }
 
                 var source3 = (from s in this._ctx.saccounts
@@ -234,16 +232,16 @@ namespace DalnoTec.Others
                 if (!DalnoTec.Tools.MyFunctions.CheckRegistration(true))
                     return;
 
-                bool flag = false;
+                bool deleted = false;
 
                 if (current.TranxID == 26 || current.TranxID == 27)
-                    flag = DalnoTec.Tools.MyDb.DeleteJournal(current.TranxNb);
+                    deleted = DalnoTec.Tools.MyDb.DeleteJournal(current.TranxNb);
                 else if (current.TranxID >= 20)
-                    flag = DalnoTec.Tools.MyDb.DeleteVoucher(current.TranxNb);
+                    deleted = DalnoTec.Tools.MyDb.DeleteVoucher(current.TranxNb);
                 else
-                    flag = DalnoTec.Tools.MyDb.DeleteInvoice(current.TranxNb);
+                    deleted = DalnoTec.Tools.MyDb.DeleteInvoice(current.TranxNb);
 
-                if (!flag)
+                if (!deleted)
                     return;
 
                 this._Load();
@@ -296,8 +294,7 @@ namespace DalnoTec.Others
 
         private void tlReceipt_Click(object sender, EventArgs e)
         {
-            var currentItem = this.viewsaccountsBindingSource.Current;
-            var current = currentItem as DalnoTec.Data.view_saccounts;
+            var current = this.viewsaccountsBindingSource.Current as DalnoTec.Data.view_saccounts;
 
             if (current == null)
                 return;
@@ -316,8 +313,7 @@ namespace DalnoTec.Others
 
         private void tlPay_Click(object sender, EventArgs e)
         {
-            var currentItem = this.viewsaccountsBindingSource.Current;
-            var current = currentItem as DalnoTec.Data.view_saccounts;
+            var current = this.viewsaccountsBindingSource.Current as DalnoTec.Data.view_saccounts;
 
             if (current == null)
                 return;
