@@ -877,7 +877,7 @@ namespace DalnoTec.Manage
 									ToValue = (_invoice.Total * _invoice.CurrRate).ToString(),
 									Ref = _invoice.Ref,
 									TranxId = _tranx.TranxID,
-									TypeId = 9,
+									TypeId = MyTypes.History.EditValue,
 									UID = MyInformation.User.UID,
 									Note = "",
 									ObjID = _account1.AID.ToString()

@@ -358,7 +358,7 @@ namespace DalnoTec.Manage
                                 ToValue = (_voucher.Amount*_voucher.CurrRate).ToString(),
                                 Ref = _voucher.Ref,
                                 TranxId = _voucher.TranxID,
-                                TypeId = 9, //Edit Voucher
+                                TypeId = MyTypes.History.EditValue, //Edit Voucher
                                 UID = MyInformation.User.UID,
                                 Note = "",
                                 ObjID = _voucher.AID.ToString()
