@@ -540,8 +540,8 @@ namespace DalnoTec
         }
         private void mnuTransactionsList_Click(object sender, EventArgs e)
         {
-            FrmTransactions frmInfo1 = new FrmTransactions();
-            frmInfo1.ShowDialog();
+            FrmTransactions frmTransactions1 = new FrmTransactions();
+            frmTransactions1.ShowDialog();
         }
         private void mnuTranslation_Click(object sender, EventArgs e)
         {
@@ -575,15 +575,15 @@ namespace DalnoTec
         private void mnuExpenses_Click(object sender, EventArgs e)
         {
             if (!MyFunctions.AllowAddTransaction(20)) return;
-            FrmManageVoucher frmManageJournal1 = new FrmManageVoucher(MyTypes.State.Insert, 24, MyInformation.Options.ExpensesID, MyInformation.Options.CashID, "");
-            frmManageJournal1.ShowDialog();
+            FrmManageVoucher frmManageVoucher1 = new FrmManageVoucher(MyTypes.State.Insert, 24, MyInformation.Options.ExpensesID, MyInformation.Options.CashID, "");
+            frmManageVoucher1.ShowDialog();
             RefreshData(false, true, false, true);
         }
         private void mnuIncomes_Click(object sender, EventArgs e)
         {
             if (!MyFunctions.AllowAddTransaction(20)) return;
-            FrmManageVoucher frmManageJournal1 = new FrmManageVoucher(MyTypes.State.Insert, 25, MyInformation.Options.IncomeID, MyInformation.Options.CashID, "");
-            frmManageJournal1.ShowDialog();
+            FrmManageVoucher frmManageVoucher1 = new FrmManageVoucher(MyTypes.State.Insert, 25, MyInformation.Options.IncomeID, MyInformation.Options.CashID, "");
+            frmManageVoucher1.ShowDialog();
             RefreshData(false, true, false, true);
         }
         private void mnuW_AddWorkerClick(object sender, EventArgs e)
@@ -735,18 +735,18 @@ namespace DalnoTec
         }
         private void MnuBalanceSheet_Click(object sender, EventArgs e)
         {
-            RptBalanceSheet frmRptExpense1 = new RptBalanceSheet();
-            frmRptExpense1.ShowDialog();
+            RptBalanceSheet frmRptBalanceSheet1 = new RptBalanceSheet();
+            frmRptBalanceSheet1.ShowDialog();
         }
         private void MnuCashFlowByDepartment_Click(object sender, EventArgs e)
         {
-            RptCashFlowByDepartment frmRptExpense1 = new RptCashFlowByDepartment();
-            frmRptExpense1.ShowDialog();
+            RptCashFlowByDepartment frmRptCashFlowByDepartment1 = new RptCashFlowByDepartment();
+            frmRptCashFlowByDepartment1.ShowDialog();
         }
         private void MnuCashFlowByCategory_Click(object sender, EventArgs e)
         {
-            RptCashFlowByCategory frmRptExpense1 = new RptCashFlowByCategory();
-            frmRptExpense1.ShowDialog();
+            RptCashFlowByCategory frmRptCashFlowByCategory1 = new RptCashFlowByCategory();
+            frmRptCashFlowByCategory1.ShowDialog();
         }
         private void mnuMoreReports_Click(object sender, EventArgs e)
         {
