@@ -197,29 +197,29 @@ namespace DalnoTec.Uc
             {
                 var journal = viewjournalsBindingSource.Current as view_journals;
                 if (journal == null) return;
-                var b = false;
+                var deleted = false;
                 switch (journal.TranxID)
                 {
                     // 26 and 27 are deleted as journals. Every other ID from 20 up goes to
                     // DeleteVoucher.
                     case 26:
                     case 27:
-                        if (MyDb.DeleteJournal(journal.TranxNb)) b = true;
+                        if (MyDb.DeleteJournal(journal.TranxNb)) deleted = true;
                         break;
                     default:
                         if (journal.TranxID >= 20)
                         {
-                            if (MyDb.DeleteVoucher(journal.TranxNb)) b = true;
+                            if (MyDb.DeleteVoucher(journal.TranxNb)) deleted = true;
                         }
                         else
                         {
-                            if (MyDb.DeleteInvoice(journal.TranxNb)) b = true;
+                            if (MyDb.DeleteInvoice(journal.TranxNb)) deleted = true;
                         }
                         break;
                 }
                 // The grid reloads and the OK message shows only when the delete call reports
                 // success.
-                if (!b) return;
+                if (!deleted) return;
                 _Load();
                 MyInformation.Msg.ShowOkMessage();
             }

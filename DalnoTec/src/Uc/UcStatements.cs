@@ -35,13 +35,13 @@ namespace DalnoTec.Uc
                 using (var db = new Entities())
                 {
                     // Ordering by Date then ID keeps entries from the same day in a stable order.
-                    var x = db.view_saccounts.AsNoTracking().OrderBy(s => s.Date).ThenBy(s => s.ID).ToList();
+                    var entries = db.view_saccounts.AsNoTracking().OrderBy(s => s.Date).ThenBy(s => s.ID).ToList();
                     // Both bounds are inclusive and use only the date part of each picker, so the
                     // time of day in the pickers is ignored.
                     if(!_all)
-                        x = x.Where(s => s.Date >= dteFrom.Value.Date && s.Date <= dteTo.Value.Date).ToList();
+                        entries = entries.Where(s => s.Date >= dteFrom.Value.Date && s.Date <= dteTo.Value.Date).ToList();
 
-                    BdgViewSaccounts.DataSource = x;
+                    BdgViewSaccounts.DataSource = entries;
                 }
 
                 // The unbound columns colDebitLc, colCreditLc, colDebit2 and colCredit2 have no
@@ -85,18 +85,17 @@ namespace DalnoTec.Uc
         {
             try
             {
-                var z = BdgViewSaccounts.Current;
-                if (!(z is view_saccounts xViewJournals))
+                if (!(BdgViewSaccounts.Current is view_saccounts entry))
                     return;
 
                 using (var db = new Entities())
                 {
-                    var w = db.journals.FirstOrDefault(s => s.TranxNb == xViewJournals.TranxNb);
-                    if (w == null)
+                    var journal = db.journals.FirstOrDefault(s => s.TranxNb == entry.TranxNb);
+                    if (journal == null)
                         return;
 
                     // TranxID comes from the journal row found by TranxNb, not from the grid row.
-                    switch (w.TranxID)
+                    switch (journal.TranxID)
                     {
                         // 26 and 27 open the journal form; below 20 is an invoice; anything else
                         // is a voucher.
@@ -106,26 +105,26 @@ namespace DalnoTec.Uc
                                 if (!MyFunctions.HavePrivilege(MyPrivileges.P3Voucher.JournalEntry))
                                     return;
 
-                                var f = new FrmManageJournal(MyTypes.State.Update, w.TranxID, w.TranxNb);
+                                var f = new FrmManageJournal(MyTypes.State.Update, journal.TranxID, journal.TranxNb);
 
                                 f.ShowDialog();
                                 break;
                             }
                         default:
                             {
-                                if (w.TranxID < 20)
+                                if (journal.TranxID < 20)
                                 {
-                                    var x = db.invoices.FirstOrDefault(s => s.TranxNb == w.TranxNb);
-                                    if (x == null)
+                                    var invoice = db.invoices.FirstOrDefault(s => s.TranxNb == journal.TranxNb);
+                                    if (invoice == null)
                                         return;
 
                                     // An invoice with Closed equal to 0 needs the open-invoice
                                     // privilege; any other value needs the closed-invoice one.
-                                    if (!MyFunctions.HavePrivilege(x.Closed == 0 ? MyPrivileges.P2Invoice.AllowEditOpenedInvoice : MyPrivileges.P2Invoice.AllowEditClosedInvoice))
+                                    if (!MyFunctions.HavePrivilege(invoice.Closed == 0 ? MyPrivileges.P2Invoice.AllowEditOpenedInvoice : MyPrivileges.P2Invoice.AllowEditClosedInvoice))
                                         return;
 
 
-                                    var f = new FrmManageInvoice(MyTypes.State.Update, w.TranxID, w.AID, w.AAID, w.TranxNb);
+                                    var f = new FrmManageInvoice(MyTypes.State.Update, journal.TranxID, journal.AID, journal.AAID, journal.TranxNb);
 
                                     f.ShowDialog();
                                 }
@@ -134,11 +133,11 @@ namespace DalnoTec.Uc
                                     if (!MyFunctions.HavePrivilege(MyPrivileges.P3Voucher.AllowEdit))
                                         return;
 
-                                    var x = db.vouchers.FirstOrDefault(s => s.TranxNb == w.TranxNb);
-                                    if (x == null)
+                                    var voucher = db.vouchers.FirstOrDefault(s => s.TranxNb == journal.TranxNb);
+                                    if (voucher == null)
                                         return;
 
-                                    var f = new FrmManageVoucher(MyTypes.State.Update, w.TranxID, w.AID, w.AAID, w.TranxNb);
+                                    var f = new FrmManageVoucher(MyTypes.State.Update, journal.TranxID, journal.AID, journal.AAID, journal.TranxNb);
 
                                     f.ShowDialog();
                                 }
@@ -219,37 +218,37 @@ namespace DalnoTec.Uc
         {
             try
             {
-                if (!(BdgViewSaccounts.Current is view_saccounts xview))
+                if (!(BdgViewSaccounts.Current is view_saccounts entry))
                     return;
 
-                bool xDel = false;
+                bool deleted = false;
 
                 // 26 and 27 are deleted as journals here; every other value of 20 or more goes
                 // to DeleteVoucher.
-                switch (xview.TranxID)
+                switch (entry.TranxID)
                 {
                     case 26:
                     case 27:
-                        if (MyDb.DeleteJournal(xview.TranxNb))
-                            xDel = true;
+                        if (MyDb.DeleteJournal(entry.TranxNb))
+                            deleted = true;
                         break;
 
                     default:
-                        if (xview.TranxID < 20)
+                        if (entry.TranxID < 20)
                         {
-                            if (MyDb.DeleteInvoice(xview.TranxNb))
-                                xDel = true;
+                            if (MyDb.DeleteInvoice(entry.TranxNb))
+                                deleted = true;
                         }
                         else
                         {
-                            if (MyDb.DeleteVoucher(xview.TranxNb))
-                                xDel = true;
+                            if (MyDb.DeleteVoucher(entry.TranxNb))
+                                deleted = true;
                         }
                         break;
                 }
 
                 // The grid is reloaded and success shown only when a delete call returned true.
-                if (!xDel)
+                if (!deleted)
                     return;
 
                 _Load();
