@@ -279,7 +279,7 @@ namespace DalnoTec.Tools
                 var accountDoc = invoice.account1;
                 // Doctor_ID and Vat_ID are optional accounts, so each use below checks them for
                 // null.
-                var accountRtn = ctx.accounts.FirstOrDefault(s => s.AID == invoice.Doctor_ID);
+                var accountDoctor = ctx.accounts.FirstOrDefault(s => s.AID == invoice.Doctor_ID);
                 var accountVat = ctx.accounts.FirstOrDefault(s => s.AID == invoice.Vat_ID);
 
                 // TranxID 1 counts as both a sale and a purchase, so it goes through the sales
@@ -299,14 +299,14 @@ namespace DalnoTec.Tools
                     // The net amount (Total minus Others where that applies, minus VAT) is split
                     // by Percentage. For example, with Total 1200, Vat 200, Others 0 and
                     // Percentage 70, net is 1000; if SetDiscount keeps the given percent, 700 is
-                    // reversed from accountDoc and 300 from accountRtn. Others is added only to
-                    // the accountRtn share.
+                    // reversed from accountDoc and 300 from accountDoctor. Others is added only to
+                    // the accountDoctor share.
                     var percentage = invoice.Percentage;
                     var percentage2 = 100 - invoice.Percentage;
-                    var purchaseValue = (invoice.Total - (purchase && accountRtn != null ? invoice.Others : 0) -
+                    var purchaseValue = (invoice.Total - (purchase && accountDoctor != null ? invoice.Others : 0) -
                                          invoice.Vat).SetDiscount(percentage);
-                    var purchaseValueRtn = (invoice.Total - (purchase && accountRtn != null ? invoice.Others : 0) -
-                                            invoice.Vat).SetDiscount(percentage2) + (purchase && accountRtn != null ? invoice.Others : 0);
+                    var purchaseValueDoctor = (invoice.Total - (purchase && accountDoctor != null ? invoice.Others : 0) -
+                                               invoice.Vat).SetDiscount(percentage2) + (purchase && accountDoctor != null ? invoice.Others : 0);
 
                     // Amounts are stored in invoice currency and converted with the invoice's own
                     // rate, so the reversal matches what was posted even if rates have changed
@@ -314,8 +314,8 @@ namespace DalnoTec.Tools
                     account.Debit -= MyFunctions.GetLocalCurrencyAmount(invoice.Total, invoice.CurrRate);
                     accountDoc.Credit -= MyFunctions.GetLocalCurrencyAmount(purchaseValue, invoice.CurrRate);
 
-                    if (accountRtn != null)
-                        accountRtn.Credit -= MyFunctions.GetLocalCurrencyAmount(purchaseValueRtn, invoice.CurrRate);
+                    if (accountDoctor != null)
+                        accountDoctor.Credit -= MyFunctions.GetLocalCurrencyAmount(purchaseValueDoctor, invoice.CurrRate);
 
                     if (accountVat != null)
                         accountVat.Credit -= MyFunctions.GetLocalCurrencyAmount(invoice.Vat, invoice.CurrRate);
@@ -325,7 +325,7 @@ namespace DalnoTec.Tools
                 // separately, so Balance always equals Debit minus Credit.
                 account.Balance = account.Debit - account.Credit;
                 accountDoc.Balance = accountDoc.Debit - accountDoc.Credit;
-                if (accountRtn != null) accountRtn.Balance = accountRtn.Debit - accountRtn.Credit;
+                if (accountDoctor != null) accountDoctor.Balance = accountDoctor.Debit - accountDoctor.Credit;
                 if (accountVat != null) accountVat.Balance = accountVat.Debit - accountVat.Credit;
 
                 // The items are copied with ToList because Remove changes the navigation
@@ -471,10 +471,10 @@ namespace DalnoTec.Tools
                 // TranxID 20 and 24 (pay and expense) were posted as a debit to the account and the
                 // other types as a credit. As FrmManageVoucher posts them, an account number starting
                 // with 101 on either side swaps the two.
-                var receive = voucher.TranxID is 20 or 24;
-                if (account.AID.ToString().Substring(0, 3) == "101" || contraAccount.AID.ToString().Substring(0, 3) == "101") receive = !receive;
+                var tranxDbCr = voucher.TranxID is 20 or 24;
+                if (account.AID.ToString().Substring(0, 3) == "101" || contraAccount.AID.ToString().Substring(0, 3) == "101") tranxDbCr = !tranxDbCr;
 
-                if (!receive)
+                if (!tranxDbCr)
                 {
                     account.Credit -= MyFunctions.GetLocalCurrencyAmount(voucher.Amount, voucher.CurrRate);
                     contraAccount.Debit -= MyFunctions.GetLocalCurrencyAmount(voucher.Amount, voucher.CurrRate);
