@@ -57,16 +57,16 @@ namespace DalnoTec.General
         {
           // Each combo box gets its own list. If one list were shared as DataSource, the boxes
           // would share a binding position, and picking an entry in one would change the others.
-          this.cbxFromItem.DataSource = (object) entities.stocks.OrderBy<stock, string>((System.Linq.Expressions.Expression<Func<stock, string>>) (s => s.Item)).ToList<stock>();
-          this.cbxToItem.DataSource = (object) entities.stocks.OrderBy<stock, string>((System.Linq.Expressions.Expression<Func<stock, string>>) (s => s.Item)).ToList<stock>();
-          this.cbxOldItem.DataSource = (object) entities.stocks.OrderBy<stock, string>((System.Linq.Expressions.Expression<Func<stock, string>>) (s => s.Item)).ToList<stock>();
+          this.cbxFromItem.DataSource = entities.stocks.OrderBy(s => s.Item).ToList();
+          this.cbxToItem.DataSource = entities.stocks.OrderBy(s => s.Item).ToList();
+          this.cbxOldItem.DataSource = entities.stocks.OrderBy(s => s.Item).ToList();
           this.cbxToItem.DisplayMember = "Item";
           this.cbxFromItem.DisplayMember = "Item";
           this.cbxOldItem.DisplayMember = "Item";
           this.cbxToItem.ValueMember = "Item";
           this.cbxFromItem.ValueMember = "Item";
           this.cbxOldItem.ValueMember = "Item";
-          this.cbxOldAccount.DataSource = (object) entities.accounts.OrderBy<account, int>((System.Linq.Expressions.Expression<Func<account, int>>) (s => s.AID)).ToList<account>();
+          this.cbxOldAccount.DataSource = entities.accounts.OrderBy(s => s.AID).ToList();
           this.cbxOldAccount.DisplayMember = "AID";
           this.cbxOldAccount.ValueMember = "AID";
         }
@@ -94,15 +94,15 @@ namespace DalnoTec.General
           codeTecProgress.StartProgress();
           using (Entities entities = new Entities())
           {
-            if (!entities.stocks.Any<stock>((System.Linq.Expressions.Expression<Func<stock, bool>>) (s => s.Item == fromItem)))
+            if (!entities.stocks.Any(s => s.Item == fromItem))
             {
-              this.errorProvider1.SetError((Control) this.cbxFromItem, Resources.msg_DoesNotExists);
+              this.errorProvider1.SetError(this.cbxFromItem, Resources.msg_DoesNotExists);
             }
             else
             {
-              if (!entities.stocks.Any<stock>((System.Linq.Expressions.Expression<Func<stock, bool>>) (s => s.Item == toItem)))
+              if (!entities.stocks.Any(s => s.Item == toItem))
               {
-                this.errorProvider1.SetError((Control) this.cbxToItem, Resources.msg_DoesNotExists);
+                this.errorProvider1.SetError(this.cbxToItem, Resources.msg_DoesNotExists);
               }
               else
               {
@@ -113,7 +113,7 @@ namespace DalnoTec.General
                     // Every item row whose Item1 equals fromItem is pointed at toItem. Both stock
                     // names must already exist (checked above), and no stock row is created or
                     // removed.
-                    entities.items.Where<item>((System.Linq.Expressions.Expression<Func<item, bool>>) (s => s.Item1.Equals(fromItem))).ToList<item>().ForEach((Action<item>) (s => s.Item1 = toItem));
+                    entities.items.Where(s => s.Item1.Equals(fromItem)).ToList().ForEach(s => s.Item1 = toItem);
                     entities.SaveChanges();
                     contextTransaction.Commit();
                     // Totals are recalculated only after Commit, so they read the committed rows.
@@ -159,23 +159,23 @@ namespace DalnoTec.General
           if (this.cbxOldAccount.SelectedIndex == -1 || string.IsNullOrEmpty(this.txtNewAccount.Text.Trim()))
             return;
           int fromAccount = CodeTecNumbers.GetIntegerNumber(this.cbxOldAccount.SelectedValue, false);
-          int toAccount = CodeTecNumbers.GetIntegerNumber((object) this.txtNewAccount.Text.Trim(), false);
+          int toAccount = CodeTecNumbers.GetIntegerNumber(this.txtNewAccount.Text.Trim(), false);
           codeTecProgress.StartProgress();
           using (Entities entities = new Entities())
           {
-            if (!entities.accounts.Any<account>((System.Linq.Expressions.Expression<Func<account, bool>>) (s => s.AID == fromAccount)))
+            if (!entities.accounts.Any(s => s.AID == fromAccount))
             {
-              this.errorProvider1.SetError((Control) this.cbxOldAccount, Resources.msg_DoesNotExists);
+              this.errorProvider1.SetError(this.cbxOldAccount, Resources.msg_DoesNotExists);
             }
             else
             {
               // The new number must not belong to any account. Renumbering onto an existing AID is
               // refused with msg_Exists instead of merging the two accounts.
-              if (entities.accounts.Any<account>((System.Linq.Expressions.Expression<Func<account, bool>>) (s => s.AID == toAccount)))
+              if (entities.accounts.Any(s => s.AID == toAccount))
               {
-                this.errorProvider1.SetError((Control) this.txtNewAccount, Resources.msg_Exists);
+                this.errorProvider1.SetError(this.txtNewAccount, Resources.msg_Exists);
                 // The icon goes on the left, likely so it does not cover the text box.
-                this.errorProvider1.SetIconAlignment((Control) this.txtNewAccount, ErrorIconAlignment.MiddleLeft);
+                this.errorProvider1.SetIconAlignment(this.txtNewAccount, ErrorIconAlignment.MiddleLeft);
               }
               else
               {
@@ -185,7 +185,7 @@ namespace DalnoTec.General
                   {
                     // Called after BeginTransaction, so the renumber is committed or rolled back
                     // together with SaveChanges.
-                    entities.UpdateAid(new int?(fromAccount), new int?(toAccount));
+                    entities.UpdateAid(fromAccount, toAccount);
                     entities.SaveChanges();
                     contextTransaction.Commit();
                     // Both the old and the new account number are rechecked after the commit.
@@ -231,23 +231,23 @@ namespace DalnoTec.General
         {
           if (this.cbxOldItem.SelectedIndex == -1 || string.IsNullOrEmpty(this.txtNewItem.Text.Trim()))
             return;
-          string itemGroup = this.cbxOldItem.SelectedValue.ToString();
-          string item = this.txtNewItem.Text.Trim();
+          string oldItem = this.cbxOldItem.SelectedValue.ToString();
+          string newItem = this.txtNewItem.Text.Trim();
           codeTecProgress.StartProgress();
           using (Entities entities = new Entities())
           {
-            if (!entities.stocks.Any<stock>((System.Linq.Expressions.Expression<Func<stock, bool>>) (s => s.Item == itemGroup)))
+            if (!entities.stocks.Any(s => s.Item == oldItem))
             {
-              this.errorProvider1.SetError((Control) this.cbxOldItem, Resources.msg_DoesNotExists);
+              this.errorProvider1.SetError(this.cbxOldItem, Resources.msg_DoesNotExists);
             }
             else
             {
               // A rename onto a name that already exists in stocks is refused. Moving records onto
               // an existing item is the job of the first group instead.
-              if (entities.stocks.Any<stock>((System.Linq.Expressions.Expression<Func<stock, bool>>) (s => s.Item == item)))
+              if (entities.stocks.Any(s => s.Item == newItem))
               {
-                this.errorProvider1.SetError((Control) this.txtNewItem, Resources.msg_Exists);
-                this.errorProvider1.SetIconAlignment((Control) this.txtNewItem, ErrorIconAlignment.MiddleLeft);
+                this.errorProvider1.SetError(this.txtNewItem, Resources.msg_Exists);
+                this.errorProvider1.SetIconAlignment(this.txtNewItem, ErrorIconAlignment.MiddleLeft);
               }
               else
               {
@@ -255,12 +255,12 @@ namespace DalnoTec.General
                 {
                   try
                   {
-                    entities.UpdateItem(itemGroup, item);
+                    entities.UpdateItem(oldItem, newItem);
                     entities.SaveChanges();
                     contextTransaction.Commit();
                     // The old and the new name are both recalculated after the commit.
-                    MyFunctions.CheckStock(false, itemGroup, "");
-                    MyFunctions.CheckStock(false, item, "");
+                    MyFunctions.CheckStock(false, oldItem, "");
+                    MyFunctions.CheckStock(false, newItem, "");
                     MyInformation.Msg.ShowOkMessage();
                   }
                   catch (Exception ex)
@@ -326,103 +326,103 @@ namespace DalnoTec.General
       this.grpUpdateItem.SuspendLayout();
       this.tblUpdateItem.SuspendLayout();
       this.SuspendLayout();
-      this.grpMoveItems.Controls.Add((Control) this.tblChangeItems);
-      resources.ApplyResources((object) this.grpMoveItems, "grpMoveItems");
+      this.grpMoveItems.Controls.Add(this.tblChangeItems);
+      resources.ApplyResources(this.grpMoveItems, "grpMoveItems");
       this.grpMoveItems.Name = "grpMoveItems";
       this.grpMoveItems.TabStop = false;
-      resources.ApplyResources((object) this.tblChangeItems, "tblChangeItems");
-      this.tblChangeItems.Controls.Add((Control) this.lblFromItem, 0, 0);
-      this.tblChangeItems.Controls.Add((Control) this.lblToItem, 0, 1);
-      this.tblChangeItems.Controls.Add((Control) this.cbxFromItem, 1, 0);
-      this.tblChangeItems.Controls.Add((Control) this.cbxToItem, 1, 1);
-      this.tblChangeItems.Controls.Add((Control) this.btnChangeItem, 1, 2);
+      resources.ApplyResources(this.tblChangeItems, "tblChangeItems");
+      this.tblChangeItems.Controls.Add(this.lblFromItem, 0, 0);
+      this.tblChangeItems.Controls.Add(this.lblToItem, 0, 1);
+      this.tblChangeItems.Controls.Add(this.cbxFromItem, 1, 0);
+      this.tblChangeItems.Controls.Add(this.cbxToItem, 1, 1);
+      this.tblChangeItems.Controls.Add(this.btnChangeItem, 1, 2);
       this.tblChangeItems.Name = "tblChangeItems";
-      resources.ApplyResources((object) this.lblFromItem, "lblFromItem");
+      resources.ApplyResources(this.lblFromItem, "lblFromItem");
       this.lblFromItem.Name = "lblFromItem";
-      resources.ApplyResources((object) this.lblToItem, "lblToItem");
+      resources.ApplyResources(this.lblToItem, "lblToItem");
       this.lblToItem.Name = "lblToItem";
-      resources.ApplyResources((object) this.cbxFromItem, "cbxFromItem");
+      resources.ApplyResources(this.cbxFromItem, "cbxFromItem");
       this.cbxFromItem.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
       this.cbxFromItem.AutoCompleteSource = AutoCompleteSource.ListItems;
       this.cbxFromItem.FormattingEnabled = true;
       this.cbxFromItem.Name = "cbxFromItem";
-      resources.ApplyResources((object) this.cbxToItem, "cbxToItem");
+      resources.ApplyResources(this.cbxToItem, "cbxToItem");
       this.cbxToItem.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
       this.cbxToItem.AutoCompleteSource = AutoCompleteSource.ListItems;
       this.cbxToItem.FormattingEnabled = true;
       this.cbxToItem.Name = "cbxToItem";
-      resources.ApplyResources((object) this.btnChangeItem, "btnChangeItem");
+      resources.ApplyResources(this.btnChangeItem, "btnChangeItem");
       this.btnChangeItem.Image = (Image) Resources.img_Ok_Blue;
       this.btnChangeItem.Name = "btnChangeItem";
       this.btnChangeItem.UseVisualStyleBackColor = true;
       this.btnChangeItem.Click += new EventHandler(this.btnChangeItem_Click);
       this.btnClose.DialogResult = DialogResult.Cancel;
       this.btnClose.Image = (Image) Resources.img_Cancel24;
-      resources.ApplyResources((object) this.btnClose, "btnClose");
+      resources.ApplyResources(this.btnClose, "btnClose");
       this.btnClose.Name = "btnClose";
       this.btnClose.UseVisualStyleBackColor = true;
-      this.grpAccount.Controls.Add((Control) this.tblUpdateAccount);
-      resources.ApplyResources((object) this.grpAccount, "grpAccount");
+      this.grpAccount.Controls.Add(this.tblUpdateAccount);
+      resources.ApplyResources(this.grpAccount, "grpAccount");
       this.grpAccount.Name = "grpAccount";
       this.grpAccount.TabStop = false;
-      resources.ApplyResources((object) this.tblUpdateAccount, "tblUpdateAccount");
-      this.tblUpdateAccount.Controls.Add((Control) this.lblOldAccount, 0, 0);
-      this.tblUpdateAccount.Controls.Add((Control) this.lblNewAccount, 0, 1);
-      this.tblUpdateAccount.Controls.Add((Control) this.cbxOldAccount, 1, 0);
-      this.tblUpdateAccount.Controls.Add((Control) this.btnUpdateAccount, 1, 2);
-      this.tblUpdateAccount.Controls.Add((Control) this.txtNewAccount, 1, 1);
+      resources.ApplyResources(this.tblUpdateAccount, "tblUpdateAccount");
+      this.tblUpdateAccount.Controls.Add(this.lblOldAccount, 0, 0);
+      this.tblUpdateAccount.Controls.Add(this.lblNewAccount, 0, 1);
+      this.tblUpdateAccount.Controls.Add(this.cbxOldAccount, 1, 0);
+      this.tblUpdateAccount.Controls.Add(this.btnUpdateAccount, 1, 2);
+      this.tblUpdateAccount.Controls.Add(this.txtNewAccount, 1, 1);
       this.tblUpdateAccount.Name = "tblUpdateAccount";
-      resources.ApplyResources((object) this.lblOldAccount, "lblOldAccount");
+      resources.ApplyResources(this.lblOldAccount, "lblOldAccount");
       this.lblOldAccount.Name = "lblOldAccount";
-      resources.ApplyResources((object) this.lblNewAccount, "lblNewAccount");
+      resources.ApplyResources(this.lblNewAccount, "lblNewAccount");
       this.lblNewAccount.Name = "lblNewAccount";
-      resources.ApplyResources((object) this.cbxOldAccount, "cbxOldAccount");
+      resources.ApplyResources(this.cbxOldAccount, "cbxOldAccount");
       this.cbxOldAccount.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
       this.cbxOldAccount.AutoCompleteSource = AutoCompleteSource.ListItems;
       this.cbxOldAccount.FormattingEnabled = true;
       this.cbxOldAccount.Name = "cbxOldAccount";
-      resources.ApplyResources((object) this.btnUpdateAccount, "btnUpdateAccount");
+      resources.ApplyResources(this.btnUpdateAccount, "btnUpdateAccount");
       this.btnUpdateAccount.Image = (Image) Resources.img_Ok_Blue;
       this.btnUpdateAccount.Name = "btnUpdateAccount";
       this.btnUpdateAccount.UseVisualStyleBackColor = true;
       this.btnUpdateAccount.Click += new EventHandler(this.BtnUpdateAccount_Click);
-      resources.ApplyResources((object) this.txtNewAccount, "txtNewAccount");
+      resources.ApplyResources(this.txtNewAccount, "txtNewAccount");
       this.txtNewAccount.Name = "txtNewAccount";
       this.txtNewAccount.KeyPress += new KeyPressEventHandler(this.TxtNewAccount_KeyPress);
       this.errorProvider1.ContainerControl = (ContainerControl) this;
-      this.grpUpdateItem.Controls.Add((Control) this.tblUpdateItem);
-      resources.ApplyResources((object) this.grpUpdateItem, "grpUpdateItem");
+      this.grpUpdateItem.Controls.Add(this.tblUpdateItem);
+      resources.ApplyResources(this.grpUpdateItem, "grpUpdateItem");
       this.grpUpdateItem.Name = "grpUpdateItem";
       this.grpUpdateItem.TabStop = false;
-      resources.ApplyResources((object) this.tblUpdateItem, "tblUpdateItem");
-      this.tblUpdateItem.Controls.Add((Control) this.lblOldItem, 0, 0);
-      this.tblUpdateItem.Controls.Add((Control) this.lblNewItem, 0, 1);
-      this.tblUpdateItem.Controls.Add((Control) this.cbxOldItem, 1, 0);
-      this.tblUpdateItem.Controls.Add((Control) this.BtnUpdateItem, 1, 2);
-      this.tblUpdateItem.Controls.Add((Control) this.txtNewItem, 1, 1);
+      resources.ApplyResources(this.tblUpdateItem, "tblUpdateItem");
+      this.tblUpdateItem.Controls.Add(this.lblOldItem, 0, 0);
+      this.tblUpdateItem.Controls.Add(this.lblNewItem, 0, 1);
+      this.tblUpdateItem.Controls.Add(this.cbxOldItem, 1, 0);
+      this.tblUpdateItem.Controls.Add(this.BtnUpdateItem, 1, 2);
+      this.tblUpdateItem.Controls.Add(this.txtNewItem, 1, 1);
       this.tblUpdateItem.Name = "tblUpdateItem";
-      resources.ApplyResources((object) this.lblOldItem, "lblOldItem");
+      resources.ApplyResources(this.lblOldItem, "lblOldItem");
       this.lblOldItem.Name = "lblOldItem";
-      resources.ApplyResources((object) this.lblNewItem, "lblNewItem");
+      resources.ApplyResources(this.lblNewItem, "lblNewItem");
       this.lblNewItem.Name = "lblNewItem";
-      resources.ApplyResources((object) this.cbxOldItem, "cbxOldItem");
+      resources.ApplyResources(this.cbxOldItem, "cbxOldItem");
       this.cbxOldItem.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
       this.cbxOldItem.AutoCompleteSource = AutoCompleteSource.ListItems;
       this.cbxOldItem.FormattingEnabled = true;
       this.cbxOldItem.Name = "cbxOldItem";
-      resources.ApplyResources((object) this.BtnUpdateItem, "BtnUpdateItem");
+      resources.ApplyResources(this.BtnUpdateItem, "BtnUpdateItem");
       this.BtnUpdateItem.Image = (Image) Resources.img_Ok_Blue;
       this.BtnUpdateItem.Name = "BtnUpdateItem";
       this.BtnUpdateItem.UseVisualStyleBackColor = true;
       this.BtnUpdateItem.Click += new EventHandler(this.BtnUpdateItem_Click);
-      resources.ApplyResources((object) this.txtNewItem, "txtNewItem");
+      resources.ApplyResources(this.txtNewItem, "txtNewItem");
       this.txtNewItem.Name = "txtNewItem";
-      resources.ApplyResources((object) this, "$this");
+      resources.ApplyResources(this, "$this");
       this.AutoScaleMode = AutoScaleMode.Font;
-      this.Controls.Add((Control) this.grpUpdateItem);
-      this.Controls.Add((Control) this.grpAccount);
-      this.Controls.Add((Control) this.grpMoveItems);
-      this.Controls.Add((Control) this.btnClose);
+      this.Controls.Add(this.grpUpdateItem);
+      this.Controls.Add(this.grpAccount);
+      this.Controls.Add(this.grpMoveItems);
+      this.Controls.Add(this.btnClose);
       this.Name = nameof (FrmChangeGroup);
       this.Load += new EventHandler(this.FrmChangeGroup_Load);
       this.grpMoveItems.ResumeLayout(false);
