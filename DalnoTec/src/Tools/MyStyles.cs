@@ -23,9 +23,9 @@ namespace DalnoTec.Tools
         {
             // A maximized window would ignore the new size, so the state is reset first.
             form.WindowState = FormWindowState.Normal;
-            var devWidth = Screen.PrimaryScreen.Bounds;
-            form.Width = (widthPercentage * devWidth.Width) / 100;
-            form.Height = (heightPercentage * devWidth.Height) / 100;
+            var screenBounds = Screen.PrimaryScreen.Bounds;
+            form.Width = (widthPercentage * screenBounds.Width) / 100;
+            form.Height = (heightPercentage * screenBounds.Height) / 100;
             form.StartPosition = FormStartPosition.CenterScreen;
         }
 
@@ -139,14 +139,14 @@ namespace DalnoTec.Tools
             if (MyInformation.SettingsOptions.BigData)
                 gridGroupingControl.OptimizeGridSettings();
 
-            var item1 = new ToolStripMenuItem { Image = Resources.img_Excel, Text = "Export to Excel" };
-            item1.Click += (d, e) => { MyFunctions.ExportGridToExcel(gridGroupingControl); };
+            var itemExcel = new ToolStripMenuItem { Image = Resources.img_Excel, Text = "Export to Excel" };
+            itemExcel.Click += (d, e) => { MyFunctions.ExportGridToExcel(gridGroupingControl); };
 
-            var item2 = new ToolStripMenuItem { Image = Resources.img_Language, Text = "Translation" };
+            var itemTranslate = new ToolStripMenuItem { Image = Resources.img_Language, Text = "Translation" };
             // Seeds the translations table with every column whose key is not yet stored, using
             // the mapping name as the English text and an empty Other. The check ignores case, so
             // keys differing only by case are not added twice.
-            item2.Click += (d, e) =>
+            itemTranslate.Click += (d, e) =>
             {
                 try
                 {
@@ -190,8 +190,8 @@ namespace DalnoTec.Tools
                 gridGroupingControl.ContextMenuStrip.Items.Add(new ToolStripSeparator());
 
 
-            gridGroupingControl.ContextMenuStrip.Items.Add(item2);
-            gridGroupingControl.ContextMenuStrip.Items.Add(item1);
+            gridGroupingControl.ContextMenuStrip.Items.Add(itemTranslate);
+            gridGroupingControl.ContextMenuStrip.Items.Add(itemExcel);
         }
 
         // this to achieve performance on big data (millions of records performance)
