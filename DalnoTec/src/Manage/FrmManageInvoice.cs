@@ -290,8 +290,8 @@ namespace DalnoTec.Manage
 				txtGross.DecimalValue = _vatIncluded ? (decimal)(allTotal - allVat) : (decimal)allTotal;
 				txtVat.DecimalValue = (decimal)allVat;
 				//curr total
-				double schoTotalCurr = allTotal + ((double)((_vatIncluded ? 0 : txtVat.DecimalValue) + txtOthers.DecimalValue - txtDiscount.DecimalValue));
-				txtTotal.DecimalValue = (decimal)schoTotalCurr;
+				double totalCurr = allTotal + ((double)((_vatIncluded ? 0 : txtVat.DecimalValue) + txtOthers.DecimalValue - txtDiscount.DecimalValue));
+				txtTotal.DecimalValue = (decimal)totalCurr;
 				//local total
 				int curId = cbxCurr.SelectedValue.GetIntegerNumber();
 				Dictionary<double, double> dic = GetRate1And2(curId);
@@ -301,16 +301,16 @@ namespace DalnoTec.Manage
 				// The local total for currency id 1 is total × rate1 / rate2, and for other
 				// currencies it is total × rate1, rounded to 3 places. For example, 100 at rates 2
 				// and 4 gives 50 for id 1, and 200 otherwise.
-				double schoTotalLoc = Math.Round(schoTotalCurr * rate / rate2, 3);
+				double totalLocal = Math.Round(totalCurr * rate / rate2, 3);
 				if (curId != 1)
-					schoTotalLoc = Math.Round(schoTotalCurr * rate, 3);
+					totalLocal = Math.Round(totalCurr * rate, 3);
 
 				// On failure 0 is returned, and callers such as the save use it as the total.
-				lblTotalCurr2.Text = schoTotalLoc.SetCommas(2) + @" " + MyInformation.Currencies[curId != 1 ? 0 : 1].Name;
+				lblTotalCurr2.Text = totalLocal.SetCommas(2) + @" " + MyInformation.Currencies[curId != 1 ? 0 : 1].Name;
 
 				dataGridView1.EndEdit();
 				dataGridView1.Refresh();
-				return schoTotalCurr;
+				return totalCurr;
 			}
 			catch (Exception ex)
 			{

@@ -250,8 +250,7 @@ namespace DalnoTec.Manage
                 txtItem.ReadOnly = true;
                 // Needs the grid and binding source passed to the constructor.
                 _gridGroupingControl.RecordNavigationControl.NavigationBar.MoveNext();
-                var obj = _bindingSource.Current;
-                var current = obj as view_stock;
+                var current = _bindingSource.Current as view_stock;
 
                 if (current == null) return;
 
@@ -280,8 +279,7 @@ namespace DalnoTec.Manage
                 if (!_SetData(_item)) return;
                 txtItem.ReadOnly = true;
                 _gridGroupingControl.RecordNavigationControl.NavigationBar.MovePrevious();
-                var obj = _bindingSource.Current;
-                var current = obj as view_stock;
+                var current = _bindingSource.Current as view_stock;
 
                 if (current == null) return;
 

@@ -88,31 +88,31 @@ namespace DalnoTec.Manage
             try
             {
                 errorProvider1.Clear();
-                bool some = false;
+                bool missingRequired = false;
                 if (string.IsNullOrEmpty(txtClient.Text))
                 {
                     errorProvider1.SetError(txtClient, Resources.msg_Required);
-                    some = true;
+                    missingRequired = true;
                 }
                 // The text and the id are both required, and either one missing flags the client
                 // box.
                 if (_aid == 0)
                 {
                     errorProvider1.SetError(txtClient, Resources.msg_Required);
-                    some = true;
+                    missingRequired = true;
                 }
                 if (string.IsNullOrEmpty(txtService.Text))
                 {
                     errorProvider1.SetError(txtService, Resources.msg_Required);
-                    some = true;
+                    missingRequired = true;
                 }
                 if (_item == null)
                 {
                     errorProvider1.SetError(txtService, Resources.msg_Required);
-                    some = true;
+                    missingRequired = true;
                 }
                 // All missing required fields are marked before anything returns.
-                if (some)
+                if (missingRequired)
                     return;
 
 
@@ -127,8 +127,8 @@ namespace DalnoTec.Manage
                     return;
                 }
                 errorProvider1.SetError(dteEnd, "");
-                long s = end.Ticks / TimeSpan.TicksPerMinute - start.Ticks / TimeSpan.TicksPerMinute;
-                if (s < MyInformation.SettingsOptions.ScheduleMinDuration)
+                long minutes = end.Ticks / TimeSpan.TicksPerMinute - start.Ticks / TimeSpan.TicksPerMinute;
+                if (minutes < MyInformation.SettingsOptions.ScheduleMinDuration)
                 {
                     errorProvider1.SetError(dteEnd, "Time difference should be at least " + string.Format("{0} minute", MyInformation.SettingsOptions.ScheduleMinDuration));
                     return;

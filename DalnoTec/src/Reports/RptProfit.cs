@@ -41,8 +41,8 @@ namespace DalnoTec.Reports
                 {
                     // Accounts are grouped by the first three digits of AID. An AID shorter than
                     // three characters throws, and the handler below shows and logs the error.
-                    string aid = q.AID.ToString().Substring(0, 3);
-                    switch (aid)
+                    string typePrefix = q.AID.ToString().Substring(0, 3);
+                    switch (typePrefix)
                     {
                         // Credit-side groups add Credit minus Debit, and debit-side groups add
                         // Debit minus Credit, both converted by CurrRate. For example, Credit 100,

@@ -144,7 +144,7 @@ namespace DalnoTec.Uc
                 if (_schedule == null) return;
                 // Only the ID is kept. The row is fetched again in a new context, because
                 // _schedule came from a context that is already disposed.
-                int aid = _schedule.ID;
+                int scheduleId = _schedule.ID;
 
                 DialogResult dr = MyInformation.Msg.ShowQuestionMessage(Properties.Resources.msg_AreYouSure,
                     MessageBoxButtons.YesNo);
@@ -153,7 +153,7 @@ namespace DalnoTec.Uc
 
                 using (var db = new Entities())
                 {
-                    var s = db.schedules.FirstOrDefault(x => x.ID == aid);
+                    var s = db.schedules.FirstOrDefault(x => x.ID == scheduleId);
 
                     // If another session already removed the row, this returns without refreshing
                     // and keeps _schedule set.
