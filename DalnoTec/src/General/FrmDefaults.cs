@@ -67,35 +67,35 @@ namespace DalnoTec.General
             try
             {
 
-                cbxVatType.Items.Add("VatIncluded");
-                cbxVatType.Items.Add("VatExcluded");
+                cbxVatType.Items.Add(MyTypes.VatType.VatIncluded);
+                cbxVatType.Items.Add(MyTypes.VatType.VatExcluded);
 
                 var accs = _ctx.accounts.Where(s => !s.TID.ToString().StartsWith("401") &&
                                                     !s.TID.ToString().StartsWith("411")).ToList();
-                cbxCash.DataSource = accs.Where(s=>s.TID == 530).ToList();
+                cbxCash.DataSource = accs.Where(s=>s.TID == (int)MyTypes.TypeAccount.Cash).ToList();
                 cbxCash.DisplayMember = "Name";
                 cbxCash.ValueMember = "AID";
-                cbxSales.DataSource = accs.Where(s => s.TID == 701).ToList();
+                cbxSales.DataSource = accs.Where(s => s.TID == (int)MyTypes.TypeAccount.Sales).ToList();
                 cbxSales.DisplayMember = "Name";
                 cbxSales.ValueMember = "AID";
-                cbxPurchase.DataSource = accs.Where(s => s.TID == 601).ToList();
+                cbxPurchase.DataSource = accs.Where(s => s.TID == (int)MyTypes.TypeAccount.Purchase).ToList();
                 cbxPurchase.DisplayMember = "Name";
                 cbxPurchase.ValueMember = "AID";
-                cbxExpense.DataSource = accs.Where(s => s.TID == 626).ToList();
+                cbxExpense.DataSource = accs.Where(s => s.TID == (int)MyTypes.TypeAccount.Expense).ToList();
                 cbxExpense.DisplayMember = "Name";
                 cbxExpense.ValueMember = "AID";
-                cbxIncome.DataSource = accs.Where(s => s.TID == 778).ToList();
+                cbxIncome.DataSource = accs.Where(s => s.TID == (int)MyTypes.TypeAccount.Income).ToList();
                 cbxIncome.DisplayMember = "Name";
                 cbxIncome.ValueMember = "AID";
-                cbxStock.DataSource = accs.Where(s => s.TID == 370).ToList();
+                cbxStock.DataSource = accs.Where(s => s.TID == (int)MyTypes.TypeAccount.Stock).ToList();
                 cbxStock.DisplayMember = "Name";
                 cbxStock.ValueMember = "AID";
-                cbxSalesVat.DataSource = accs.Where(s => s.TID == 442).ToList();
+                cbxSalesVat.DataSource = accs.Where(s => s.TID == (int)MyTypes.TypeAccount.Vat).ToList();
                 cbxSalesVat.DisplayMember = "Name";
                 cbxSalesVat.ValueMember = "AID";
                 // Sales VAT uses the same TID, but each combo gets its own list so the two don't
                 // share one binding position and move together when one is changed.
-                cbxPurchaseVat.DataSource = accs.Where(s => s.TID == 442).ToList();
+                cbxPurchaseVat.DataSource = accs.Where(s => s.TID == (int)MyTypes.TypeAccount.Vat).ToList();
                 cbxPurchaseVat.DisplayMember = "Name";
                 cbxPurchaseVat.ValueMember = "AID";
 

@@ -111,7 +111,7 @@ namespace DalnoTec.Manage
 			}
 			// The VAT mode is fixed when the form opens and decides how RecordSum treats line
 			// totals.
-			_vatIncluded = MyInformation.Options.VatType == "VatIncluded";
+			_vatIncluded = MyInformation.Options.VatType == MyTypes.VatType.VatIncluded;
 		}
 
 		//Convert Items to view_Item
@@ -1115,8 +1115,8 @@ namespace DalnoTec.Manage
 				// Orders (12, 13) cannot take payments from this form.
 				mnuViewPayments.Visible = mnuPay.Visible = _tranxId != 12 && _tranxId != 13;
 				//Get doctors and vat accounts
-				_doctorsList = _ctx.accounts.Where(s => s.TID == 409).OrderBy(s => s.Name).ToList();
-				_vatList = _ctx.accounts.Where(s => s.TID == 442).OrderBy(s => s.Name).ToList();
+				_doctorsList = _ctx.accounts.Where(s => s.TID == (int)MyTypes.TypeAccount.Therapist).OrderBy(s => s.Name).ToList();
+				_vatList = _ctx.accounts.Where(s => s.TID == (int)MyTypes.TypeAccount.Vat).OrderBy(s => s.Name).ToList();
 
 				//Set invoice to a new invoice if update
 				if (_state == MyTypes.State.Update)

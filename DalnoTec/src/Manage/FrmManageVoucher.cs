@@ -479,7 +479,7 @@ namespace DalnoTec.Manage
                 cbxContact.ValueMember = "ID";
                 // The list offers active accounts of the second account's type, plus types 512 and
                 // 101.
-                cbxAccount2.DataSource = _ctx.accounts.Where(s => s.Active == 1 && (s.TID == _account2.TID || s.TID == 512 || s.TID == 101)).ToList();
+                cbxAccount2.DataSource = _ctx.accounts.Where(s => s.Active == 1 && (s.TID == _account2.TID || s.TID == (int)MyTypes.TypeAccount.Bank || s.TID == (int)MyTypes.TypeAccount.Capital)).ToList();
                 cbxAccount2.DisplayMember = "Name";
                 cbxAccount2.ValueMember = "AID";
 

@@ -104,12 +104,12 @@ namespace DalnoTec.Others
                 if (current == null)
                     return;
 
-                if (current.TID == 411)
+                if (current.TID == (int)DalnoTec.Tools.MyTypes.TypeAccount.Customer)
                 {
                     this.tabAppts.Show();
                     this.tabTreatments.Show();
                     var source1 = this._ctx.view_items.Where(s => s.AID == current.AID && s.TranxID != 13 && s.TranxID != 12).OrderByDescending(s => s.Date).ToList();
-                    if (current.TID == 411)
+                    if (current.TID == (int)DalnoTec.Tools.MyTypes.TypeAccount.Customer)
                         source1 = source1.Where(s => s.IsService == 1).ToList();
                     this.gridTreatments.TableDescriptor.VisibleColumns.Remove(DalnoTec.Properties.Settings.Default.CultureUI == "en" ? "TypeAr" : "TypeEn");
                     ((TableDescriptor)this.gridTreatments.TableDescriptor).Name = "Treatments";
@@ -184,7 +184,7 @@ namespace DalnoTec.Others
                 pivotGridControl1.PivotCalculations.Add(pivotValue);
 
                 var source4 = this._ctx.view_items.Where(s => s.AID == current.AID && s.TranxID != 13 && s.TranxID != 12).OrderByDescending(s => s.Date).ToList();
-                if (current.TID == 411)
+                if (current.TID == (int)DalnoTec.Tools.MyTypes.TypeAccount.Customer)
                     source4 = source4.Where(s => s.IsService == 0).ToList();
                 this.gridItems.TableDescriptor.VisibleColumns.Remove(DalnoTec.Properties.Settings.Default.CultureUI == "en" ? "TypeAr" : "TypeEn");
                 ((TableDescriptor)this.gridItems.TableDescriptor).Name = "Items";
