@@ -119,7 +119,7 @@ namespace PeldaZo
         protected override void OnPaint(PaintEventArgs e)
         {
             var g = e.Graphics;
-            var b = new SolidBrush(ForeColor);
+            var brush = new SolidBrush(ForeColor);
 
             //measure the size of the text
             var stringWidth = g.MeasureString(_text, Font).Width;
@@ -154,7 +154,7 @@ namespace PeldaZo
                             // The -90 turns the glyph onto the tangent at the start point. The
                             // per-character step is then converted from radians to degrees.
                             g.RotateTransform(-90 + (float)_rotationAngle + (180 * angle * i / (float)System.Math.PI));
-                            g.DrawString(_text[i].ToString(), Font, b, 0.0f, 0.0f);
+                            g.DrawString(_text[i].ToString(), Font, brush, 0.0f, 0.0f);
                             // Transforms accumulate, so without this reset each character would be
                             // placed relative to the one before it.
                             g.ResetTransform();
@@ -169,7 +169,7 @@ namespace PeldaZo
                             // match.
                             g.TranslateTransform((float)(radius * (1 - System.Math.Cos(angle * i + (_rotationAngle * System.Math.PI / 180.0)))), (float)(radius * (1 + System.Math.Sin(angle * i + (_rotationAngle * System.Math.PI / 180.0)))));
                             g.RotateTransform(-90 - (float)_rotationAngle - (180 * angle * i / (float)System.Math.PI));
-                            g.DrawString(_text[i].ToString(), Font, b, 0.0f, 0.0f);
+                            g.DrawString(_text[i].ToString(), Font, brush, 0.0f, 0.0f);
                             g.ResetTransform();
                         }
                     }
@@ -185,7 +185,7 @@ namespace PeldaZo
                             // characters are placed 45° apart.
                             g.TranslateTransform((float)(radius * (1 - System.Math.Cos(2.0 * System.Math.PI / _text.Length * i + (_rotationAngle * System.Math.PI / 180.0)))), (float)(radius * (1 - System.Math.Sin(2.0 * System.Math.PI / _text.Length * i + (_rotationAngle * System.Math.PI / 180.0)))));
                             g.RotateTransform(-90 + (float)_rotationAngle + (360f / _text.Length) * i);
-                            g.DrawString(_text[i].ToString(), Font, b, 0.0f, 0.0f);
+                            g.DrawString(_text[i].ToString(), Font, brush, 0.0f, 0.0f);
                             g.ResetTransform();
                         }
                     }
@@ -195,7 +195,7 @@ namespace PeldaZo
                         {
                             g.TranslateTransform((float)(radius * (1 - System.Math.Cos(2.0 * System.Math.PI / _text.Length * i + (_rotationAngle * System.Math.PI / 180.0)))), (float)(radius * (1 + System.Math.Sin(2.0 * System.Math.PI / _text.Length * i + (_rotationAngle * System.Math.PI / 180.0)))));
                             g.RotateTransform(-90 - (float)_rotationAngle - (360f / _text.Length) * i);
-                            g.DrawString(_text[i].ToString(), Font, b, 0.0f, 0.0f);
+                            g.DrawString(_text[i].ToString(), Font, brush, 0.0f, 0.0f);
                             g.ResetTransform();
                         }
                     }
@@ -211,7 +211,7 @@ namespace PeldaZo
                     // Applied after the translation, so the text turns about its own top-left
                     // corner.
                     g.RotateTransform((float)_rotationAngle);
-                    g.DrawString(_text, Font, b, 0.0f, 0.0f);
+                    g.DrawString(_text, Font, brush, 0.0f, 0.0f);
                     g.ResetTransform();
                     break;
             }

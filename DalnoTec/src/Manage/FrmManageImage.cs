@@ -71,8 +71,7 @@ namespace DalnoTec.Manage
         {
             using (var img = Image.FromFile(path))
             {
-                Bitmap copy = new Bitmap(img);
-                return copy;
+                return new Bitmap(img);
             }
         }
 

@@ -615,11 +615,11 @@ namespace DalnoTec.Manage
 						double percentTherapist = txtTherapistPercentage.DoubleValue;
 						double percentTherapist2 = 100d - txtTherapistPercentage.DoubleValue;
 						//Referred doctor is added to the totals
-						double accountTotal = (_invoice.Total - (isSalesPurchase && _doctorOld != null ? _oldOtherExpense : 0) - _invoice.Vat).SetDiscount(percent);
+						double oldTotal = (_invoice.Total - (isSalesPurchase && _doctorOld != null ? _oldOtherExpense : 0) - _invoice.Vat).SetDiscount(percent);
 						// The doctor's old share is the complementary percentage of the same net
 						// amount, plus all of the old Others amount. The Others amount therefore
 						// always belongs to the doctor and is never split.
-						double account2Total = (_invoice.Total - (isSalesPurchase && _doctorOld != null ? _oldOtherExpense : 0) - _invoice.Vat).SetDiscount(percent2) + (isSalesPurchase && _doctorOld != null ? _oldOtherExpense : 0);
+						double oldTotal2 = (_invoice.Total - (isSalesPurchase && _doctorOld != null ? _oldOtherExpense : 0) - _invoice.Vat).SetDiscount(percent2) + (isSalesPurchase && _doctorOld != null ? _oldOtherExpense : 0);
 						// The new split uses the percentage typed in the form rather than the
 						// stored one. Others is left out only when a doctor is chosen on a sales
 						// or purchase transaction (1 or 2).
@@ -653,8 +653,8 @@ namespace DalnoTec.Manage
 								// credited, so changing the doctor moves the share from one
 								// account to the other.
 								_account1.Debit -= MyFunctions.GetLocalCurrencyAmount(_invoice.Total, _invoice.CurrRate);
-								_account2Old.Credit -= MyFunctions.GetLocalCurrencyAmount(accountTotal, _invoice.CurrRate);
-								if (_doctorOld != null) _doctorOld.Credit -= MyFunctions.GetLocalCurrencyAmount(account2Total, _invoice.CurrRate);
+								_account2Old.Credit -= MyFunctions.GetLocalCurrencyAmount(oldTotal, _invoice.CurrRate);
+								if (_doctorOld != null) _doctorOld.Credit -= MyFunctions.GetLocalCurrencyAmount(oldTotal2, _invoice.CurrRate);
 								if (_vatOld != null) _vatOld.Credit -= MyFunctions.GetLocalCurrencyAmount(_invoice.Vat, _invoice.CurrRate);//Old value
 								_account1.Debit += MyFunctions.GetLocalCurrencyAmount(allTotal, curRate);
 								_account2.Credit += MyFunctions.GetLocalCurrencyAmount(newTotal, curRate);

@@ -118,8 +118,7 @@ namespace DalnoTec.Others
                            {
                                // Patches run first only if the database already exists. The query
                                // then runs and patches run again.
-                               var dbCreated = dc.Database.Exists();
-                               if (dbCreated) MyPatches.RunPatches();
+                               if (dc.Database.Exists()) MyPatches.RunPatches();
                            }
                            MyConnection.ExecuteQuery(MyConnection.ConString(false, ""), MyConnection.Query());
                            MyPatches.RunPatches();

@@ -156,10 +156,10 @@ namespace DalnoTec.Reports
                 Cursor.Current = Cursors.WaitCursor;
                 using (var dc = new Entities())
                 {
-                    var v = cbxCategoryType.SelectedIndex;
-                    if (v == 1) cbxList.DataSource = dc.categories.Where(s => s.Type == 1).ToList();
-                    else if (v == 2) cbxList.DataSource = dc.categories.Where(s => s.Type == 2).ToList();
-                    else if (v == 3) cbxList.DataSource = dc.categories.Where(s => s.Type == 3).ToList();
+                    var typeIndex = cbxCategoryType.SelectedIndex;
+                    if (typeIndex == 1) cbxList.DataSource = dc.categories.Where(s => s.Type == 1).ToList();
+                    else if (typeIndex == 2) cbxList.DataSource = dc.categories.Where(s => s.Type == 2).ToList();
+                    else if (typeIndex == 3) cbxList.DataSource = dc.categories.Where(s => s.Type == 3).ToList();
                     else cbxList.DataSource = null;
                 }
                 Cursor.Current = Cursors.Default;
@@ -177,7 +177,7 @@ namespace DalnoTec.Reports
         {
             try
             {
-                var de = new DgvPrinter
+                var printer = new DgvPrinter
                 {
                     Title = "Sales profit",
                     SubTitleSpacing = 15,
@@ -200,8 +200,8 @@ namespace DalnoTec.Reports
                     FooterPrint = DgvPrinter.PrintLocation.LastOnly
                 };
                 // Must be set before PrintDataGridView to affect the output.
-                de.printDocument.DefaultPageSettings.Landscape = true;
-                de.PrintDataGridView(dataGridView1);
+                printer.printDocument.DefaultPageSettings.Landscape = true;
+                printer.PrintDataGridView(dataGridView1);
             }
             catch (Exception ex)
             {

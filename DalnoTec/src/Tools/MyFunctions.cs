@@ -254,8 +254,7 @@ namespace DalnoTec.Tools
                     stocks.ForEach(t =>
                     {
                         // Transaction types 12 and 13 are left out of the quantity sum.
-                        var qty = t.items.Where(s => s.TranxID != 13 && s.TranxID != 12).Sum(s => s.DrQty - s.CrQty);
-                        t.Qty = qty;
+                        t.Qty = t.items.Where(s => s.TranxID != 13 && s.TranxID != 12).Sum(s => s.DrQty - s.CrQty);
                         // Service stocks always end at zero regardless of movements.
                         if (t.IsService == 1) t.Qty = 0;
                     });

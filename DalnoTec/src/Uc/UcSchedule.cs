@@ -203,36 +203,36 @@ namespace DalnoTec.Uc
                 {
                     AppointmentList appList = new AppointmentList();
 
-                    var schedule = db.schedules.ToList();
-                    this.lblAll.Text = $"All ({schedule.Count})";
+                    var schedules = db.schedules.ToList();
+                    this.lblAll.Text = $"All ({schedules.Count})";
                     // Canceled outranks every other flag, and Reminder outranks Active and Paid. A
                     // canceled reminder therefore counts only under Canceled. With 0/1 flags,
                     // Active + Inactive + Reminders + Canceled equals All.
-                    this.lblActive.Text = $"Active ({schedule.Count(s => s.Active == 1 && s.Reminder == 0 && s.Canceled == 0)})";
-                    this.lblInactive.Text = $"Inactive ({schedule.Count(s => s.Active == 0 && s.Reminder == 0 && s.Canceled == 0)})";
-                    this.lblPaid.Text = $"Paid ({schedule.Count(s => s.Paid == 1 && s.Reminder == 0 && s.Canceled == 0)})";
-                    this.lblUnpaid.Text = $"Unpaid ({schedule.Count(s => s.Paid == 0 && s.Reminder == 0 && s.Canceled == 0)})";
-                    this.lblReminders.Text = $"Reminders ({schedule.Count(s => s.Reminder == 1 && s.Canceled == 0)})";
-                    this.lblCanceled.Text = $"Canceled ({schedule.Count(s => s.Canceled == 1)})";
+                    this.lblActive.Text = $"Active ({schedules.Count(s => s.Active == 1 && s.Reminder == 0 && s.Canceled == 0)})";
+                    this.lblInactive.Text = $"Inactive ({schedules.Count(s => s.Active == 0 && s.Reminder == 0 && s.Canceled == 0)})";
+                    this.lblPaid.Text = $"Paid ({schedules.Count(s => s.Paid == 1 && s.Reminder == 0 && s.Canceled == 0)})";
+                    this.lblUnpaid.Text = $"Unpaid ({schedules.Count(s => s.Paid == 0 && s.Reminder == 0 && s.Canceled == 0)})";
+                    this.lblReminders.Text = $"Reminders ({schedules.Count(s => s.Reminder == 1 && s.Canceled == 0)})";
+                    this.lblCanceled.Text = $"Canceled ({schedules.Count(s => s.Canceled == 1)})";
 
                     // If no filter is checked, the full list is kept. radAll is checked by
                     // default.
                     if (this.radAll.Checked)
-                        schedule = schedule.ToList();
+                        schedules = schedules.ToList();
                     else if (this.radActive.Checked)
-                        schedule = schedule.Where(s => s.Active == 1 && s.Reminder == 0 && s.Canceled == 0).ToList();
+                        schedules = schedules.Where(s => s.Active == 1 && s.Reminder == 0 && s.Canceled == 0).ToList();
                     else if (this.radInactive.Checked)
-                        schedule = schedule.Where(s => s.Active == 0 && s.Reminder == 0 && s.Canceled == 0).ToList();
+                        schedules = schedules.Where(s => s.Active == 0 && s.Reminder == 0 && s.Canceled == 0).ToList();
                     else if (this.radPaid.Checked)
-                        schedule = schedule.Where(s => s.Paid == 1 && s.Reminder == 0 && s.Canceled == 0).ToList();
+                        schedules = schedules.Where(s => s.Paid == 1 && s.Reminder == 0 && s.Canceled == 0).ToList();
                     else if (this.radUnpaid.Checked)
-                        schedule = schedule.Where(s => s.Paid == 0 && s.Reminder == 0 && s.Canceled == 0).ToList();
+                        schedules = schedules.Where(s => s.Paid == 0 && s.Reminder == 0 && s.Canceled == 0).ToList();
                     else if (this.radReminders.Checked)
-                        schedule = schedule.Where(s => s.Reminder == 1 && s.Canceled == 0).ToList();
+                        schedules = schedules.Where(s => s.Reminder == 1 && s.Canceled == 0).ToList();
                     else if (this.radCancel.Checked)
-                        schedule = schedule.Where(s => s.Canceled == 1).ToList();
+                        schedules = schedules.Where(s => s.Canceled == 1).ToList();
 
-                    foreach (var item in schedule)
+                    foreach (var item in schedules)
                     {
                         string desc = string.Format("{0}: {1}\r\n{2}", item.account.Name, item.stock.Description, item.Notes);
 
@@ -252,7 +252,7 @@ namespace DalnoTec.Uc
 
                     // The selected booking follows the reload, so Pay and Edit see what was saved since
                     // (its client and service were read above).
-                    _schedule = schedule.FirstOrDefault(s => s.ID == _schedule?.ID) ?? _schedule;
+                    _schedule = schedules.FirstOrDefault(s => s.ID == _schedule?.ID) ?? _schedule;
                     // One sorted list is shared by all four views.
                     appList.SortAppointments();
                     return appList;
