@@ -204,18 +204,10 @@ namespace DalnoTec.Manage
                         if (newRate > 0) rate2 = newRate;
                     }  
                     var invId = txtInvID.Text;
-                    // Transactions 20 and 24 post account1 to Debit and the second account to
-                    // Credit, and all others do the opposite. The direction flips again when
-                    // either account number starts with 101.
-                    var tranxDbCr = _tranx.TranxID == 20 || _tranx.TranxID == 24;
-                    // An account number shorter than three digits makes Substring throw. The catch
-                    // then rolls the whole save back.
-                    var atid1 = _account1.AID.ToString().Substring(0, 3);
-                    var atid2 = _account2.AID.ToString().Substring(0, 3);
-                    var atidOld = _account2Old.AID.ToString().Substring(0, 3);
-                    var oldDbCr = tranxDbCr;
-                    if (atid1 == "101" || atidOld == "101") oldDbCr = !oldDbCr;
-                    if (atid1 == "101" || atid2 == "101") tranxDbCr = !tranxDbCr;
+                    // The side of the new posting, and of the last one, which may have gone to
+                    // another second account. A throw in them rolls the whole save back.
+                    var tranxDbCr = MyDb.VoucherDebitsAccount(_tranx.TranxID, _account1.AID, _account2.AID);
+                    var oldDbCr = MyDb.VoucherDebitsAccount(_tranx.TranxID, _account1.AID, _account2Old.AID);
                     // Undo what this voucher posted last time, at the rate stored with it, before
                     // posting the new amount at the current rate. For example, if the old voucher
                     // converted to 100 and the new one converts to 150, a Credit of 1000 becomes

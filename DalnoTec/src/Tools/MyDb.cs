@@ -444,6 +444,15 @@ namespace DalnoTec.Tools
         }
 
         /// <summary>
+        /// Whether a voucher debits its first account and credits the second: transactions 20
+        /// (pay) and 24 (expense) do and all others do the opposite, and an account number
+        /// starting with 101 on either side swaps the two. An account number shorter than three
+        /// digits makes Substring throw.
+        /// </summary>
+        public static bool VoucherDebitsAccount(int tranxId, int aid, int aaid) =>
+            (tranxId == 20 || tranxId == 24) != (aid.ToString().Substring(0, 3) == "101" || aaid.ToString().Substring(0, 3) == "101");
+
+        /// <summary>
         /// Deletes a voucher together with its journal and journal lines. It reverses the voucher
         /// amount on the account and the contra account and logs the deletion.
         /// </summary>
@@ -468,11 +477,8 @@ namespace DalnoTec.Tools
                 var saccounts = journal.saccounts;
                 var account = voucher.account;
                 var contraAccount = voucher.account1;
-                // TranxID 20 and 24 (pay and expense) were posted as a debit to the account and the
-                // other types as a credit. As FrmManageVoucher posts them, an account number starting
-                // with 101 on either side swaps the two.
-                var tranxDbCr = voucher.TranxID is 20 or 24;
-                if (account.AID.ToString().Substring(0, 3) == "101" || contraAccount.AID.ToString().Substring(0, 3) == "101") tranxDbCr = !tranxDbCr;
+                // Reversed on the sides that FrmManageVoucher posted it to.
+                var tranxDbCr = VoucherDebitsAccount(voucher.TranxID, account.AID, contraAccount.AID);
 
                 if (!tranxDbCr)
                 {
