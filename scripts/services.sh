@@ -4,6 +4,8 @@ ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
 STARTED_PIDS=()
 export MONO_IOMAP=all
 export PATH="$ROOT/stubs/bin:$PATH"
+# The mysql client that MyFunctions.UpdateUser starts reaches the local server over TCP, as on Windows.
+export MYSQL_HOST="${MYSQL_HOST:-127.0.0.1}"
 
 stop_started() {
   for pid in "${STARTED_PIDS[@]}"; do kill "$pid" 2>/dev/null || true; done

@@ -184,6 +184,126 @@ namespace DalnoTec.Tests
             Assert.Equal(-2d, Scalar("SELECT Balance FROM accounts WHERE AID = 442001"));
         }
 
+        // Each line keeps its VAT alone, also when the prices include VAT.
+        [Fact]
+        public void VatIncluded_EachLineKeepsItsVat()
+        {
+            Scalar("UPDATE stocks SET VatPerc = 10 WHERE Item = 'A1'");
+            MyInformation.Options.VatType = VatType.VatIncluded;
+            NewInvoice(1, 411001, 701001, form =>
+            {
+                Add(form, "A1").Cells["unitPriceDataGridViewTextBoxColumn"].Value = 11d;
+                FillAndSave(form, 0, ("A1", 1));
+            });
+            Assert.Equal("11|1|10", Scalar("SELECT CONCAT_WS('|', Total, ROUND(VatAmount), ROUND(NovTotal)) FROM items"));
+        }
+
+        // Account 2 and the VAT account switched, then saved twice: the amounts move once, to the new ones.
+        [Fact]
+        public void AccountsSwitched_ThenSavedTwice_PostOnceOnTheNewOnes()
+        {
+            Scalar("UPDATE stocks SET VatPerc = 10 WHERE Item = 'A2'");
+            Scalar("INSERT INTO accounts (AID, TID, Name, Active) VALUES (701002, 701, 'Sales 2', 1)");
+            NewInvoice(1, 411001, 701001, form =>
+            {
+                FillAndSave(form, 0, ("A2", 1));
+                ((ComboBox)Find(form, "cbxAccount2")).SelectedValue = 701002;
+                ((ComboBox)Find(form, "cbxVatAccount")).SelectedValue = 442002;
+                Run(((Button)Find(form, "btnSave")).PerformClick);
+                Run(((Button)Find(form, "btnSave")).PerformClick);
+            });
+            Assert.Equal("411001:22,442001:0,442002:-2,701001:0,701002:-20",
+                Scalar("SELECT GROUP_CONCAT(AID, ':', Balance ORDER BY AID) FROM accounts WHERE AID IN (411001, 442001, 442002, 701001, 701002)"));
+        }
+
+        // Reopened, an invoice keeps its own VAT account (not the default) for the reversal and the new VAT.
+        [Fact]
+        public void Reopened_KeepsTheInvoicesOwnVatAccount()
+        {
+            Scalar("UPDATE stocks SET VatPerc = 10 WHERE Item = 'A2'");
+            NewInvoice(1, 411001, 701001, form =>
+            {
+                ((ComboBox)Find(form, "cbxVatAccount")).SelectedValue = 442002;
+                FillAndSave(form, 0, ("A2", 1));
+            });
+            Run(() => new FrmManageInvoice(State.Update, 1, 411001, 701001, (string)Scalar("SELECT TranxNb FROM invoices")).ShowDialog(), form =>
+            {
+                ((DataGridView)Find(form, "dataGridView1")).Rows[0].Cells["qtyDataGridViewTextBoxColumn"].Value = 2d;
+                Run(((Button)Find(form, "btnSave")).PerformClick);
+                form.Close();
+            });
+            Assert.Equal("442001:0,442002:-4", Scalar("SELECT GROUP_CONCAT(AID, ':', Balance ORDER BY AID) FROM accounts WHERE TID = 442"));
+            Assert.Equal("442002", Scalar("SELECT GROUP_CONCAT(AID) FROM saccount WHERE AID LIKE '442%'"));
+        }
+
+        // Paid from the invoice, then saved again: both the receipt and the new total stay on the customer.
+        [Fact]
+        public void PaidFromTheInvoice_ThenSavedAgain_KeepsBothOnTheCustomer()
+        {
+            NewInvoice(1, 411001, 701001, form =>
+            {
+                FillAndSave(form, 0, ("A1", 2));
+                Run(((Button)Find(form, "btnPay")).PerformClick, voucher =>
+                {
+                    Run(((Button)Find(voucher, "btnSave")).PerformClick);
+                    voucher.Close();
+                });
+                ((DataGridView)Find(form, "dataGridView1")).Rows[0].Cells["qtyDataGridViewTextBoxColumn"].Value = 3d;
+                Run(((Button)Find(form, "btnSave")).PerformClick);
+            });
+            Assert.Equal(10d, Scalar("SELECT Balance FROM accounts WHERE AID = 411001"));
+            Assert.Equal(30d, Scalar("SELECT Amount FROM journals WHERE TranxID = 1"));
+        }
+
+        // A save that fails (its department was deleted meanwhile) leaves nothing behind: saved again,
+        // new or reopened, the invoice posts once.
+        [Fact]
+        public void FailedSave_SavedAgain_PostsOnce()
+        {
+            Scalar("INSERT INTO departments (ID, Name, Notes) VALUES (2, 'Temp', ''), (3, 'Temp 2', '')");
+            List<string> failed = new List<string>(), saved = new List<string>();
+            void FailThenSave(Form form, int department, params (string, double)[] lines)
+            {
+                ((ComboBox)Find(form, "cbxDepartment")).SelectedValue = department;
+                Scalar($"DELETE FROM departments WHERE ID = {department}");
+                failed.AddRange(FillAndSave(form, 0, lines));
+                ((ComboBox)Find(form, "cbxDepartment")).SelectedValue = 1;
+                saved.AddRange(Run(((Button)Find(form, "btnSave")).PerformClick));
+            }
+            NewInvoice(1, 411001, 701001, form => FailThenSave(form, 2, ("A1", 1)));
+            Assert.Equal(new[] { "Done successfully." }, saved);
+            Assert.Equal(10d, Scalar("SELECT Balance FROM accounts WHERE AID = 411001"));
+            Run(() => new FrmManageInvoice(State.Update, 1, 411001, 701001, (string)Scalar("SELECT TranxNb FROM invoices")).ShowDialog(), form =>
+            {
+                ((DataGridView)Find(form, "dataGridView1")).Rows[0].Cells["qtyDataGridViewTextBoxColumn"].Value = 2d;
+                FailThenSave(form, 3);
+                form.Close();
+            });
+            Assert.Equal(2, failed.Count);
+            Assert.Equal(new[] { "Done successfully.", "Done successfully." }, saved);
+            Assert.Equal(20d, Scalar("SELECT Balance FROM accounts WHERE AID = 411001"));
+            Assert.Equal(48d, Scalar("SELECT Qty FROM stocks WHERE Item = 'A1'"));
+            Assert.Equal("1000001|1|2|2|2", Scalar("SELECT CONCAT_WS('|', j.TranxNb, COUNT(DISTINCT i.ID), i.Qty, COUNT(DISTINCT s.ID), (SELECT NextAutoNb - 1000000 FROM nexts)) FROM journals j JOIN items i USING (TranxNb) JOIN saccount s USING (TranxNb)"));
+        }
+
+        // An invoice made from an appointment that was deleted meanwhile is still saved.
+        [Fact]
+        public void FromADeletedAppointment_TheInvoiceIsStillSaved()
+        {
+            Scalar("INSERT INTO schedules (ID, AID, ServiceID, Date, StartTime, EndTime) VALUES (1, 411001, 'A1', '2026-03-02', '2026-03-02 10:00', '2026-03-02 10:30')");
+            schedule appointment;
+            using (var db = new Entities()) appointment = db.schedules.Single();
+            List<string> texts = null;
+            Run(() => new FrmManageInvoice(State.Insert, 1, 411001, 701001) { Schedule = appointment }.ShowDialog(), form =>
+            {
+                Scalar("DELETE FROM schedules");
+                texts = Run(((Button)Find(form, "btnSave")).PerformClick);
+                form.Close();
+            });
+            Assert.Equal(new[] { "Done successfully." }, texts);
+            Assert.Equal("A1", Scalar("SELECT GROUP_CONCAT(Item) FROM items"));
+        }
+
         // In a foreign currency the lines keep the invoice's amounts and the balances move in local
         // currency at the invoice's rate.
         [Fact]

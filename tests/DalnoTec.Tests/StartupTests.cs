@@ -33,7 +33,7 @@ namespace DalnoTec.Tests
 
         /// <summary>
         /// As on a fresh server root has no password: UpdateUser gives it the program's one through
-        /// the mysql client (run by the shell stand-in stubs/bin/cmd.exe), then the database is made.
+        /// the mysql client, then the database is made.
         /// </summary>
         [Fact]
         public void StartSetsRootPasswordThenCreatesAndListsTheDatabase()
@@ -48,6 +48,14 @@ namespace DalnoTec.Tests
             Boxes(() => MyFunctions.UpdateUser("", MyConnection.Password, CodeTecFunctions.GetMySqlBinPath(), "*", "root"));
             FrmChooseDb.CreateDatabase(Db);
             Assert.Contains(Db, FrmChooseDb.GetDatabases());
+
+            // A new password with double quotes in it is set as typed.
+            MyConnection.ExecuteQuery(MyConnection.ConString(false), "CREATE OR REPLACE USER 'dalnotec_user'@'localhost' IDENTIFIED BY 'old'; " +
+                "GRANT ALL ON *.* TO 'dalnotec_user'@'localhost' WITH GRANT OPTION;");
+            Boxes(() => MyFunctions.UpdateUser("old", "say \"hi\"", CodeTecFunctions.GetMySqlBinPath(), Db, "dalnotec_user"));
+            var user = new MySqlConnectionStringBuilder(MyConnection.ConString(false)) { UserID = "dalnotec_user", Password = "say \"hi\"" };
+            MyConnection.ExecuteQuery(user.ConnectionString, "SELECT 1");
+            MyConnection.ExecuteQuery(MyConnection.ConString(false), "DROP USER 'dalnotec_user'@'localhost'; DROP USER IF EXISTS 'dalnotec_user'@'%';");
         }
 
         [Fact]

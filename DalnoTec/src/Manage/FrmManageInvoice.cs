@@ -23,7 +23,7 @@ namespace DalnoTec.Manage
 		//Check if it came from a schedule item
 		public schedule Schedule;
 		//Record the old value
-		private readonly account _account2Old;
+		private account _account2Old;
 		//Inializing the entities
 		private readonly Entities _ctx;
 		//Header account
@@ -448,13 +448,10 @@ namespace DalnoTec.Manage
 				#endregion
 
 				//refresh the account info
-				using (Entities ctx = new Entities())
-				{
-					// A new context reads the balance the voucher form saved, because a query on
-					// _ctx would keep its already tracked values.
-					_account1 = ctx.accounts.FirstOrDefault(s => s.AID == _account1.AID);
-					if (_account1 != null) lblAcc1Balance.Text = MyFunctions.SetLocalCurrencyFormat(_account1.Balance);
-				}
+				// Reloading the tracked account reads the balance the voucher form saved, and the
+				// next save of the invoice still posts to it through _ctx.
+				_ctx.Entry(_account1).Reload();
+				lblAcc1Balance.Text = MyFunctions.SetLocalCurrencyFormat(_account1.Balance);
 			}
 			catch (Exception ex)
 			{
@@ -805,9 +802,9 @@ namespace DalnoTec.Manage
 						_ctx.items.RemoveRange(_items);
 						// The rows are rebuilt from the grid. Debit transactions store the
 						// quantity as CrQty and the others store it as DrQty, so the next save can
-						// reverse it. In VAT-added mode the grid's VatAmount is the line total
-						// with VAT, so the stored VatAmount is the VAT alone. For example, Total
-						// 100 at 10% stores 110 - 100 = 10.
+						// reverse it. The grid's VatAmount is the line total with VAT and NovTotal
+						// the line without it, so the stored VatAmount is the VAT alone. For
+						// example, 100 at 10% stores 110 - 100 = 10 in either VAT mode.
 						_listViewItems.ForEach(s =>
 						{
 							//Add invoice items to DB
@@ -834,7 +831,7 @@ namespace DalnoTec.Manage
 								CrQty = isDebitTranx ? s.Qty : 0,
 								DrQty = !isDebitTranx ? s.Qty : 0,
 								VatPerc = s.VatPerc,
-								VatAmount = s.VatAmount - s.Total,
+								VatAmount = s.VatAmount - s.NovTotal,
 								NovTotal = s.NovTotal
 							};
 							//Update cost local
@@ -851,15 +848,18 @@ namespace DalnoTec.Manage
 						if (Schedule != null)
 						{
 							// The appointment is marked as invoiced in red. Whether it is also
-							// deactivated or set as paid depends on the settings.
+							// deactivated or set as paid depends on the settings. An appointment
+							// deleted meanwhile is left out and the invoice is still saved.
 							schedule sched = _ctx.schedules.FirstOrDefault(s => s.ID == Schedule.ID);
-							if (sched == null) return;
-							sched.Color = MyFunctions.ColorToString(Color.Red);
-							if (MyInformation.SettingsOptions.DeactivateScheduleFromInvoice)
-								sched.Active = 0;
-							if (MyInformation.SettingsOptions.SetPaidScheduleFromInvoice)
-								sched.Paid = 1;
-							sched.TranxNb = _invoice.TranxNb;
+							if (sched != null)
+							{
+								sched.Color = MyFunctions.ColorToString(Color.Red);
+								if (MyInformation.SettingsOptions.DeactivateScheduleFromInvoice)
+									sched.Active = 0;
+								if (MyInformation.SettingsOptions.SetPaidScheduleFromInvoice)
+									sched.Paid = 1;
+								sched.TranxNb = _invoice.TranxNb;
+							}
 						}
 						//History
 						if (_state == MyTypes.State.Update)
@@ -905,7 +905,22 @@ namespace DalnoTec.Manage
 						MyInformation.Msg.ShowErrorMessageWithLog(ex);
 					}
 				}
-				if (isError) return;
+				if (isError)
+				{
+					// The database rolled the failed save back, but its changes are still in _ctx:
+					// they are undone there too (a new invoice back to its empty values, its new
+					// rows dropped, the rest read again), so that saving again posts once.
+					foreach (var entry in _ctx.ChangeTracker.Entries().ToList())
+					{
+						if (entry.State == EntityState.Added && entry.Entity == _invoice)
+							entry.CurrentValues.SetValues(new invoice { TranxNb = _invoice.TranxNb });
+						else if (entry.State == EntityState.Added && entry.Entity != _journal)
+							entry.State = EntityState.Detached;
+						else if (entry.State == EntityState.Modified || entry.State == EntityState.Deleted)
+							entry.Reload();
+					}
+					return;
+				}
 				//Update fields
 				lblAcc1Balance.Text = MyFunctions.SetLocalCurrencyFormat(_account1.Balance);
 				// The item list is reloaded from what was just saved, so the next save restores
@@ -914,8 +929,13 @@ namespace DalnoTec.Manage
 				_listViewItems = new List<view_items>();
 				ConvertToView();
 				viewitemsBindingSource.DataSource = _listViewItems;
-				// The next save must reverse the share posted to the doctor that was just saved.
+				// The next save must reverse what was just saved: the doctor's share, account 2,
+				// the VAT account and the Others amount, and compare the history with this total.
 				_doctorOld = _doctor;
+				_account2Old = _account2;
+				_vatOld = _vat;
+				_oldOtherExpense = _invoice.Others;
+				_oldValue = _invoice.Total * _invoice.CurrRate;
 				//Update state to update after first insert
 				if (_state == MyTypes.State.Insert)
 				{
@@ -1192,8 +1212,10 @@ namespace DalnoTec.Manage
 					cbxVatAccount.SelectedValue = MyInformation.Options.SalesVatID;
 				else if (_tranxId == 3 || _tranxId == 4)
 					cbxVatAccount.SelectedValue = MyInformation.Options.PurchaseVatID;
+				// An update keeps the invoice's own VAT account, taken in Load.
 				int vatId = (cbxVatAccount.SelectedValue ?? "0").GetIntegerNumber();
-				_vatOld = _vat = _vatList.FirstOrDefault(s => s.AID == vatId);
+				if (_state == MyTypes.State.Insert)
+					_vatOld = _vat = _vatList.FirstOrDefault(s => s.AID == vatId);
 				//Set account 2 depends on transaction id
 				cbxAccount2.DataSource = _ctx.accounts.Where(s => s.Active == 1 && s.TID == _account2.TID).ToList();
 				cbxAccount2.DisplayMember = "Name";

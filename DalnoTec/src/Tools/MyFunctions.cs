@@ -461,30 +461,32 @@ SET FOREIGN_KEY_CHECKS=1;
         {
             try
             {
-                // An empty binPath falls back to the detected MySQL bin folder, so the mysql
-                // commands resolve from that working directory.
+                // An empty binPath falls back to the detected MySQL bin folder, whose mysql client
+                // is started.
                 var path = binPath == "" ? CodeTecFunctions.GetMySqlBinPath() : binPath;
-                var psi = new ProcessStartInfo("cmd.exe")
+                // Each grant starts the mysql client with an argument list and hands it the
+                // statement on standard input, so no shell reads the passwords or the database
+                // name. The first logs in with the old password; once it succeeds, the second logs
+                // in with the new one, so the order matters.
+                var on = database == "*" ? "*" : "`" + database.Replace("`", "``") + "`";
+                foreach (var (login, host) in new[] { (oldPassword, "localhost"), (newPassword, "%") })
                 {
-                    WorkingDirectory = path,
-                    RedirectStandardInput = true,
-                    RedirectStandardOutput = true,
-                    UseShellExecute = false,
-                    CreateNoWindow = true,
-                    Verb = "runas"
-                };
-                var process = Process.Start(psi);
-                if (process == null) return;
-                // The first grant logs in with the old password; once it succeeds, the second logs
-                // in with the new one, so the order matters. The database name is inserted without
-                // escaping.
-                process.StandardInput.WriteLine("mysql --user=" + QuoteArg(username) + " --password=" + QuoteArg(oldPassword) + " -e \"GRANT ALL ON " + database + $".* TO '{EscapeSql(username)}'@'localhost' IDENTIFIED BY '" + EscapeSql(newPassword) + "' WITH GRANT OPTION; FLUSH PRIVILEGES; \";");
-                process.StandardInput.WriteLine("mysql --user=" + QuoteArg(username) + " --password=" + QuoteArg(newPassword) + " -e \"GRANT ALL ON " + database + $".* TO '{EscapeSql(username)}'@'%' IDENTIFIED BY '" + EscapeSql(newPassword) + "' WITH GRANT OPTION; FLUSH PRIVILEGES; \";");
-
-                process.StandardInput.Close();
-                // Reading the output to its end waits for cmd to finish. Errors from mysql are not
-                // checked.
-                process.StandardOutput.ReadToEnd();
+                    var psi = new ProcessStartInfo(Path.Combine(path, "mysql"), "--user=" + QuoteArg(username) + " --password=" + QuoteArg(login))
+                    {
+                        WorkingDirectory = path,
+                        RedirectStandardInput = true,
+                        RedirectStandardOutput = true,
+                        UseShellExecute = false,
+                        CreateNoWindow = true
+                    };
+                    var process = Process.Start(psi);
+                    if (process == null) return;
+                    process.StandardInput.WriteLine("GRANT ALL ON " + on + $".* TO '{EscapeSql(username)}'@'{host}' IDENTIFIED BY '" + EscapeSql(newPassword) + "' WITH GRANT OPTION; FLUSH PRIVILEGES;");
+                    process.StandardInput.Close();
+                    // Reading the output to its end waits for mysql to finish. Errors from mysql
+                    // are not checked.
+                    process.StandardOutput.ReadToEnd();
+                }
             }
             catch (Exception ex)
             {
