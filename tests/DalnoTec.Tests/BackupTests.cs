@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using DalnoTec.Data;
+using DalnoTec.General;
 using DalnoTec.LiteDb;
 using DalnoTec.Tools;
 using MySql.Data.MySqlClient;
@@ -45,6 +48,42 @@ namespace DalnoTec.Tests
 
             Assert.Contains("type_tranx=", Rows("dalnotec_test_backup_src"));
             Assert.Equal(Rows("dalnotec_test_backup_src"), Rows("dalnotec_test_backup_dst"));
+        }
+
+        // Clicks the button and answers its file dialog (Mono's) with the file; message boxes are closed
+        // and their texts returned.
+        private static List<string> WithFile(Form form, string dialog, string button, string file)
+        {
+            var dlg = Field<FileDialog>(form, dialog);
+            dlg.FileName = file;
+            object Part(string name) => typeof(FileDialog).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dlg);
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) => { if (((Form)Part("form")).Visible) ((Button)Part("openSaveButton")).PerformClick(); };
+                timer.Start();
+                return Click(form, button);
+            }
+        }
+
+        // Images of the same name in the stock and the client folder are both backed up and each
+        // restored to its own folder.
+        [Fact]
+        public void Images_OfTheSameNameInBothFolders_AreRestoredEachToItsOwn()
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "dalnotec_test_images");
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            MyInformation.SettingsGeneral = new MyXml.MyGeneral { StockImagesPath = Path.Combine(dir, "Stock"), ClientImagesPath = Path.Combine(dir, "Clients") };
+            foreach (var folder in new[] { "Stock", "Clients" })
+                File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(dir, folder)).FullName, "same.png"), folder);
+            using (var form = new FrmBackup())
+            {
+                form.Show();
+                Assert.Empty(WithFile(form, "dlgSaveImages", "btnBImages", Path.Combine(dir, "images.zip")));
+                foreach (var folder in new[] { "Stock", "Clients" }) File.Delete(Path.Combine(dir, folder, "same.png"));
+                Assert.Empty(WithFile(form, "dlgOpenImages", "btnRImages", Path.Combine(dir, "images.zip")));
+            }
+            Assert.Equal("Stock", File.ReadAllText(Path.Combine(dir, "Stock", "same.png")));
+            Assert.Equal("Clients", File.ReadAllText(Path.Combine(dir, "Clients", "same.png")));
         }
 
         [Fact]

@@ -115,6 +115,7 @@ namespace DalnoTec.Tests
             using (var form = new RptBalanceSheet())
             {
                 form.Show();
+                Dates(form, new DateTime(2024, 4, 1), new DateTime(2024, 5, 31));
                 Field<Button>(form, "btnSearch").PerformClick();
                 string Grid(string name) => string.Join(", ", ((IEnumerable)Field<DataGridView>(form, name).DataSource).Cast<object>().Select(r => Row(r, "Id", "Name", "Amount1")));
                 Assert.Equal("411 Customer 75, 530 Cash 3", Grid("gridAssets"));
@@ -122,6 +123,12 @@ namespace DalnoTec.Tests
                 Assert.Equal("678 Current Result -70", Grid("gridEquity"));
                 Assert.Equal("Total Assets: 78.00 LBP", Field<Label>(form, "lblTotalAssets").Text);
                 Assert.Equal("Total Liabilities & Equity: -78.00 LBP", Field<Label>(form, "lblTotalLiabilitiesAndEquity").Text);
+
+                // 1 to 12 May holds only the first two sales.
+                Dates(form, new DateTime(2024, 5, 1), new DateTime(2024, 5, 12));
+                Field<Button>(form, "btnSearch").PerformClick();
+                Assert.Equal("411 Customer 50", Grid("gridAssets"));
+                Assert.Equal("678 Current Result -50", Grid("gridEquity"));
             }
         }
 

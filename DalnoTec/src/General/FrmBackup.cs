@@ -61,10 +61,11 @@ namespace DalnoTec.General
                 //Zip up the files and save in specified backup directory
                 using (Ionic.Zip.ZipFile fileZip = new Ionic.Zip.ZipFile())
                 {
-                    // Both folders are added at the archive root (""), so stock and client images
-                    // sit side by side in one flat list of entries.
-                    fileZip.AddDirectory(MyInformation.SettingsGeneral.StockImagesPath, "");
-                    fileZip.AddDirectory(MyInformation.SettingsGeneral.ClientImagesPath, "");
+                    // Each folder goes under a folder of its own in the archive (Stock, Clients),
+                    // so images of the same name in both are kept apart and go back where they
+                    // came from.
+                    fileZip.AddDirectory(MyInformation.SettingsGeneral.StockImagesPath, "Stock");
+                    fileZip.AddDirectory(MyInformation.SettingsGeneral.ClientImagesPath, "Clients");
                     fileZip.Save(dlgSaveImages.FileName);
                 }
 
@@ -160,10 +161,17 @@ namespace DalnoTec.General
                 //Unzip files into ElveVo images directories
                 using (Ionic.Zip.ZipFile fileZip = new Ionic.Zip.ZipFile(dlgOpenImages.FileName))
                 {
-                    // The whole archive is extracted into each folder, so every entry lands in
-                    // both the stock and the client image folder.
-                    fileZip.ExtractAll(MyInformation.SettingsGeneral.StockImagesPath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
-                    fileZip.ExtractAll(MyInformation.SettingsGeneral.ClientImagesPath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
+                    // The images under Stock go to the stock folder and those under Clients to the
+                    // client folder. An older archive, with its images at the root, has them
+                    // extracted into both folders.
+                    fileZip.FlattenFoldersOnExtract = true;
+                    foreach (Ionic.Zip.ZipEntry entry in fileZip.Where(s => !s.IsDirectory))
+                    {
+                        if (!entry.FileName.StartsWith("Clients/"))
+                            entry.Extract(MyInformation.SettingsGeneral.StockImagesPath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
+                        if (!entry.FileName.StartsWith("Stock/"))
+                            entry.Extract(MyInformation.SettingsGeneral.ClientImagesPath, Ionic.Zip.ExtractExistingFileAction.OverwriteSilently);
+                    }
                 }
 
                 imgSpinner.Hide();

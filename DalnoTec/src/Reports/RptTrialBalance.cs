@@ -45,12 +45,13 @@ namespace DalnoTec.Reports
                             List<view_settings> setting = ctx.view_settings.ToList();
                             // Accounts are matched by an inclusive AID range in number mode, or by
                             // AID text starting with the type id in type mode. Both date bounds
-                            // are inclusive. Transaction types 12 and 13 are left out, and every
-                            // amount is multiplied by its rate. OldBalance sums only entries dated
-                            // before the from-date.
+                            // are inclusive; an unchecked from-date leaves the start open.
+                            // Transaction types 12 and 13 are left out, and every amount is
+                            // multiplied by its rate. OldBalance sums only entries dated before
+                            // the from-date, so none when it is unchecked.
                             var res = ctx.view_saccounts
                                 .Where(s => (radNumber.Checked ? s.AID >= fromAid && s.AID <= toAid : s.AID.ToString().StartsWith(id.ToString())) &&
-                                s.Date >= dteFrom.Value.Date && s.Date <= dteTo.Value.Date
+                                (!dteFrom.Checked || s.Date >= dteFrom.Value.Date) && s.Date <= dteTo.Value.Date
                                 && s.TranxID != 13 && s.TranxID != 12)
                                 .GroupBy(s => new { s.AID, s.Account }, s => new { s.Debit, s.Credit, s.Rate })
                                 .OrderBy(g => g.Key.AID)
@@ -62,7 +63,7 @@ namespace DalnoTec.Reports
                                     Credit = g.Sum(s => s.Credit * s.Rate),
                                     Balance = g.Sum(s => (s.Debit - s.Credit) * s.Rate),
                                     OldBalance = ctx.saccounts
-                                    .Where(s => s.AID == g.Key.AID && s.Date < dteFrom.Value.Date)
+                                    .Where(s => s.AID == g.Key.AID && dteFrom.Checked && s.Date < dteFrom.Value.Date)
                                     .ToList()
                                     .Sum(s => (double?)((s.Debit - s.Credit) * s.CurrRate)) ?? 0d
                                 }).ToList();
