@@ -83,6 +83,9 @@ namespace DalnoTec.Reports
                 // before the context is disposed.
                 using (Entities dbContext = new Entities())
                 {
+                    // Rows with TranxID 12 or 13, and rows dated outside From–To (both days
+                    // included), are left out of every section, so the sections match each other.
+                    var entries = dbContext.saccounts.Where(s => s.TranxID != 13 && s.TranxID != 12 && s.Date >= dteFrom.Value.Date && s.Date <= dteTo.Value.Date);
                     // Get Assets
                     List<type_acc> dbTypes = dbContext.type_acc.ToList();
 
@@ -106,7 +109,7 @@ namespace DalnoTec.Reports
                     // Amount1 is the sum of (Debit − Credit) × CurrRate, and Amount2 divides each
                     // term by CurrRate2. Example: debit 100, credit 40, CurrRate 1500 and
                     // CurrRate2 1500 give Amount1 90000 and Amount2 60.
-                    var assets = dbContext.saccounts.Where(s => assetsTypes.Contains(s.account.type_acc.TID)).Where(s => s.TranxID != 13 && s.TranxID != 12 && s.Date >= dteFrom.Value.Date && s.Date <= dteTo.Value.Date).ToList()
+                    var assets = entries.Where(s => assetsTypes.Contains(s.account.type_acc.TID)).ToList()
                         .GroupBy(s => new { s.account.type_acc.TID, s.account.type_acc.Name }).Select(s => new ResultAccount(
                             s.Key.TID,
                             s.Key.Name,
@@ -135,7 +138,7 @@ namespace DalnoTec.Reports
                         });
                     // Liabilities use the same Debit − Credit sign as assets, so credit balances
                     // show as negative amounts.
-                    var liablities = dbContext.saccounts.Where(s => liablitiesTypes.Contains(s.account.type_acc.TID)).Where(s => s.TranxID != 13 && s.TranxID != 12 && s.Date >= dteFrom.Value.Date && s.Date <= dteTo.Value.Date).ToList()
+                    var liablities = entries.Where(s => liablitiesTypes.Contains(s.account.type_acc.TID)).ToList()
                         .GroupBy(s => new { s.account.type_acc.TID, s.account.type_acc.Name }).Select(s => new ResultAccount(
                             s.Key.TID,
                             s.Key.Name,
@@ -151,10 +154,7 @@ namespace DalnoTec.Reports
                         {
                             equityTypes.Add(s.TID);
                         });
-                    // Rows with TranxID 12 or 13, and rows dated outside From–To (both days
-                    // included), are left out of every query here. Changing that in one query
-                    // only would make the sections stop matching each other.
-                    var equity = dbContext.saccounts.Where(s => equityTypes.Contains(s.account.type_acc.TID)).Where(s => s.TranxID != 13 && s.TranxID != 12 && s.Date >= dteFrom.Value.Date && s.Date <= dteTo.Value.Date).ToList()
+                    var equity = entries.Where(s => equityTypes.Contains(s.account.type_acc.TID)).ToList()
                         .GroupBy(s => new { s.account.type_acc.TID, s.account.type_acc.Name }).Select(s => new ResultAccount(
                             s.Key.TID,
                             s.Key.Name,
@@ -165,7 +165,7 @@ namespace DalnoTec.Reports
                     // This filters on the entry's AID rather than the account type's TID. It nets
                     // every entry starting with 6 or 7 into one figure, with the same exclusions
                     // as the sections.
-                    var resultOperations = dbContext.saccounts.Where(s => s.AID.ToString().StartsWith("6") || s.AID.ToString().StartsWith("7")).Where(s => s.TranxID != 13 && s.TranxID != 12 && s.Date >= dteFrom.Value.Date && s.Date <= dteTo.Value.Date).ToList();
+                    var resultOperations = entries.Where(s => s.AID.ToString().StartsWith("6") || s.AID.ToString().StartsWith("7")).ToList();
                     double sumCur1 = resultOperations.Sum(s => (s.Debit - s.Credit) * s.CurrRate);
                     double sumCur2 = resultOperations.Sum(s => ((s.Debit - s.Credit) * s.CurrRate) / s.CurrRate2);
 
